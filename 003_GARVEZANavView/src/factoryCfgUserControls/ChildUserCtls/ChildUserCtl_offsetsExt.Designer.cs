@@ -1,0 +1,131 @@
+namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
+{
+    partial class ChildUserCtl_offsetsExt
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblHdgTrackOffset = new System.Windows.Forms.Label();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.numericUpDown_pitchOffsetExt = new System.Windows.Forms.NumericUpDown();
+            this.numericUpDown_rollOffsetExt = new System.Windows.Forms.NumericUpDown();
+            this.lblTurnSwitchThreshold = new System.Windows.Forms.Label();
+            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_pitchOffsetExt)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_rollOffsetExt)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lblHdgTrackOffset
+            // 
+            this.lblHdgTrackOffset.AutoSize = true;
+            this.lblHdgTrackOffset.Location = new System.Drawing.Point(6, 13);
+            this.lblHdgTrackOffset.Name = "lblHdgTrackOffset";
+            this.lblHdgTrackOffset.Size = new System.Drawing.Size(97, 13);
+            this.lblHdgTrackOffset.TabIndex = 0;
+            this.lblHdgTrackOffset.Text = "Roll Offset External";
+            // 
+            // groupBox1
+            // 
+            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupBox1.Controls.Add(this.numericUpDown_pitchOffsetExt);
+            this.groupBox1.Controls.Add(this.numericUpDown_rollOffsetExt);
+            this.groupBox1.Controls.Add(this.lblTurnSwitchThreshold);
+            this.groupBox1.Controls.Add(this.lblHdgTrackOffset);
+            this.groupBox1.Location = new System.Drawing.Point(0, 0);
+            this.groupBox1.Name = "groupBox1";
+            this.groupBox1.Size = new System.Drawing.Size(222, 56);
+            this.groupBox1.TabIndex = 1;
+            this.groupBox1.TabStop = false;
+            // 
+            // numericUpDown_pitchOffsetExt
+            // 
+            this.numericUpDown_pitchOffsetExt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.numericUpDown_pitchOffsetExt.DecimalPlaces = 2;
+            this.numericUpDown_pitchOffsetExt.Location = new System.Drawing.Point(137, 30);
+            this.numericUpDown_pitchOffsetExt.Maximum = new decimal(new int[] {
+            180,
+            0,
+            0,
+            0});
+            this.numericUpDown_pitchOffsetExt.Minimum = new decimal(new int[] {
+            180,
+            0,
+            0,
+            -2147483648});
+            this.numericUpDown_pitchOffsetExt.Name = "numericUpDown_pitchOffsetExt";
+            this.numericUpDown_pitchOffsetExt.Size = new System.Drawing.Size(79, 20);
+            this.numericUpDown_pitchOffsetExt.TabIndex = 3;
+            this.numericUpDown_pitchOffsetExt.Value = new decimal(new int[] {
+            4,
+            0,
+            0,
+            65536});
+            this.numericUpDown_pitchOffsetExt.ValueChanged += new System.EventHandler(this.numericUpDown_turnSwitchThreshold_ValueChanged);
+            // 
+            // numericUpDown_rollOffsetExt
+            // 
+            this.numericUpDown_rollOffsetExt.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.numericUpDown_rollOffsetExt.DecimalPlaces = 2;
+            this.numericUpDown_rollOffsetExt.Location = new System.Drawing.Point(137, 11);
+            this.numericUpDown_rollOffsetExt.Maximum = new decimal(new int[] {
+            180,
+            0,
+            0,
+            0});
+            this.numericUpDown_rollOffsetExt.Minimum = new decimal(new int[] {
+            180,
+            0,
+            0,
+            -2147483648});
+            this.numericUpDown_rollOffsetExt.Name = "numericUpDown_rollOffsetExt";
+            this.numericUpDown_rollOffsetExt.Size = new System.Drawing.Size(79, 20);
+            this.numericUpDown_rollOffsetExt.TabIndex = 2;
+            this.numericUpDown_rollOffsetExt.ValueChanged += new System.EventHandler(this.numericUpDown_hdgTrackOffset_ValueChanged);
+            // 
+            // lblTurnSwitchThreshold
+            // 
+            this.lblTurnSwitchThreshold.AutoSize = true;
+            this.lblTurnSwitchThreshold.Location = new System.Drawing.Point(6, 35);
+            this.lblTurnSwitchThreshold.Name = "lblTurnSwitchThreshold";
+            this.lblTurnSwitchThreshold.Size = new System.Drawing.Size(103, 13);
+            this.lblTurnSwitchThreshold.TabIndex = 1;
+            this.lblTurnSwitchThreshold.Text = "Pitch Offset External";
+            // 
+            // ChildUserCtl_offsetsExt
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Controls.Add(this.groupBox1);
+            this.Name = "ChildUserCtl_HdgTrackOffsetAndTurnSwitchThreshold";
+            this.Size = new System.Drawing.Size(226, 59);
+            this.groupBox1.ResumeLayout(false);
+            this.groupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_pitchOffsetExt)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numericUpDown_rollOffsetExt)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblHdgTrackOffset;
+        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.NumericUpDown numericUpDown_rollOffsetExt;
+        private System.Windows.Forms.Label lblTurnSwitchThreshold;
+        private System.Windows.Forms.NumericUpDown numericUpDown_pitchOffsetExt;
+    }
+}

@@ -1,0 +1,2356 @@
+using System;
+using System.Windows.Forms;
+using Garveza.packetLib;
+
+namespace GARVEZA.NavView
+{
+    /// <summary>
+    /// Static conversions between raw device field codes and the text shown in dialogs and written
+    /// to log files. Most parsers fall back to a default member on unknown text.
+    /// packetTypeStringToEnum throws, and numeric parsers return 0xFFFF or 0x7FFF markers.
+    /// </summary>
+    public class navViewLib
+    {
+        #region const strings for packet types
+        // These strings are used to express the packet type in the save log file
+        // and by planners in playback files
+        public const string packetTypeString_angle0 = "ANGLE0";
+        /// <summary>
+        /// Changing any of these values changes what is written to log and playback files. Files
+        /// already holding the old text would then be rejected by packetTypeStringToEnum.
+        /// </summary>
+        public const string packetTypeString_angle1 = "ANGLE1";
+        public const string packetTypeString_angle2 = "ANGLE2";
+        public const string packetTypeString_angle3 = "ANGLE3";
+        public const string packetTypeString_angle4 = "ANGLE4";
+        public const string packetTypeString_angle5 = "ANGLE5";
+        public const string packetTypeString_angle6 = "ANGLE6";
+        public const string packetTypeString_angle7 = "ANGLE7";
+        public const string packetTypeString_angleU = "ANGLEU";
+        public const string packetTypeString_scaledSensor0 = "SCALED_SENSOR0";
+        public const string packetTypeString_scaledSensor1 = "SCALED_SENSOR1";
+        public const string packetTypeString_scaledSensor2 = "SCALED_SENSOR2";
+        public const string packetTypeString_scaledSensor3 = "SCALED_SENSOR3";
+        public const string packetTypeString_scaledSensorM = "SCALED_SENSORM";
+        public const string packetTypeString_navigation0 = "NAV0";
+        public const string packetTypeString_navigation1 = "NAV1";
+        public const string packetTypeString_factoryRaw0 = "FACTORY_RAW0";
+        public const string packetTypeString_factoryRaw1 = "FACTORY_RAW1";
+        public const string packetTypeString_factoryRaw2 = "FACTORY_RAW2";
+        public const string packetTypeString_factoryRaw3 = "FACTORY_RAW3";
+        public const string packetTypeString_factoryRaw4 = "FACTORY_RAW4";
+        public const string packetTypeString_factoryRaw5 = "FACTORY_RAW5";
+        public const string packetTypeString_factoryRaw6 = "FACTORY_RAW6";
+        public const string packetTypeString_factoryRaw7 = "FACTORY_RAW7";
+        public const string packetTypeString_factoryRawM = "FACTORY_RAWM";
+        public const string packetTypeString_test0 = "TEST0";
+        public const string packetTypeString_test1 = "TEST1";
+        public const string packetTypeString_id = "ID";
+        public const string packetTypeString_versionData = "VERSION_DATA";
+        public const string packetTypeString_versionAllData = "VERSION_ALLDATA";
+        public const string packetTypeString_kernelCpu = "KERNEL_CPU";
+        public const string packetTypeString_kernelTasks = "KERNEL_TASKS";
+        public const string packetTypeString_kernelSemaphores = "KERNEL_SEMAPHORES";
+        public const string packetTypeString_b1 = "B1";
+        public const string packetTypeString_b2 = "B2";
+        public const string packetTypeString_user1 = "USER1";
+        public const string packetTypeString_user2 = "USER2";
+
+        /// <summary>
+        /// userBehaviorEnumToString returns these labels. userBehaviorBoolToString gives the
+        /// matching ON/OFF strings, indexed by the same enum.
+        /// </summary>
+        public const string userBehaviorString_freelyIntegrate = "Freely Integrate";
+        public const string userBehaviorString_useMags = "Use Mags";
+        public const string userBehaviorString_useGps = "Use GPS";
+        public const string userBehaviorString_stationaryYawLock = "Stationary Yaw Lock";
+        public const string userBehaviorString_restartOnOverRange = "Restart Over Range";
+        public const string userBehaviorString_dynamicMotion = "Dynamic Motion";
+
+        #endregion
+
+        #region conversion to/from string for configFieldsEnum
+        /* Return a string that corresponds to a field enumerator, so it can be used
+         * in dialogs.
+         */
+        public static string configFieldsEnumToString(configFieldsEnum fieldType)
+        {
+            // returns a display string corresponding to the field type param
+            switch (fieldType)
+            {
+                // Several fields have no case here and come back as "unknown field type". These
+                // are the GPS_*_EXT offsets, the PERMANENT_*_MAX limits, PERMANENT_ALARM_SELECTOR
+                // and the ECU fields.
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
+                    return "Analog filter clocks 1";
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
+                    return "Analog filter clocks 2";
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                    return "Analog filter clocks 3";
+                case configFieldsEnum.BAUD_RATE:
+                    return "Baud rate";
+                case configFieldsEnum.DATA_TYPE:
+                    return "Packet type";
+                case configFieldsEnum.OPTO_RATE:
+                    return "Packet rate";
+                case configFieldsEnum.USER_BEHAVIOR:
+                    return "User behavior";
+                case configFieldsEnum.ORIENTATION:
+                    return "Orientation";
+                case configFieldsEnum.ORIENTATION_EXT:
+                    return "Orientation External";
+                case configFieldsEnum.HARD_IRON_X:
+                    return "X hard iron bias";
+                case configFieldsEnum.HARD_IRON_Y:
+                    return "Y hard iron bias";
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
+                    return "Soft Iron Scale Ratio";
+                case configFieldsEnum.SOFT_IRON_ANGLE:
+                    return "Soft Iron Angle";
+                case configFieldsEnum.TRACK_OFF_OFFSET:
+                    return "Heading Track Offset";
+                case configFieldsEnum.TRACK_SWITCH:
+                    return "Turn Switch Threshold";
+                case configFieldsEnum.BIT_MSG_HW:
+                    return "Hardware Status Enable";
+                case configFieldsEnum.BIT_MSG_COMM:
+                    return "Comm Status Enable";
+                case configFieldsEnum.BIT_MSG_SW:
+                    return "Software Status Enable";
+                case configFieldsEnum.BIT_MSG_SENS:
+                    return "Sensor Status Enable";
+                case configFieldsEnum.GPS_BAUD_RATE:
+                    return "GPS baud rate";
+                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                    return "GPS protocol";
+                case configFieldsEnum.BAROMETER_INPUT:
+                    return "Baro Setting";
+                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
+                    return "Roll Offset";
+                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
+                    return "Pitch Offset";
+                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                    return "Yaw Offset";
+                // The GPS_ROLL_OFFSET and GPS_PITCH_OFFSET fields carry the "Ext Mag" labels.
+                // configFieldsStringToEnum maps those labels back to the same two members.
+                case configFieldsEnum.GPS_ROLL_OFFSET:
+                    return "Roll Offset Ext Mag";
+                case configFieldsEnum.GPS_PITCH_OFFSET:
+                    return "Pitch Offset Ext Mag";
+                case configFieldsEnum.HARD_IRON_X_EXT:
+                    return "X hard iron bias Ext";
+                case configFieldsEnum.HARD_IRON_Y_EXT:
+                    return "Y hard iron bias Ext";
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                    return "Soft Iron Scale Ratio Ext";
+                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                    return "Soft Iron Angle Ext";
+                case configFieldsEnum.PORT1_USAGE:
+                    return "Port One Usage";
+                case configFieldsEnum.PORT2_USAGE:
+                    return "Port Two Usage";
+                case configFieldsEnum.PORT3_USAGE:
+                    return "Port Three Usage";
+                case configFieldsEnum.PORT4_USAGE:
+                    return "Port Four Usage";
+                case configFieldsEnum.PORT1_BAUD_RATE:
+                    return "Port One Baud Rate";
+                case configFieldsEnum.PORT2_BAUD_RATE:
+                    return "Port Two Baud Rate";
+                case configFieldsEnum.PORT3_BAUD_RATE:
+                    return "Port Three Baud Rate";
+                case configFieldsEnum.PORT4_BAUD_RATE:
+                    return "Port Four Baud Rate";
+                default:
+                    return "unknown field type";
+            }
+        }
+
+        /* Return an enum corresponding to configFieldsEnum
+         * in dialogs.
+         */
+        public static configFieldsEnum configFieldsStringToEnum(string fieldTypeString)
+        {
+            // Matching is exact and case-sensitive. The analog filter clock fields are matched by
+            // axis names rather than by the labels configFieldsEnumToString returns. "Filter XY
+            // Accel" and "Filter XZ Accel" both give the first filter field, and "Filter Z Accel"
+            // and "Filter Y Accel" both give the second.
+            switch (fieldTypeString)
+            {
+                case "Filter XY Accel":
+                case "Filter XZ Accel":
+                    return configFieldsEnum.ANALOG_FILTER_CLOCKS1;
+                case "Filter Z Accel":
+                case "Filter Y Accel":
+                    return configFieldsEnum.ANALOG_FILTER_CLOCKS2;
+                case "Filter Rate Sensor":
+                    return configFieldsEnum.ANALOG_FILTER_CLOCKS3;
+                case "Baud rate":
+                    return configFieldsEnum.BAUD_RATE;
+                case "Packet type":
+                    return configFieldsEnum.DATA_TYPE;
+                case "Packet rate":
+                    return configFieldsEnum.OPTO_RATE;
+                case "Orientation":
+                    return configFieldsEnum.ORIENTATION;
+                case "Orientation External":
+                    return configFieldsEnum.ORIENTATION_EXT;
+                case "User behavior":
+                    return configFieldsEnum.USER_BEHAVIOR;
+                case "X hard iron bias":
+                    return configFieldsEnum.HARD_IRON_X;
+                case "Y hard iron bias":
+                    return configFieldsEnum.HARD_IRON_Y;
+                case "Soft Iron Scale Ratio":
+                    return configFieldsEnum.SOFT_IRON_SCALE_RATIO;
+                case "Soft Iron Angle":
+                    return configFieldsEnum.SOFT_IRON_ANGLE;
+                case "Heading Track Offset":
+                    return configFieldsEnum.TRACK_OFF_OFFSET;
+                case "Turn Switch Threshold":
+                    return configFieldsEnum.TRACK_SWITCH;
+                case "Hardware Status Enable":
+                    return configFieldsEnum.BIT_MSG_HW;
+                case "Comm Status Enable":
+                    return configFieldsEnum.BIT_MSG_COMM;
+                case "Software Status Enable":
+                    return configFieldsEnum.BIT_MSG_SW;
+                case "Sensor Status Enable":
+                    return configFieldsEnum.BIT_MSG_SENS;
+                case "GPS baud rate":
+                    return configFieldsEnum.GPS_BAUD_RATE;
+                case "GPS protocol":
+                    return configFieldsEnum.GPS_PORT_PROTOCOL;
+                case "X hard iron bias Ext":
+                    return configFieldsEnum.HARD_IRON_X_EXT;
+                case "Y hard iron bias Ext":
+                    return configFieldsEnum.HARD_IRON_Y_EXT;
+                case "Soft Iron Scale Ratio Ext":
+                    return configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT;
+                case "Soft Iron Angle Ext":
+                    return configFieldsEnum.SOFT_IRON_ANGLE_EXT;
+                case "Baro Setting":
+                    return configFieldsEnum.BAROMETER_INPUT;
+                case "Roll Offset":
+                    return configFieldsEnum.PERMANENT_ROLL_OFFSET;
+                case "Pitch Offset":
+                    return configFieldsEnum.PERMANENT_PITCH_OFFSET;
+                case "Yaw Offset":
+                    return configFieldsEnum.PERMANENT_YAW_OFFSET;
+                case "Roll Offset Ext Mag":
+                    return configFieldsEnum.GPS_ROLL_OFFSET;
+                case "Pitch Offset Ext Mag":
+                    return configFieldsEnum.GPS_PITCH_OFFSET;
+                case "Port One Usage":
+                    return configFieldsEnum.PORT1_USAGE;
+                case "Port Two Usage":
+                    return configFieldsEnum.PORT2_USAGE;
+                case "Port Three Usage":
+                    return configFieldsEnum.PORT3_USAGE;
+                case "Port Four Usage":
+                    return configFieldsEnum.PORT4_USAGE;
+                case "Port One Baud Rate":
+                    return configFieldsEnum.PORT1_BAUD_RATE;
+                case "Port Two Baud Rate":
+                    return configFieldsEnum.PORT2_BAUD_RATE;
+                case "Port Three Baud Rate":
+                    return configFieldsEnum.PORT3_BAUD_RATE;
+                case "Port Four Baud Rate":
+                    return configFieldsEnum.PORT4_BAUD_RATE;
+                default:
+                    // An unmatched label, null or empty included, falls back to OPTO_RATE rather
+                    // than failing, so a caller cannot tell an unknown label from "Packet rate".
+                    return configFieldsEnum.OPTO_RATE;
+            }
+        }
+
+        /* Return a string corresponding to the contents of a field, as in
+         * RATE is 5 Hz
+         */
+        public static string fieldValueToString(configFieldsEnum fieldType, UInt16 fieldValue)
+        {
+            // returns a display string corresponding to the field's value
+            switch (fieldType)
+            {
+                // enums
+                case configFieldsEnum.BAUD_RATE:
+                // This overload shows hard iron on the fixed ±1 scale and is the only one with
+                // display cases for the ECU fields. The overload taking a model scales hard iron
+                // by model and shows ECU fields as plain numbers.
+                case configFieldsEnum.PORT1_BAUD_RATE:
+                case configFieldsEnum.PORT2_BAUD_RATE:
+                case configFieldsEnum.PORT3_BAUD_RATE:
+                case configFieldsEnum.PORT4_BAUD_RATE:
+                    return baudRateEnumToString((baudRateEnum)fieldValue);
+                case configFieldsEnum.PORT1_USAGE:
+                case configFieldsEnum.PORT2_USAGE:
+                case configFieldsEnum.PORT3_USAGE:
+                case configFieldsEnum.PORT4_USAGE:
+                    return portUsageEnumtoString((portUsageEnum)fieldValue);
+                case configFieldsEnum.DATA_TYPE:
+                    // An unknown packet code shows as "Unknown". packetTypeStringToEnum rejects
+                    // that text, so fieldPanelToValue turns it into 0.
+                    return packetTypeEnumToString((garvezaPacketEnum)fieldValue);
+                case configFieldsEnum.OPTO_RATE:
+                    // An unknown rate code shows as "Invalid packet rate", which parses back as
+                    // PRD_STOP_STREAM.
+                    return packetRateEnumToString((packetRateDividerEnum)fieldValue);
+                // clock counts
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                    return analogFilterClockCountToFreqString((UInt16)(fieldValue));
+                case configFieldsEnum.HARD_IRON_X:
+                case configFieldsEnum.HARD_IRON_Y:
+                case configFieldsEnum.HARD_IRON_X_EXT:
+                case configFieldsEnum.HARD_IRON_Y_EXT:
+                    // The 16-bit field is reinterpreted as signed. 0x8000 is -32768 and shows as
+                    // -1.00000 on this ±1 scale.
+                    return HardIronOffsetCountToString((short)fieldValue);
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                    return SoftIronRatioCountToString(fieldValue);
+                case configFieldsEnum.SOFT_IRON_ANGLE:
+                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                    // Signed degrees: raw 0xC000 shows as -90.00.
+                    return countToDegString((short)fieldValue);
+                case configFieldsEnum.TRACK_OFF_OFFSET:
+                case configFieldsEnum.GPS_ROLL_OFFSET:
+                case configFieldsEnum.GPS_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
+                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                case configFieldsEnum.GPS_ROLL_OFFSET_EXT:
+                case configFieldsEnum.GPS_PITCH_OFFSET_EXT:
+                case configFieldsEnum.GPS_YAW_OFFSET_EXT:
+                case configFieldsEnum.GPS_HEADING_OFFSET_EXT:
+                    // All of these are signed, so raw 0xC000 shows as -90.00 rather than 270.00.
+                    return countToDegString((short)fieldValue);
+                case configFieldsEnum.TRACK_SWITCH:
+                case configFieldsEnum.PERMANENT_ROLL_OFFSET_MAX:
+                case configFieldsEnum.PERMANENT_PITCH_OFFSET_MAX:
+                case configFieldsEnum.PERMANENT_YAW_OFFSET_MAX:
+                case configFieldsEnum.PERMANENT_CONE_ANGLE_MAX:
+                    // These limits are read as unsigned and never display as negative: raw 0xC000
+                    // shows as 270.00.
+                    return countToDegString(fieldValue);
+                case configFieldsEnum.GPS_BAUD_RATE:
+                    return GPSPortBaudRateEnumToString((GPSPortBaudRateEnum)fieldValue);
+                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                    return GPSPortProtocolEnumToString((GPSPortProtocolEnum)fieldValue);
+                case configFieldsEnum.USER_BEHAVIOR:
+                    // Shown as the raw decimal number. Parsing it back goes through the plain
+                    // Convert.ToUInt16 branch of fieldStringToValue.
+                    return fieldValue.ToString();
+                case configFieldsEnum.BAROMETER_INPUT:
+                    return baroCountToString(fieldValue);
+                case configFieldsEnum.PERMANENT_ALARM_SELECTOR:
+                    // Codes other than the two known alarm types also display as "Independent
+                    // Axis".
+                    return alarmTypeEnumToString((alarmType)fieldValue);
+                case configFieldsEnum.ECU_BAUD_RATE:
+                    return ecuBaudRateToString((ecuBaudRateEnum)fieldValue);
+                case configFieldsEnum.ECU_120_OHM:
+                    return Ohm120ToString((ecu120OhmEnum)fieldValue);
+                case configFieldsEnum.ECU_BAUD_RATE_DETECTION:
+                    return baudRateDetectionToString((ecuBaudRateDetectionEnum)fieldValue);
+                default:
+                    // Fields without a case display their raw unsigned decimal value.
+                    return fieldValue.ToString();
+            }
+        }
+        /* Return a UInt16 for the number that corresponds to the string, as in 5 Hz is 5
+         */
+        public static UInt16 fieldStringToValue(configFieldsEnum fieldType, string valueString)
+        {
+            // returns the field value corresponding to the display string
+            switch (fieldType)
+            {
+                // enums
+                case configFieldsEnum.BAUD_RATE:
+                case configFieldsEnum.PORT1_BAUD_RATE:
+                case configFieldsEnum.PORT2_BAUD_RATE:
+                case configFieldsEnum.PORT3_BAUD_RATE:
+                case configFieldsEnum.PORT4_BAUD_RATE:
+                    // Baud text that is not recognised parses as BAUD_57600, and the display text
+                    // "invalid" does too.
+                    return (UInt16)(baudRateStringToEnum(valueString));
+                case configFieldsEnum.PORT1_USAGE:
+                case configFieldsEnum.PORT2_USAGE:
+                case configFieldsEnum.PORT3_USAGE:
+                case configFieldsEnum.PORT4_USAGE:
+                    // Usage text that is not recognised parses as OFF.
+                    return (UInt16)(portUsageStringtoEnum(valueString));
+                case configFieldsEnum.DATA_TYPE:
+                    return (UInt16)(packetTypeStringToEnum(valueString));
+                case configFieldsEnum.OPTO_RATE:
+                    return (UInt16)(packetRateStringToEnum(valueString));
+                // clock counts
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                    return (UInt16)(analogFilterClockFreqStringToCount(valueString));
+                case configFieldsEnum.HARD_IRON_X:
+                case configFieldsEnum.HARD_IRON_Y:
+                case configFieldsEnum.HARD_IRON_X_EXT:
+                case configFieldsEnum.HARD_IRON_Y_EXT:
+                    // This overload parses hard iron on the ±1 scale: 0.5 becomes 16384, stored as
+                    // 0x4000.
+                    return (UInt16)(HardIronOffsetStringToCount(valueString));
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                    return (SoftIronRatioStringToCount(valueString));
+                case configFieldsEnum.SOFT_IRON_ANGLE:
+                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                    return (UInt16)(SoftIronAngleStringToCount(valueString));
+                case configFieldsEnum.TRACK_OFF_OFFSET:
+                case configFieldsEnum.GPS_ROLL_OFFSET:
+                case configFieldsEnum.GPS_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
+                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                    // The Int16 result is cast to UInt16 without a check, keeping its
+                    // two's-complement bits. -90 degrees gives -16384, stored as 0xC000 (49152).
+                    // The Int16 display cast turns it back into -90.00.
+                    return (UInt16)(degStringToSignedCount16(valueString));
+                case configFieldsEnum.TRACK_SWITCH:
+                    // Unsigned angle: 45 degrees becomes 8192, and negative text becomes 0xFFFF.
+                    return (degToUnsignedCount16(valueString));
+                case configFieldsEnum.GPS_BAUD_RATE:
+                    return (UInt16)(GPSBaudRateStringToEnum(valueString));
+                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                    return (UInt16)(GPSPortProtocolStringToEnum(valueString));
+                case configFieldsEnum.BAROMETER_INPUT:
+                    // Pressure is kept in thousandths and clamped to 25000..35000.
+                    return (baroToCount(valueString));
+                case configFieldsEnum.ECU_BAUD_RATE:
+                    return (UInt16)(ecuBaudRateStringToEnum(valueString));
+                default:
+                    // Fields with no case above, such as the *_EXT offsets, the *_MAX limits,
+                    // USER_BEHAVIOR and the alarm selector, are parsed as plain unsigned integers.
+                    // Text in the degree form the display side produces, such as "12.50",
+                    // therefore ends in the catch below.
+                    try
+                    {
+                        // Convert.ToUInt16 throws on fractions, negatives and values over 65535,
+                        // and the catch turns each of these into 0xFFFF. A null string converts to
+                        // 0 without an exception.
+                        return (Convert.ToUInt16(valueString));
+                    }
+                    catch
+                    {
+                        // 0xFFFF is also a legal 16-bit field value, so a caller cannot tell this
+                        // marker from a genuine 65535.
+                        return (0xFFFF);
+                    }
+            }
+        }
+
+        /* Return a string corresponding to the contents of a field, as in
+         * RATE is 5 Hz
+         * may need to pass the model number here to convert hard iron
+         * offset
+         * this version of fieldvalue to string called from OptionsDialog
+         */
+        public static string fieldValueToString(configFieldsEnum fieldType, UInt16 fieldValue, string model)
+        {
+            // returns a display string corresponding to the field's value
+            switch (fieldType)
+            {
+                // enums
+                case configFieldsEnum.BAUD_RATE:
+                // This overload differs from the one above only in hard iron, which is scaled by
+                // model, and in having no ECU cases, so ECU fields show as plain numbers.
+                case configFieldsEnum.PORT1_BAUD_RATE:
+                case configFieldsEnum.PORT2_BAUD_RATE:
+                case configFieldsEnum.PORT3_BAUD_RATE:
+                case configFieldsEnum.PORT4_BAUD_RATE:
+                    return (baudRateEnumToString((baudRateEnum)fieldValue));
+                case configFieldsEnum.PORT1_USAGE:
+                case configFieldsEnum.PORT2_USAGE:
+                case configFieldsEnum.PORT3_USAGE:
+                case configFieldsEnum.PORT4_USAGE:
+                    return (portUsageEnumtoString((portUsageEnum)fieldValue));
+                case configFieldsEnum.DATA_TYPE:
+                    return (packetTypeEnumToString((garvezaPacketEnum)fieldValue));
+                case configFieldsEnum.OPTO_RATE:
+                    return (packetRateEnumToString((packetRateDividerEnum)fieldValue));
+                // clock counts
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                    return (analogFilterClockCountToFreqString((UInt16)(fieldValue)));
+                case configFieldsEnum.HARD_IRON_X:
+                case configFieldsEnum.HARD_IRON_Y:
+                case configFieldsEnum.HARD_IRON_X_EXT:
+                case configFieldsEnum.HARD_IRON_Y_EXT:
+                    // Same count, different scale by model: 16384 shows as 5.00000 or 0.50000.
+                    return (HardIronOffsetCountToString((short)fieldValue, model));
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                    return (SoftIronRatioCountToString(fieldValue));
+                case configFieldsEnum.SOFT_IRON_ANGLE:
+                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                    return (countToDegString((short)fieldValue));
+                case configFieldsEnum.TRACK_OFF_OFFSET:
+                case configFieldsEnum.GPS_ROLL_OFFSET:
+                case configFieldsEnum.GPS_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
+                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                case configFieldsEnum.GPS_ROLL_OFFSET_EXT:
+                case configFieldsEnum.GPS_PITCH_OFFSET_EXT:
+                case configFieldsEnum.GPS_YAW_OFFSET_EXT:
+                case configFieldsEnum.GPS_HEADING_OFFSET_EXT:
+                    return (countToDegString((short)fieldValue));
+                case configFieldsEnum.TRACK_SWITCH:
+                case configFieldsEnum.PERMANENT_ROLL_OFFSET_MAX:
+                case configFieldsEnum.PERMANENT_PITCH_OFFSET_MAX:
+                case configFieldsEnum.PERMANENT_YAW_OFFSET_MAX:
+                case configFieldsEnum.PERMANENT_CONE_ANGLE_MAX:
+                    return (countToDegString((UInt16)fieldValue));
+                case configFieldsEnum.GPS_BAUD_RATE:
+                    return (GPSPortBaudRateEnumToString((GPSPortBaudRateEnum)fieldValue));
+                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                    return (GPSPortProtocolEnumToString((GPSPortProtocolEnum)fieldValue));
+                case configFieldsEnum.USER_BEHAVIOR:
+                    return (fieldValue.ToString());
+                case configFieldsEnum.BAROMETER_INPUT:
+                    return (baroCountToString(fieldValue));
+                case configFieldsEnum.PERMANENT_ALARM_SELECTOR:
+                    return (alarmTypeEnumToString((alarmType)fieldValue));
+                default:
+                    return (fieldValue.ToString());
+            }
+        }
+
+        /* Return a UInt16 for the number that corresponds to the string, as in 5 Hz is 5
+         */
+        public static UInt16 fieldStringToValue(configFieldsEnum fieldType, string valueString, string model)
+        {
+            // returns the field value corresponding to the display string
+            switch (fieldType)
+            {
+                // enums
+                case configFieldsEnum.BAUD_RATE:
+                // Same as the overload without a model, except that hard iron is parsed on the ±10
+                // scale and ECU_BAUD_RATE is parsed as a plain number.
+                case configFieldsEnum.PORT1_BAUD_RATE:
+                case configFieldsEnum.PORT2_BAUD_RATE:
+                case configFieldsEnum.PORT3_BAUD_RATE:
+                case configFieldsEnum.PORT4_BAUD_RATE:
+                    return (UInt16)(baudRateStringToEnum(valueString));
+                case configFieldsEnum.PORT1_USAGE:
+                case configFieldsEnum.PORT2_USAGE:
+                case configFieldsEnum.PORT3_USAGE:
+                case configFieldsEnum.PORT4_USAGE:
+                    return (UInt16)(portUsageStringtoEnum(valueString));
+                case configFieldsEnum.DATA_TYPE:
+                    return (UInt16)(packetTypeStringToEnum(valueString));
+                case configFieldsEnum.OPTO_RATE:
+                    return (UInt16)(packetRateStringToEnum(valueString));
+                // clock counts
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
+                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                    return (UInt16)(analogFilterClockFreqStringToCount(valueString));
+                case configFieldsEnum.HARD_IRON_X:
+                case configFieldsEnum.HARD_IRON_Y:
+                case configFieldsEnum.HARD_IRON_X_EXT:
+                case configFieldsEnum.HARD_IRON_Y_EXT:
+                    // ±10 scale: 5.0 becomes 16384, stored as 0x4000.
+                    return (UInt16)(HardIronOffsetStringToCount(valueString, model));
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
+                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                    return (SoftIronRatioStringToCount(valueString));
+                case configFieldsEnum.SOFT_IRON_ANGLE:
+                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                    return (UInt16)(SoftIronAngleStringToCount(valueString));
+                case configFieldsEnum.TRACK_OFF_OFFSET:
+                case configFieldsEnum.GPS_ROLL_OFFSET:
+                case configFieldsEnum.GPS_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
+                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
+                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                    return (UInt16)(degStringToSignedCount16(valueString));
+                case configFieldsEnum.TRACK_SWITCH:
+                    return (degToUnsignedCount16(valueString));
+                case configFieldsEnum.GPS_BAUD_RATE:
+                    return (UInt16)(GPSBaudRateStringToEnum(valueString));
+                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                    return (UInt16)(GPSPortProtocolStringToEnum(valueString));
+                case configFieldsEnum.BAROMETER_INPUT:
+                    return (baroToCount(valueString));
+                default:
+                    try
+                    {
+                        return (Convert.ToUInt16(valueString));
+                    }
+                    catch
+                    {
+                        return (0xFFFF);
+                    }
+            }
+        }
+        //60xx Nav320 Nav380, 64xx NAV420  all use 40/40 scale factors
+        public static string HardIronOffsetCountToString(short count, string model)
+        {
+            // The model text is searched for "80", "81" or "300" anywhere in it, so any model
+            // string containing those digits takes the ±10 scale. A null model throws
+            // NullReferenceException.
+            if ((model.IndexOf("80") != -1) || (model.IndexOf("81") != -1) || (model.IndexOf("300") != -1))
+            {
+                // The ±10 scale: 16384 gives 16384 * 10 / 32768 = 5.00000.
+                double conv = (double)count * 10.0 / (Math.Pow(2.0, 15.0));
+                return (conv.ToString("F5"));
+            }
+            else
+            {
+                // The ±1 scale: 16384 gives 0.50000.
+                return ((count / (Math.Pow(2.0, 15.0))).ToString("F5"));
+            }
+        }
+
+        /// <summary>
+        /// Always writes on the ±10 scale, whatever the model string holds.
+        /// </summary>
+        public static Int16 HardIronOffsetStringToCount(string hardIronString, string model)
+        {
+            // bounds check
+            double dVal = Convert.ToDouble(hardIronString);
+            // Out-of-range text is clamped, not rejected. The upper cap is 9.99970 rather than
+            // 10.0 because 10.0 would scale to 32768, one past Int16.MaxValue, and Convert.ToInt16
+            // would throw. 9.9997 scales to 32767.02, which rounds to 32767.
+            if (dVal < -10.0)
+                dVal = -10.0;
+            else if (dVal >= 10.0)
+                dVal = 9.99970;
+            // Dividing by 10 before scaling gives 3276.8 counts per unit, so 5.0 becomes 16384 and
+            // -10.0 becomes -32768. The model argument is not read here, so every model is written
+            // on the ±10 scale.
+            return Convert.ToInt16(dVal / 10.0 * Math.Pow(2.0, 15.0));
+        }
+
+        /// <summary>
+        /// Only the first control's Text is read. Any exception from the conversion becomes 0, but
+        /// markers returned without an exception, such as 0xFFFF, pass through unchanged. A 0
+        /// result can therefore mean an empty panel, unreadable text or a genuine zero.
+        /// </summary>
+        public static UInt16 fieldPanelToValue(configFieldsEnum type, Panel curPanel, string model)
+        {
+            // called when the dialog has been closed successfully -- read the contents
+            // of the field and convert it to a valid value for that field type
+
+            if (curPanel.Controls.Count < 1)  // no controls in this panel?
+                return 0;
+
+            try
+            {
+                return (fieldStringToValue(type, curPanel.Controls[0].Text, model));
+            }
+            catch // string conversion didn't work -- send a zero
+            {
+                return 0;
+            }
+        }
+        /// <summary>
+        /// Values outside the four members show as "invalid port usage", and that text parses back
+        /// as OFF.
+        /// </summary>
+        public static string portUsageEnumtoString(portUsageEnum fieldValue)
+        {
+            switch (fieldValue)
+            {
+                case portUsageEnum.OFF:
+                    return "port off";
+                case portUsageEnum.CRM:
+                    return "CRM port";
+                case portUsageEnum.UCB_PRIMARY:
+                    return "primary UCB port";
+                case portUsageEnum.UCB_SECONDARY:
+                    return "secondary UCB port";
+                default:
+                    return "invalid port usage";
+            }
+        }
+
+        /// <summary>
+        /// Unknown text, null included, maps to OFF, so this parser never fails.
+        /// </summary>
+        public static portUsageEnum portUsageStringtoEnum(string usageString)
+        {
+            switch (usageString)
+            {
+                case "CRM port":
+                    return portUsageEnum.CRM;
+                case "primary UCB port":
+                    return portUsageEnum.UCB_PRIMARY;
+                case "secondary UCB port":
+                    return portUsageEnum.UCB_SECONDARY;
+                case "port off":
+                default:
+                    return portUsageEnum.OFF;
+            }
+        }
+
+        /// <summary>
+        /// Unknown text maps to INDEPENDENT_AXES. alarmTypeEnumToString also shows unknown codes as
+        /// "Independent Axis", so this field never displays as invalid.
+        /// </summary>
+        public static alarmType alarmSelectorStringtoEnum(string alarmTypeString)
+        {
+            switch (alarmTypeString)
+            {
+                case "Independent Axis":
+                    return alarmType.INDEPENDENT_AXES;
+                case "Cone Angle":
+                    return alarmType.CONE_ANGLE;
+                default:
+                    return alarmType.INDEPENDENT_AXES;
+            }
+        }
+
+        public static string alarmTypeEnumToString(alarmType fieldValue)
+        {
+            switch (fieldValue)
+            {
+                case alarmType.INDEPENDENT_AXES:
+                    return "Independent Axis";
+                case alarmType.CONE_ANGLE:
+                    return "Cone Angle";
+                default:
+                    return "Independent Axis";
+            }
+        }
+
+        /// <summary>
+        /// Unknown codes show as "invalid", which ecuBaudRateStringToEnum reads back as BAUD_500K.
+        /// </summary>
+        public static string ecuBaudRateToString(ecuBaudRateEnum baud)
+        {
+            switch (baud)
+            {
+                case ecuBaudRateEnum.BAUD_500K:
+                    return ("500kbps");
+                case ecuBaudRateEnum.BAUD_250K:
+                    return ("250kbps");
+                case ecuBaudRateEnum.BAUD_125K:
+                    return ("125kbps");
+                default:
+                    return ("invalid");
+            }
+        }
+
+        /// <summary>
+        /// Each string here must match a case in baudRateStringToEnum character for character, or
+        /// the value will not round-trip. Unknown codes show as "invalid".
+        /// </summary>
+        public static string baudRateEnumToString(baudRateEnum fieldValue)
+        {
+            // returns string corresponding to a "RATE is x" field
+            switch (fieldValue)
+            {
+                case baudRateEnum.BAUD_9600:
+                    return "9600 baud";
+                case baudRateEnum.BAUD_19200:
+                    return "19200 baud";
+                case baudRateEnum.BAUD_38400:
+                    return "38400 baud";
+                case baudRateEnum.BAUD_57600:
+                    return "57600 baud";
+                case baudRateEnum.BAUD_115200:
+                    return "115200 baud";
+                case baudRateEnum.BAUD_230400:
+                    return "230400 baud";
+                case baudRateEnum.BAUD_460800:
+                    return "460800 baud";
+                case baudRateEnum.BAUD_912600:
+                    return "921600 baud";
+                default:
+                    return "invalid";
+            }
+        }
+
+        /// <summary>
+        /// Unknown codes show as "invalid", which ecuBaudRateDetectionToEnum reads back as CLOSE.
+        /// </summary>
+        public static string baudRateDetectionToString(ecuBaudRateDetectionEnum fieldValue)
+        {
+            switch (fieldValue)
+            {
+                case ecuBaudRateDetectionEnum.CLOSE:
+                    return "close";
+                case ecuBaudRateDetectionEnum.OPEN:
+                    return "open";
+                default:
+                    return "invalid";
+            }
+        }
+
+        /// <summary>
+        /// Unknown codes show as "invalid", which ecuOhmToEnum reads back as OFF.
+        /// </summary>
+        public static string Ohm120ToString(ecu120OhmEnum fieldValue)
+        {
+            switch (fieldValue)
+            {
+                case ecu120OhmEnum.OFF:
+                    return "OFF";
+                case ecu120OhmEnum.ON:
+                    return "ON";
+                default:
+                    return "invalid";
+            }
+        }
+
+        /// <summary>
+        /// Unknown text, including "invalid" and null, selects BAUD_57600.
+        /// </summary>
+        public static baudRateEnum baudRateStringToEnum(string baudString)
+        {
+            switch (baudString)
+            {
+                case "9600 baud":
+                    return baudRateEnum.BAUD_9600;
+                case "19200 baud":
+                    return baudRateEnum.BAUD_19200;
+                case "38400 baud":
+                    return baudRateEnum.BAUD_38400;
+                case "57600 baud":
+                    return baudRateEnum.BAUD_57600;
+                case "115200 baud":
+                    return baudRateEnum.BAUD_115200;
+                case "230400 baud":
+                    return baudRateEnum.BAUD_230400;
+                case "460800 baud":
+                    return baudRateEnum.BAUD_460800;
+                case "921600 baud":
+                    return baudRateEnum.BAUD_912600;
+                default:
+                    return baudRateEnum.BAUD_57600;
+            }
+        }
+
+        /* Express baud rate in units of bytes per second.
+         * For 115200baud = 11520 bytes/s
+         */
+        public static Int32 baudRateEnumToBytesPerSecond(baudRateEnum baudRateE)
+        {
+            // Bytes per second is baud / 10, ten bits on the wire per byte (start, eight data,
+            // stop). 115200 gives 11520.
+            switch (baudRateE)
+            {
+                case baudRateEnum.BAUD_9600:
+                    return (960);
+                case baudRateEnum.BAUD_19200:
+                    return (1920);
+                case baudRateEnum.BAUD_38400:
+                    return (3840);
+                case baudRateEnum.BAUD_57600:
+                    return (5760);
+                case baudRateEnum.BAUD_115200:
+                    return (11520);
+                case baudRateEnum.BAUD_230400:
+                    return (23040);
+                case baudRateEnum.BAUD_460800:
+                    return (46080);
+                case baudRateEnum.BAUD_912600:
+                    return (92160);
+                // Values with no case return 0, so a caller dividing by this result has to test
+                // for zero first.
+                default:
+                    return (0);
+            }
+        }
+
+        public static string packetRateEnumToString(packetRateDividerEnum fieldValue)
+        {
+            // returns string corresponding to a "RATE is x" field
+            switch (fieldValue)
+            {
+                // The divider members count down from a 100 Hz base, PRD_N giving 100 / N Hz:
+                // PRD_50 is 2 Hz, PRD_4 is 25 Hz and PRD_1 is 100 Hz. Rates above 100 Hz have
+                // their own named members.
+                case packetRateDividerEnum.PRD_STOP_STREAM:
+                    return "Quiet";
+                case packetRateDividerEnum.PRD_50:
+                    return "2 Hz";
+                case packetRateDividerEnum.PRD_20:
+                    return "5 Hz";
+                case packetRateDividerEnum.PRD_10:
+                    return "10 Hz";
+                case packetRateDividerEnum.PRD_5:
+                    return "20 Hz";
+                case packetRateDividerEnum.PRD_4:
+                    return "25 Hz";
+                case packetRateDividerEnum.PRD_2:
+                    return "50 Hz";
+                case packetRateDividerEnum.PRD_1:
+                    return "100 Hz";
+                case packetRateDividerEnum.PRD_200HZ:
+                    return "200 Hz";
+                case packetRateDividerEnum.PRD_500HZ:
+                    return "500 Hz";
+                case packetRateDividerEnum.PRD_1000HZ:
+                    return "1000 Hz";
+                case packetRateDividerEnum.PRD_2000HZ:
+                    return "2000 Hz";
+                default:
+                    return "Invalid packet rate";
+            }
+        }
+
+        public static packetRateDividerEnum packetRateStringToEnum(string dividerString)
+        {
+            switch (dividerString)
+            {
+                case "2 Hz":
+                    return packetRateDividerEnum.PRD_50;
+                case "5 Hz":
+                    return packetRateDividerEnum.PRD_20;
+                case "10 Hz":
+                    return packetRateDividerEnum.PRD_10;
+                case "20 Hz":
+                    return packetRateDividerEnum.PRD_5;
+                case "25 Hz":
+                    return packetRateDividerEnum.PRD_4;
+                case "50 Hz":
+                    return packetRateDividerEnum.PRD_2;
+                case "100 Hz":
+                    return packetRateDividerEnum.PRD_1;
+                case "200 Hz":
+                    return packetRateDividerEnum.PRD_200HZ;
+                case "500 Hz":
+                    return packetRateDividerEnum.PRD_500HZ;
+                case "1000 Hz":
+                    return packetRateDividerEnum.PRD_1000HZ;
+                case "2000 Hz":
+                    return packetRateDividerEnum.PRD_2000HZ;
+                // Any unrecognised string selects PRD_STOP_STREAM, including null and a rate not
+                // listed here. A mistyped rate therefore stops output rather than raising an
+                // error.
+                case "Quiet":
+                default:
+                    return packetRateDividerEnum.PRD_STOP_STREAM;
+            }
+        }
+
+        /// <summary>
+        /// Each string here must match the case in GPSBaudRateStringToEnum that returns the same
+        /// member, or the value changes on a round trip. Unknown codes show as "Invalid baud",
+        /// which parses back as GPSAutoBaud.
+        /// </summary>
+        public static string GPSPortBaudRateEnumToString(GPSPortBaudRateEnum fieldValue)
+        {
+            switch (fieldValue)
+            {
+                case GPSPortBaudRateEnum.GPSAutoBaud:
+                    return "Auto baud";
+                case GPSPortBaudRateEnum.GPSBaud4800:
+                    return "9600 baud";
+                case GPSPortBaudRateEnum.GPSBaud9600:
+                    return "19200 baud";
+                case GPSPortBaudRateEnum.GPSBaud19200:
+                    return "38400 baud";
+                case GPSPortBaudRateEnum.GPSBaud38400:
+                    return "57600 baud";
+                default:
+                    return "Invalid baud";
+            }
+        }
+
+        /// <summary>
+        /// Unknown text selects GPSAutoBaud.
+        /// </summary>
+        public static GPSPortBaudRateEnum GPSBaudRateStringToEnum(string fieldValue)
+        {
+            // returns string corresponding to a "RATE is x" field
+            switch (fieldValue)
+            {
+                case "Auto baud":
+                    return GPSPortBaudRateEnum.GPSAutoBaud;
+                case "9600 baud":
+                    return GPSPortBaudRateEnum.GPSBaud4800;
+                case "19200 baud":
+                    return GPSPortBaudRateEnum.GPSBaud9600;
+                case "38400 baud":
+                    return GPSPortBaudRateEnum.GPSBaud19200;
+                case "57600 baud":
+                    return GPSPortBaudRateEnum.GPSBaud38400;
+                default:
+                    return GPSPortBaudRateEnum.GPSAutoBaud;
+            }
+        }
+
+        /// <summary>
+        /// Unknown text, "invalid" included, selects BAUD_500K.
+        /// </summary>
+        public static ecuBaudRateEnum ecuBaudRateStringToEnum(string baud)
+        {
+            switch (baud)
+            {
+                case "500kbps":
+                    return (ecuBaudRateEnum.BAUD_500K);
+                case "250kbps":
+                    return (ecuBaudRateEnum.BAUD_250K);
+                case "125kbps":
+                    return (ecuBaudRateEnum.BAUD_125K);
+                default:
+                    return (ecuBaudRateEnum.BAUD_500K);
+            }
+        }
+
+        /// <summary>
+        /// Unknown text selects CLOSE.
+        /// </summary>
+        public static ecuBaudRateDetectionEnum ecuBaudRateDetectionToEnum(string detect)
+        {
+            switch (detect)
+            {
+                case "close":
+                    return (ecuBaudRateDetectionEnum.CLOSE);
+                case "open":
+                    return (ecuBaudRateDetectionEnum.OPEN);
+                default:
+                    return (ecuBaudRateDetectionEnum.CLOSE);
+            }
+        }
+
+        /// <summary>
+        /// Matching is case-sensitive, so "on" in lower case selects OFF.
+        /// </summary>
+        public static ecu120OhmEnum ecuOhmToEnum(string ohm)
+        {
+            switch (ohm)
+            {
+                case "OFF":
+                    return (ecu120OhmEnum.OFF);
+                case "ON":
+                    return (ecu120OhmEnum.ON);
+                default:
+                    return (ecu120OhmEnum.OFF);
+            }
+        }
+
+        /// <summary>
+        /// This parser takes the bare number without a unit, unlike packetRateStringToEnum. Unknown
+        /// text selects ODR_2HZ.
+        /// </summary>
+        public static ecuODREnum ecuODRToEnum(string odr)
+        {
+            switch (odr)
+            {
+                case "2":
+                    return (ecuODREnum.ODR_2HZ);
+                case "5":
+                    return (ecuODREnum.ODR_5HZ);
+                case "10":
+                    return (ecuODREnum.ODR_10HZ);
+                case "20":
+                    return (ecuODREnum.ODR_20HZ);
+                case "25":
+                    return (ecuODREnum.ODR_25HZ);
+                case "50":
+                    return (ecuODREnum.ODR_50HZ);
+                case "100":
+                    return (ecuODREnum.ODR_100HZ);
+                default:
+                    return (ecuODREnum.ODR_2HZ);
+            }
+        }
+
+        /// <summary>
+        /// Unknown codes show as "Invalid protocol", which parses back as auto detect.
+        /// </summary>
+        public static string GPSPortProtocolEnumToString(GPSPortProtocolEnum fieldValue)
+        {
+            switch (fieldValue)
+            {
+                case GPSPortProtocolEnum.GPSAutoBaud:                   // yes, I know it's the same as auto baud
+                    return "Auto detect";
+                case GPSPortProtocolEnum.GPSControlGPSnTech:
+                    return "ublox";
+                case GPSPortProtocolEnum.GPSControlNOVA_OEMV:
+                    return "Novatel binary";
+                case GPSPortProtocolEnum.GPSControlNOVA_OEM3:
+                    return "Novatel ASCII";
+                case GPSPortProtocolEnum.GPSControlNmea:
+                    return "NMEA";
+                default:
+                    return "Invalid protocol";
+            }
+        }
+
+        /// <summary>
+        /// Unknown text, null included, selects GPSAutoBaud.
+        /// </summary>
+        public static GPSPortProtocolEnum GPSPortProtocolStringToEnum(string fieldValue)
+        {
+            // returns string corresponding to a "RATE is x" field
+            switch (fieldValue)
+            {
+                case "Auto detect":
+                    return GPSPortProtocolEnum.GPSAutoBaud;   // yes, I know it's the same as auto baud
+                case "ublox":
+                    return GPSPortProtocolEnum.GPSControlGPSnTech;
+                case "Novatel binary":
+                    return GPSPortProtocolEnum.GPSControlNOVA_OEMV;
+                case "Novatel ASCII":
+                    return GPSPortProtocolEnum.GPSControlNOVA_OEM3;
+                case "NMEA":
+                    return GPSPortProtocolEnum.GPSControlNmea;
+                default:
+                    return GPSPortProtocolEnum.GPSAutoBaud;
+            }
+        }
+
+        /* 7 for count, 1 for checksum. packetSize is measured in bytes.
+         */
+        public static int packetSize(garvezaPacketEnum packetType)
+        {
+            Int32 dataSize = 0;
+            // Each entry is the payload length only; the fixed overhead is added once at the
+            // return. ANGLES0, for example, gives 30 + 7 = 37 bytes.
+            switch (packetType)
+            {
+                case garvezaPacketEnum.ANGLES0:
+                    dataSize = 30;
+                    break;
+                case garvezaPacketEnum.ANGLES1:
+                    dataSize = 32;
+                    break;
+                case garvezaPacketEnum.ANGLES2:
+                    dataSize = 30;
+                    break;
+                case garvezaPacketEnum.ANGLES3:
+                    dataSize = 52;
+                    break;
+                case garvezaPacketEnum.ANGLES4:
+                    dataSize = 38;
+                    break;
+                case garvezaPacketEnum.ANGLES5:
+                    dataSize = 52;
+                    break;
+                case garvezaPacketEnum.ANGLES6:
+                    dataSize = 10;
+                    break;
+                case garvezaPacketEnum.ANGLES7:
+                    dataSize = 16;
+                    break;
+                case garvezaPacketEnum.ANGLESUKF:
+                    dataSize = 42;
+                    break;
+                case garvezaPacketEnum.SCALED_SENSORS0:
+                    dataSize = 30;
+                    break;
+                case garvezaPacketEnum.SCALED_SENSORS1:
+                    dataSize = 24;
+                    break;
+                case garvezaPacketEnum.SCALED_SENSORS2:
+                    dataSize = 28;
+                    break;
+                case garvezaPacketEnum.SCALED_SENSORS3:
+                    dataSize = 54;
+                    break;
+                case garvezaPacketEnum.SCALED_SENSORSM:
+                    dataSize = 62;
+                    break;
+                case garvezaPacketEnum.NAVIGATION0:
+                    dataSize = 32;
+                    break;
+                case garvezaPacketEnum.NAVIGATION1:
+                    dataSize = 42;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW0:
+                    dataSize = 54;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW1:
+                    dataSize = 54;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW2:
+                    dataSize = 66;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW3:
+                    dataSize = 38;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW4:
+                    dataSize = 54;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW5:
+                    dataSize = 70;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW6:
+                    dataSize = 66;
+                    break;
+                case garvezaPacketEnum.FACTORYRAW7:
+                    dataSize = 134;
+                    break;
+                case garvezaPacketEnum.FACTORYRAWM:
+                    dataSize = 116;
+                    break;
+                case garvezaPacketEnum.TEST0:
+                    dataSize = 28;
+                    break;
+                case garvezaPacketEnum.TEST1:
+                    dataSize = 30;
+                    break;
+                case garvezaPacketEnum.ID:
+                    dataSize = 37; //count + id + major + minor + packetIDs + deviceID + model + dummy + checksum
+                    break;
+                case garvezaPacketEnum.VERSION_DATA:
+                    dataSize = 5;
+                    break;
+                case garvezaPacketEnum.VERSION_ALLDATA:
+                    dataSize = 15;
+                    break;
+                case garvezaPacketEnum.KERNEL_CPU:
+                    dataSize = 1;
+                    break;
+                case garvezaPacketEnum.OP_B1:
+                    dataSize = 1;
+                    break;
+                case garvezaPacketEnum.OP_B2:
+                    dataSize = 1;
+                    break;
+                default:
+                    // Packet types with no case, including KERNEL_TASKS, KERNEL_SEMAPHORES,
+                    // USER_MSG1, USER_MSG2 and any new member, get a payload of 1000, so the
+                    // method returns 1007.
+                    dataSize = 1000;
+                    break;
+            }
+            // The 7 is added for every type, the default included.
+            return (dataSize + 7);
+        }
+
+        public static string packetTypeEnumToString(garvezaPacketEnum fieldValue)
+        {
+            switch (fieldValue)
+            {
+                case garvezaPacketEnum.ANGLES0:
+                    return packetTypeString_angle0;
+                case garvezaPacketEnum.ANGLES1:
+                    return packetTypeString_angle1;
+                case garvezaPacketEnum.ANGLES2:
+                    return packetTypeString_angle2;
+                case garvezaPacketEnum.ANGLES3:
+                    return packetTypeString_angle3;
+                case garvezaPacketEnum.ANGLES4:
+                    return packetTypeString_angle4;
+                case garvezaPacketEnum.ANGLES5:
+                    return packetTypeString_angle5;
+                case garvezaPacketEnum.ANGLES6:
+                    return packetTypeString_angle6;
+                case garvezaPacketEnum.ANGLES7:
+                    return packetTypeString_angle7;
+                case garvezaPacketEnum.ANGLESUKF:
+                    return packetTypeString_angleU;
+                case garvezaPacketEnum.SCALED_SENSORS0:
+                    return packetTypeString_scaledSensor0;
+                case garvezaPacketEnum.SCALED_SENSORS1:
+                    return packetTypeString_scaledSensor1;
+                case garvezaPacketEnum.SCALED_SENSORS2:
+                    return packetTypeString_scaledSensor2;
+                case garvezaPacketEnum.SCALED_SENSORS3:
+                    return packetTypeString_scaledSensor3;
+                case garvezaPacketEnum.SCALED_SENSORSM:
+                    return packetTypeString_scaledSensorM;
+                case garvezaPacketEnum.NAVIGATION0:
+                    return packetTypeString_navigation0;
+                case garvezaPacketEnum.NAVIGATION1:
+                    return packetTypeString_navigation1;
+                case garvezaPacketEnum.FACTORYRAW0:
+                    return packetTypeString_factoryRaw0;
+                case garvezaPacketEnum.FACTORYRAW1:
+                    return packetTypeString_factoryRaw1;
+                case garvezaPacketEnum.FACTORYRAW2:
+                    return packetTypeString_factoryRaw2;
+                case garvezaPacketEnum.FACTORYRAW3:
+                    return packetTypeString_factoryRaw3;
+                case garvezaPacketEnum.FACTORYRAW4:
+                    return packetTypeString_factoryRaw4;
+                case garvezaPacketEnum.FACTORYRAW5:
+                    return packetTypeString_factoryRaw5;
+                case garvezaPacketEnum.FACTORYRAW6:
+                    return packetTypeString_factoryRaw6;
+                case garvezaPacketEnum.FACTORYRAW7:
+                    return packetTypeString_factoryRaw7;
+                case garvezaPacketEnum.FACTORYRAWM:
+                    return packetTypeString_factoryRawM;
+                case garvezaPacketEnum.TEST0:
+                    return packetTypeString_test0;
+                case garvezaPacketEnum.TEST1:
+                    return packetTypeString_test1;
+                case garvezaPacketEnum.ID:
+                    return packetTypeString_id;
+                case garvezaPacketEnum.VERSION_DATA:
+                    return packetTypeString_versionData;
+                case garvezaPacketEnum.VERSION_ALLDATA:
+                    return packetTypeString_versionAllData;
+                case garvezaPacketEnum.KERNEL_CPU:
+                    return packetTypeString_kernelCpu;
+                case garvezaPacketEnum.KERNEL_TASKS:
+                    return packetTypeString_kernelTasks;
+                case garvezaPacketEnum.KERNEL_SEMAPHORES:
+                    return packetTypeString_kernelSemaphores;
+                case garvezaPacketEnum.OP_B1:
+                    return packetTypeString_b1;
+                case garvezaPacketEnum.OP_B2:
+                    return packetTypeString_b2;
+                case garvezaPacketEnum.USER_MSG1:
+                    return packetTypeString_user1;
+                case garvezaPacketEnum.USER_MSG2:
+                    return packetTypeString_user2;
+                default:
+                    return "Unknown";
+            }
+        }
+
+        public static garvezaPacketEnum packetTypeStringToEnum(string packetString)
+        {
+            switch (packetString)
+            {
+                // Case labels must be compile-time constants, which is why the packet type strings
+                // are declared const. packetTypeEnumToString returns the same constants, so every
+                // named packet type round-trips exactly.
+                case packetTypeString_angle0:
+                    return garvezaPacketEnum.ANGLES0;
+                case packetTypeString_angle1:
+                    return garvezaPacketEnum.ANGLES1;
+                case packetTypeString_angle2:
+                    return garvezaPacketEnum.ANGLES2;
+                case packetTypeString_angle3:
+                    return garvezaPacketEnum.ANGLES3;
+                case packetTypeString_angle4:
+                    return garvezaPacketEnum.ANGLES4;
+                case packetTypeString_angle5:
+                    return garvezaPacketEnum.ANGLES5;
+                case packetTypeString_angle6:
+                    return garvezaPacketEnum.ANGLES6;
+                case packetTypeString_angle7:
+                    return garvezaPacketEnum.ANGLES7;
+                case packetTypeString_angleU:
+                    return garvezaPacketEnum.ANGLESUKF;
+                case packetTypeString_scaledSensor0:
+                    return garvezaPacketEnum.SCALED_SENSORS0;
+                case packetTypeString_scaledSensor1:
+                    return garvezaPacketEnum.SCALED_SENSORS1;
+                case packetTypeString_scaledSensor2:
+                    return garvezaPacketEnum.SCALED_SENSORS2;
+                case packetTypeString_scaledSensor3:
+                    return garvezaPacketEnum.SCALED_SENSORS3;
+                case packetTypeString_scaledSensorM:
+                    return garvezaPacketEnum.SCALED_SENSORSM;
+                case packetTypeString_navigation0:
+                    return garvezaPacketEnum.NAVIGATION0;
+                case packetTypeString_navigation1:
+                    return garvezaPacketEnum.NAVIGATION1;
+                case packetTypeString_factoryRaw0:
+                    return garvezaPacketEnum.FACTORYRAW0;
+                case packetTypeString_factoryRaw1:
+                    return garvezaPacketEnum.FACTORYRAW1;
+                case packetTypeString_factoryRaw2:
+                    return garvezaPacketEnum.FACTORYRAW2;
+                case packetTypeString_factoryRaw3:
+                    return garvezaPacketEnum.FACTORYRAW3;
+                case packetTypeString_factoryRaw4:
+                    return garvezaPacketEnum.FACTORYRAW4;
+                case packetTypeString_factoryRaw5:
+                    return garvezaPacketEnum.FACTORYRAW5;
+                case packetTypeString_factoryRaw6:
+                    return garvezaPacketEnum.FACTORYRAW6;
+                case packetTypeString_factoryRaw7:
+                    return garvezaPacketEnum.FACTORYRAW7;
+                case packetTypeString_factoryRawM:
+                    return garvezaPacketEnum.FACTORYRAWM;
+                case packetTypeString_test0:
+                    return garvezaPacketEnum.TEST0;
+                case packetTypeString_test1:
+                    return garvezaPacketEnum.TEST1;
+                case packetTypeString_id:
+                    return garvezaPacketEnum.ID;
+                case packetTypeString_versionData:
+                    return garvezaPacketEnum.VERSION_DATA;
+                case packetTypeString_versionAllData:
+                    return garvezaPacketEnum.VERSION_ALLDATA;
+                case packetTypeString_kernelCpu:
+                    return garvezaPacketEnum.KERNEL_CPU;
+                case packetTypeString_kernelTasks:
+                    return garvezaPacketEnum.KERNEL_TASKS;
+                case packetTypeString_kernelSemaphores:
+                    return garvezaPacketEnum.KERNEL_SEMAPHORES;
+                case packetTypeString_b1:
+                    return garvezaPacketEnum.OP_B1;
+                case packetTypeString_b2:
+                    return garvezaPacketEnum.OP_B2;
+                case packetTypeString_user1:
+                    return garvezaPacketEnum.USER_MSG1;
+                case packetTypeString_user2:
+                    return garvezaPacketEnum.USER_MSG2;
+                default:
+                    // Unlike the other parsers in this file, an unknown packet string throws
+                    // instead of returning a default. fieldPanelToValue catches the exception and
+                    // returns 0.
+                    throw new ArgumentException("bad packet string");
+            }
+        }
+
+        /* f = 1.5 MHz / (28*(count+1))
+         */
+        public static string analogFilterClockCountToFreqString(UInt32 count)
+        {
+            const UInt32 FOSC = 1500000;
+            UInt32 frequency;
+            // Integer division truncates, so the frequency is always a whole number and "f2"
+            // always ends in ".00". Count 0 gives 1500000 / 28 = 53571 Hz, count 9 gives 5357 Hz,
+            // and count 65535 gives 0 Hz. Callers here pass 16-bit counts, so the divisor stays
+            // between 28 and 1,835,008.
+            frequency = FOSC / ((28 * count) + 28);
+            return ((float)frequency).ToString("f2");
+        }
+
+        /* f = 1.5 MHz / (28*(count+1))
+         * This version Returns as float.
+         */
+        public static float analogFilterClockCountToFreqFloat(UInt32 count)
+        {
+            const UInt32 FOSC = 1500000;
+            UInt32 frequency;
+            // Same formula and truncation as the string version. A float is returned, but its
+            // value is always whole.
+            frequency = FOSC / ((28 * count) + 28);
+            return (float)frequency;
+        }
+
+        public static UInt32 analogFilterClockFreqStringToCount(string freqString)
+        {
+            // returns frequency count bits
+            try
+            {
+                double dVal;
+                // This is the inverse of the display formula. 5357 Hz gives 1500000 / (28 * 5357)
+                // - 1 = 9.0004, which rounds to 9, matching count 9 above. Zero Hz gives infinity,
+                // and any frequency above about 107143 Hz or below zero rounds to a negative
+                // count; all of these overflow UInt16. Text that is not a number throws
+                // FormatException, which is not caught here.
+                dVal = Convert.ToDouble(freqString);
+                // divide fosc by (28 * fosc/f-1)
+                return(Convert.ToUInt16(Math.Round((1500000.0 / (28.0 * dVal)) - 1)));
+            }
+            catch (OverflowException)
+            {
+                // The marker is returned as a normal value. fieldStringToValue passes it on
+                // unchanged, so callers see 0xFFFF rather than an exception.
+                return 0xFFFF;  // bad value marker, not valid
+            }
+        }
+
+        /// <summary>
+        /// Each axis enum has its own converter. Unknown codes show as "unknown orientation", which
+        /// the matching parser reads back as POS_X.
+        /// </summary>
+        public static string forwardOrientationToString(orientationField.forwardOrientationEnum inOrient)
+        {
+            switch (inOrient)
+            {
+                case orientationField.forwardOrientationEnum.POS_X:
+                    return ("+Ux");
+                case orientationField.forwardOrientationEnum.NEG_X:
+                    return ("-Ux");
+                case orientationField.forwardOrientationEnum.POS_Y:
+                    return ("+Uy");
+                case orientationField.forwardOrientationEnum.NEG_Y:
+                    return ("-Uy");
+                case orientationField.forwardOrientationEnum.POS_Z:
+                    return ("+Uz");
+                case orientationField.forwardOrientationEnum.NEG_Z:
+                    return ("-Uz");
+                default:
+                    return "unknown orientation";
+            }
+        }
+
+        public static string rightOrientationToString(orientationField.rightOrientationEnum inOrient)
+        {
+            switch (inOrient)
+            {
+                case orientationField.rightOrientationEnum.POS_X:
+                    return ("+Ux");
+                case orientationField.rightOrientationEnum.NEG_X:
+                    return ("-Ux");
+                case orientationField.rightOrientationEnum.POS_Y:
+                    return ("+Uy");
+                case orientationField.rightOrientationEnum.NEG_Y:
+                    return ("-Uy");
+                case orientationField.rightOrientationEnum.POS_Z:
+                    return ("+Uz");
+                case orientationField.rightOrientationEnum.NEG_Z:
+                    return ("-Uz");
+                default:
+                    return "unknown orientation";
+            }
+        }
+
+        public static string downOrientationToString(orientationField.downOrientationEnum inOrient)
+        {
+            switch (inOrient)
+            {
+                case orientationField.downOrientationEnum.POS_X:
+                    return ("+Ux");
+                case orientationField.downOrientationEnum.NEG_X:
+                    return ("-Ux");
+                case orientationField.downOrientationEnum.POS_Y:
+                    return ("+Uy");
+                case orientationField.downOrientationEnum.NEG_Y:
+                    return ("-Uy");
+                case orientationField.downOrientationEnum.POS_Z:
+                    return ("+Uz");
+                case orientationField.downOrientationEnum.NEG_Z:
+                    return ("-Uz");
+                default:
+                    return "unknown orientation";
+            }
+        }
+
+        /// <summary>
+        /// Unknown text selects POS_X. Forward, right and down are converted independently, and
+        /// nothing here checks that they name different axes.
+        /// </summary>
+        public static orientationField.forwardOrientationEnum forwardOrientationStringToEnum(string inOrientStr)
+        {
+            switch (inOrientStr)
+            {
+                case "+Ux":
+                    return orientationField.forwardOrientationEnum.POS_X;
+                case "-Ux":
+                    return orientationField.forwardOrientationEnum.NEG_X;
+                case "+Uy":
+                    return orientationField.forwardOrientationEnum.POS_Y;
+                case "-Uy":
+                    return orientationField.forwardOrientationEnum.NEG_Y;
+                case "+Uz":
+                    return orientationField.forwardOrientationEnum.POS_Z;
+                case "-Uz":
+                    return orientationField.forwardOrientationEnum.NEG_Z;
+                default:
+                    return orientationField.forwardOrientationEnum.POS_X;
+            }
+        }
+
+        /// <summary>
+        /// Unknown text selects POS_X, the same default as the forward axis.
+        /// </summary>
+        public static orientationField.rightOrientationEnum rightOrientationStringToEnum(string inOrientStr)
+        {
+            switch (inOrientStr)
+            {
+                case "+Ux":
+                    return orientationField.rightOrientationEnum.POS_X;
+                case "-Ux":
+                    return orientationField.rightOrientationEnum.NEG_X;
+                case "+Uy":
+                    return orientationField.rightOrientationEnum.POS_Y;
+                case "-Uy":
+                    return orientationField.rightOrientationEnum.NEG_Y;
+                case "+Uz":
+                    return orientationField.rightOrientationEnum.POS_Z;
+                case "-Uz":
+                    return orientationField.rightOrientationEnum.NEG_Z;
+                default:
+                    return orientationField.rightOrientationEnum.POS_X;
+            }
+        }
+
+        /// <summary>
+        /// Unknown text selects POS_X, the same default as the other two axes.
+        /// </summary>
+        public static orientationField.downOrientationEnum downOrientationStringToEnum(string inOrientStr)
+        {
+            switch (inOrientStr)
+            {
+                case "+Ux":
+                    return orientationField.downOrientationEnum.POS_X;
+                case "-Ux":
+                    return orientationField.downOrientationEnum.NEG_X;
+                case "+Uy":
+                    return orientationField.downOrientationEnum.POS_Y;
+                case "-Uy":
+                    return orientationField.downOrientationEnum.NEG_Y;
+                case "+Uz":
+                    return orientationField.downOrientationEnum.POS_Z;
+                case "-Uz":
+                    return orientationField.downOrientationEnum.NEG_Z;
+                default:
+                    return orientationField.downOrientationEnum.POS_X;
+            }
+        }
+
+        /// <summary>
+        /// Casting an int to an enum does not check range, so any value without a case falls to the
+        /// default and reads "reserved".
+        /// </summary>
+        public static string userBehaviorEnumToString(int idx)
+        {
+            try
+            {
+                switch ((userBehaviorEnum)idx)
+                {
+                    case userBehaviorEnum.FREE_INTEGRATE:
+                        return userBehaviorString_freelyIntegrate;
+                    case userBehaviorEnum.RESTART_OVER_RANGE:
+                        return userBehaviorString_restartOnOverRange;
+                    case userBehaviorEnum.STATIONARY_YAW_LOCK:
+                        return userBehaviorString_stationaryYawLock;
+                    case userBehaviorEnum.USE_GPS:
+                        return userBehaviorString_useGps;
+                    case userBehaviorEnum.USE_MAGS:
+                        return userBehaviorString_useMags;
+                    case userBehaviorEnum.DYNAMIC_MOTION:
+                        return userBehaviorString_dynamicMotion;
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string[] userBehaviorBoolToString(userBehaviorField inUserBehavior)
+        {
+            // The array has six slots indexed by userBehaviorEnum values, so those six members
+            // must be distinct and lie in 0..5. A value of 6 or more throws
+            // IndexOutOfRangeException, and a duplicate leaves one slot null.
+            string[] strings = new string[6];
+            strings[(int)userBehaviorEnum.FREE_INTEGRATE] = boolToString(inUserBehavior.freeIntegrate);
+            strings[(int)userBehaviorEnum.USE_MAGS] = boolToString(inUserBehavior.useMags);
+            strings[(int)userBehaviorEnum.USE_GPS] = boolToString(inUserBehavior.useGps);
+            strings[(int)userBehaviorEnum.STATIONARY_YAW_LOCK] = boolToString(inUserBehavior.stationaryYawLock);
+            strings[(int)userBehaviorEnum.RESTART_OVER_RANGE] = boolToString(inUserBehavior.restartOnOver);
+            strings[(int)userBehaviorEnum.DYNAMIC_MOTION] = boolToString(inUserBehavior.dynamicMotion);
+            return strings;
+        }
+        public static string boolToString(bool inBool)
+        {
+            if (inBool)
+                return ("ON");
+            return ("OFF");
+        }
+
+        /// <summary>
+        /// Always on the ±1 scale; the model-based ±10 scale is not applied. 16384 gives 0.5.
+        /// </summary>
+        public static float HardIronCountToFloat(Int16 count)
+        {
+            return ((float)(count / (Math.Pow(2.0, 15.0))));
+        }
+
+        /* Soft Iron ratio is unsigned
+         */
+        public static float SoftIronCountToFloat(UInt16 count)
+        {
+            // Read as unsigned, from 0 to just under 2: 49152 gives 1.5.
+            return ((float)(count / (Math.Pow(2.0, 15.0))));
+        }
+
+        /// <summary>
+        /// ±1 scale with five decimals: -16384 gives "-0.50000".
+        /// </summary>
+        public static string HardIronOffsetCountToString(Int16 count)
+        {
+            return ((count / (Math.Pow(2.0, 15.0))).ToString("F5"));
+        }
+        /// <summary>
+        /// Unsigned with five decimals: 49152 gives "1.50000".
+        /// </summary>
+        public static string SoftIronRatioCountToString(UInt16 count)
+        {
+            return ((count / (Math.Pow(2.0, 15.0))).ToString("F5"));
+        }
+
+        public static Int16 HardIronOffsetStringToCount(string hardIronString)
+        {
+            // bounds check
+            double dVal = Convert.ToDouble(hardIronString);
+            // Same clamp as the ±10 version, one decade down. 0.99997 scales to 32767.02 and
+            // rounds to 32767, while 1.0 would give 32768 and overflow Int16. -1.0 gives -32768.
+            if (dVal < -1.0)
+                dVal = -1.0;
+            else if (dVal >= 1.0)
+                dVal = 0.99997;
+            return Convert.ToInt16(dVal * Math.Pow(2.0, 15.0));
+        }
+
+        /* this is ratio of minor axis to major axis
+         */
+        public static UInt16 SoftIronRatioStringToCount(string softIronString)
+        {
+            double dVal = Convert.ToDouble(softIronString);
+            // The ratio is unsigned, from 0 to just under 2, and negative text becomes 0. The cap
+            // 1.99997 scales to 65535.02 and rounds to 65535, while 2.0 would give 65536 and
+            // overflow UInt16.
+            if (dVal < 0.0)
+                dVal = 0.0;
+            else if (dVal >= 2.0)
+                dVal = 1.99997;
+            // 1.0 becomes 32768 and 0.5 becomes 16384. This uses the same 32768-per-unit scale as
+            // hard iron, but with no sign bit.
+            return Convert.ToUInt16(dVal * Math.Pow(2.0, 15.0));
+        }
+
+        /// <summary>
+        /// The angle is stored in the same 65536-counts-per-turn form as the other angle fields.
+        /// </summary>
+        public static Int16 SoftIronAngleStringToCount(string softIronString)
+        {
+            // bounds check
+            double dVal = Convert.ToDouble(softIronString);
+            // Angles are clamped to ±180 degrees before scaling.
+            if (dVal < -180.0)
+                dVal = -180.0;
+            else if (dVal >= 180.0)
+                dVal =180.0;
+
+            // Angles use 65536 counts per full turn, about 182.04 counts per degree. For example
+            // 90 becomes 16384, -180 becomes -32768, and 45.5 becomes 8283.
+            return Convert.ToInt16(Math.Round(dVal * Math.Pow(2.0, 16.0) / 360.0));
+        }
+
+        /// <summary>
+        /// The signed angle count as degrees, from -180 to just under +180.
+        /// </summary>
+        public static float countToDeg(Int16 count)
+        {
+            // The product count * 360 is done in Int32 before the double division. Even 32767 *
+            // 360 = 11,796,120 fits, so nothing wraps. 16384 gives 90 and -16384 gives -90.
+            return ((float)(count * 360 / Math.Pow(2.0, 16.0)));
+        }
+
+        public static string countToDegString(Int16 count)
+        {
+            // Two decimals. 8283 gives 45.4998, shown as "45.50", so a value typed at 0.01 degree
+            // resolution survives the round trip.
+            return ((float)(count * 360 / Math.Pow(2.0, 16.0))).ToString("F2");
+        }
+
+        public static string countToDegString(UInt16 count)
+        {
+            // This reads the same 16 bits as unsigned: 49152 (0xC000) shows as 270.00, whereas the
+            // Int16 overload shows that pattern as -90.00. The overload a field goes through
+            // decides whether angles past 180 appear negative.
+            return ((float)(count * 360 / Math.Pow(2.0, 16.0))).ToString("F2");
+        }
+
+        // uses fixed format, so no format errors
+        public static Int16 degFloatToCount(float value)
+        {
+            return degStringToSignedCount16(value.ToString());
+        }
+
+        /// <summary>
+        /// The signed angle parse used by the offset fields. The result is handed on as Int16 and
+        /// widened to UInt16 by the caller.
+        /// </summary>
+        public static Int16 degStringToSignedCount16(string degString)
+        {
+            try
+            {
+                // The count is rounded, then narrowed to Int16. Anything that rounds outside
+                // -32768..32767, i.e. beyond about ±180 degrees, raises OverflowException and is
+                // returned as 0x7FFF, which displays as 179.99. Text that is not a number throws
+                // FormatException, and that is not caught here.
+                return (Convert.ToInt16(Math.Round(Convert.ToDouble(degString) * Math.Pow(2.0, 16.0) / 360.0)));
+            }
+            catch (OverflowException)
+            {
+                return (0x7FFF);
+            }
+        }
+
+        /// <summary>
+        /// Unsigned angle count: 32768 gives 180 and 49152 gives 270.
+        /// </summary>
+        public static float turnSwitchCountToDegFloat(UInt16 count)
+        {
+            return ((float)(count * 360 / Math.Pow(2.0, 16.0)));
+        }
+
+        /// <summary>
+        /// This goes through the text parser and so shares its overflow handling: -5.0f gives
+        /// 0xFFFF.
+        /// </summary>
+        public static UInt16 turnSwitchDegFloatToCount(float turnSwitchFloat)
+        {
+            return degToUnsignedCount16(turnSwitchFloat.ToString());
+        }
+
+        /// <summary>
+        /// Same conversion and overflow marker as degStringToSignedCount16.
+        /// </summary>
+        public static Int16 degToSignedCount16(string degString)
+        {
+            try
+            {
+                return (Convert.ToInt16(Math.Round(Convert.ToDouble(degString) * Math.Pow(2.0, 16.0) / 360.0)));
+            }
+            catch (OverflowException)
+            {
+                return (0x7FFF);
+            }
+        }
+        public static UInt16 degToUnsignedCount16(string degString)
+        {
+            try
+            {
+                // Negative angles round to a negative count, and 360 degrees or more rounds to
+                // 65536 or above. Both overflow and come back as 0xFFFF, which displays as 359.99.
+                return (Convert.ToUInt16(Math.Round(Convert.ToDouble(degString) * Math.Pow(2.0, 16.0) / 360.0)));
+            }
+            catch (OverflowException)
+            {
+                return (0xFFFF);
+            }
+        }
+        /// <summary>
+        /// This goes through the text parser, so 200.0f comes back as 0x7FFF.
+        /// </summary>
+        public static Int16 degToSignedCount16(float dVal)
+        {
+            return degStringToSignedCount16(dVal.ToString());
+        }
+        /// <summary>
+        /// This goes through the text parser, so -1.0f comes back as 0xFFFF.
+        /// </summary>
+        public static UInt16 degToUnsignedCount16(float dVal)
+        {
+            return degToUnsignedCount16(dVal.ToString());
+        }
+
+        /// <summary>
+        /// Counts are thousandths: 29.921 becomes 29921.
+        /// </summary>
+        public static UInt16 baroToCount(float fVal)
+        {
+            UInt16 ustVal = Convert.ToUInt16(Math.Round(fVal * 1000.0));
+            // The clamp runs after rounding: 20.0 becomes 25000, and 35.0 or more becomes 35000.
+            if (ustVal < (25000))
+            {
+                ustVal = 25000;
+            }
+            else if (ustVal >= 35000)
+            {
+                ustVal = 35000;
+            }
+            return ustVal;
+        }
+        public static UInt16 baroToCount(string st)
+        {
+            return baroToCount((float)Convert.ToDouble(st));
+        }
+
+        public static string baroCountToString(UInt16 count)
+        {
+            // Three decimals match the thousandths resolution: 29921 gives "29.921", which
+            // baroToCount reads back as 29921.
+            return ((float)(count / 1000.0)).ToString("F3");
+        }
+        public static float baroCountToFloat(UInt16 count)
+        {
+            // 29921 gives 29.921.
+            return (float)(count / 1000.0);
+        }
+
+        public static Int16 rollStringToCount(string st)
+        {
+            // bounds check -- rollBoundsCheck already ensures the right sign
+            double roll;
+            roll = Convert.ToDouble(st);
+
+            if (roll >= 180.0f)
+                roll = 180.0f;
+            else if (roll < -180.0f)
+                roll = -180.0f;
+            return Convert.ToInt16((roll * Math.Pow(2.0, 15.0)));
+        }
+        /// <summary>
+        /// Same as the overload taking a model, but it parses without a model, so hard iron text is
+        /// read on the ±1 scale.
+        /// </summary>
+        public static UInt16 fieldPanelToValue(configFieldsEnum type, Panel curPanel)
+        {
+            // called when the dialog has been closed successfully -- read the contents
+            // of the field and convert it to a valid value for that field type
+
+            if (curPanel.Controls.Count < 1)  // no conrols in this panel?
+                return 0;
+
+            try
+            {
+                return (fieldStringToValue(type, curPanel.Controls[0].Text));
+            }
+            catch // string conversion didn't work -- send a zero
+            {
+                return 0;
+            }
+        }
+
+        public static string OldBitEnumToString(int idx)
+        {
+            try
+            {
+                // All bit-name lookups below follow this pattern. The index is cast to that
+                // group's bitField enum without a range check. Any value without a case, including
+                // a member the enum defines but the switch omits, shows as "reserved".
+                switch ((bitField.oldBitEnum)idx)
+                {
+                    case bitField.oldBitEnum.ALGO_INTEGRITY_LSB:
+                        return "Algorithm Integrity (LSB)";
+                    case bitField.oldBitEnum.ALGO_INTEGRITY_MSB:
+                        return "Algorithm Integrity (MSB)";
+                    case bitField.oldBitEnum.EEPROM_ERROR:
+                        return "EEPROM Error";
+                    case bitField.oldBitEnum.HARDWARE_ERROR:
+                        return "Hardware Error";
+                    case bitField.oldBitEnum.MAG_ALIGN:
+                        return "Mag Align";
+                    case bitField.oldBitEnum.NO_1PPS_LOCK:
+                        return "No 1PPS Lock";
+                    case bitField.oldBitEnum.NO_GPS_LOCK:
+                        return "No GPS Lock";
+                    case bitField.oldBitEnum.SENSOR_OVER_RANGE:
+                        return "Sensor Over Range";
+                    case bitField.oldBitEnum.SERIAL_COMM:
+                        return "Serial Comm Error";
+                    case bitField.oldBitEnum.SOFTWARE_ERROR:
+                        return "Software Error";
+                    // "Turn Switch" is also the label swStatusEnumToString gives HEADING_SWITCH,
+                    // so the text alone does not identify the group.
+                    case bitField.oldBitEnum.TURN_SWITCH:
+                        return "Turn Switch";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string masterBitStatusEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.masterBitStatusEnum)idx)
+                {
+                    case bitField.masterBitStatusEnum.COMM_ERROR:
+                        return "Comm Error";
+                    case bitField.masterBitStatusEnum.COMM_STATUSs:
+                        return "Comm Status";
+                    case bitField.masterBitStatusEnum.HW_ERROR:
+                        return "Hardware Error";
+                    case bitField.masterBitStatusEnum.HW_STATUS:
+                        return "Hardware Status";
+                    case bitField.masterBitStatusEnum.MASTER_FAILURE:
+                        return "Master Failure";
+                    case bitField.masterBitStatusEnum.MASTER_STATUS:
+                        return "Master Status";
+                    case bitField.masterBitStatusEnum.SENSOR_STATUS:
+                        return "Sensor Status";
+                    case bitField.masterBitStatusEnum.SW_ERROR:
+                        return "Software Error";
+                    case bitField.masterBitStatusEnum.SW_STATUS:
+                        return "Software Status";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string masterBitStatusTopEnumToString(int idx)
+        {
+            try
+            {
+                // The labels here are not unique across groups: "Mag Align", "OAT Fail" and
+                // "Sensor Status" also appear elsewhere. "Master Fail" here and "Master Failure"
+                // in masterBitStatusEnumToString are different strings, so text matching on one
+                // will not find the other.
+                switch ((bitField.masterBitStatusTopEnum)idx)
+                {
+                    case bitField.masterBitStatusTopEnum.MASTER_FAILURE:
+                        return "Master Fail";
+                    case bitField.masterBitStatusTopEnum.ALGO_INIT:
+                        return "Algorithm Init";
+                    case bitField.masterBitStatusTopEnum.ATTITUDE:
+                        return "Attitude";
+                    case bitField.masterBitStatusTopEnum.HEADING:
+                        return "Heading";
+                    case bitField.masterBitStatusTopEnum.AIR_DATA:
+                        return "Air Data";
+                    case bitField.masterBitStatusTopEnum.MAG_ALIGN:
+                        return "Mag Align";
+                    case bitField.masterBitStatusTopEnum.OAT:
+                        return "OAT Fail";
+                    case bitField.masterBitStatusTopEnum.MASTER_STATUS:
+                        return "Master Status";
+                    case bitField.masterBitStatusTopEnum.HW_STATUS:
+                        return "HW Status";
+                    case bitField.masterBitStatusTopEnum.COMM_STATUS:
+                        return "COM Status";
+                    case bitField.masterBitStatusTopEnum.SW_STATUS:
+                        return "SW Status";
+                    case bitField.masterBitStatusTopEnum.SENSOR_STATUS:
+                        return "Sensor Status";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string hwBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.hwBitEnum)idx)
+                {
+                    case bitField.hwBitEnum.POWER_ERROR:
+                        return "Power Error";
+                    case bitField.hwBitEnum.ENVIRONMENT_ERROR:
+                        return "Environmental Error";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string hwPowerBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.hwPowerBitEnum)idx)
+                {
+                    case bitField.hwPowerBitEnum.INPUT_POWER:
+                        return "Input Power";
+                    case bitField.hwPowerBitEnum.INPUT_CURRENT:
+                        return "Input Current";
+                    case bitField.hwPowerBitEnum.INPUT_VOLTAGE:
+                        return "Input Voltage";
+                    case bitField.hwPowerBitEnum.BUS_5V:
+                        return "5V Bus";
+                    case bitField.hwPowerBitEnum.BUS_3V:
+                        return "3V Bus";
+                    case bitField.hwPowerBitEnum.BUS_2V:
+                        return "2V Bus";
+                    case bitField.hwPowerBitEnum.REF_2PT5V:
+                        return "2.5V Reference";
+                    case bitField.hwPowerBitEnum.BUS_6V:
+                        return "6V Bus";
+                    case bitField.hwPowerBitEnum.GROUND_REF:
+                        return "Ground Reference";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string hwSensorBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.hwSensorBitEnum)idx)
+                {
+                    case bitField.hwSensorBitEnum.XACCEL_CURRENT:
+                        return "Accel1 Current";
+                    case bitField.hwSensorBitEnum.XACCEL2_CURRENT:
+                        return "Accel2 Current";
+                    case bitField.hwSensorBitEnum.RACCEL_CURRENT:
+                        return "Accel3 Current";
+                    case bitField.hwSensorBitEnum.XRATE_CURRENT:
+                        return "Rate1 Current";
+                    case bitField.hwSensorBitEnum.XRATE2_CURRENT:
+                        return "Rate2 Current";
+                    case bitField.hwSensorBitEnum.RRATE_CURRENT:
+                        return "Rate3 Current";
+                    case bitField.hwSensorBitEnum.SRATIC_CURRENT:
+                        return "Static Pressure Current";
+                    case bitField.hwSensorBitEnum.DPRESS_CURRENT:
+                        return "Dynamic Pressure Current";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string hwInternalCommBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.hwInternalCommEnum)idx)
+                {
+                    case bitField.hwInternalCommEnum.SENSOR_DATA_ERROR:
+                        return "Sensor Data Err";
+                    case bitField.hwInternalCommEnum.ADC_ERROR:
+                        return "ADC Err";
+                    case bitField.hwInternalCommEnum.IOUP_NO_COMM:
+                        return "IOUP No Comm";
+                    case bitField.hwInternalCommEnum.IOUP_NO_LOAD:
+                        return "IOUP No Load";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string hwEnvBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.hwEnvBitEnum)idx)
+                {
+                    case bitField.hwEnvBitEnum.INTERNAL_TEMPERATURE:
+                        return "PCB Temp";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string comBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.comBitEnum)idx)
+                {
+                    case bitField.comBitEnum.COM_PORT_A_ERROR:
+                        return "Serial Port A Error";
+                    case bitField.comBitEnum.COM_PORT_B_ERROR:
+                        return "Serial Port B Error";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string comSerialBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.comSerialBitEnum)idx)
+                {
+                    case bitField.comSerialBitEnum.BREAK_DETECT:
+                        return "Break Detect";
+                    case bitField.comSerialBitEnum.FRAMING_ERROR:
+                        return "Framing Error";
+                    case bitField.comSerialBitEnum.PARITY_ERROR:
+                        return "Parity Error";
+                    case bitField.comSerialBitEnum.RX_OVERFLOW:
+                        return "RX oveflow";
+                    case bitField.comSerialBitEnum.TX_OVERFLOW:
+                        return "TX overflow";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string swBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.swBitEnum)idx)
+                {
+                    case bitField.swBitEnum.ALGORITHM_ERROR:
+                        return "Algorithm Error";
+                    case bitField.swBitEnum.DATA_ERROR:
+                        return "Data Error";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string swAlgBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.swAlgBitEnum)idx)
+                {
+                    case bitField.swAlgBitEnum.ALGORITHM_INIT:
+                        return "Algorithm Init";
+                    case bitField.swAlgBitEnum.MISSED_NAV_STEP:
+                        return "Missed Navigation Step";
+                    case bitField.swAlgBitEnum.OVER_RANGE:
+                        return "Over Range";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+        public static string swDataBitEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.swDataBitEnum)idx)
+                {
+                    case bitField.swDataBitEnum.CAL_CRC_ERROR:
+                        return "Cal CRC Error";
+                    case bitField.swDataBitEnum.MAG_ALIGN_OOB:
+                        return "Mag Align Out of Bounds";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string hwStatusEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.hwStatusEnum)idx)
+                {
+                    case bitField.hwStatusEnum.NO_DGPS:
+                        return "No DGPS";
+                    case bitField.hwStatusEnum.NO_PPS_SYNC:
+                        return "Unlocked 1PPS";
+                    case bitField.hwStatusEnum.NO_IGPS_SYNC:
+                        return "Unlocked Internal GPS";
+                    case bitField.hwStatusEnum.NO_EE_SYNC:
+                        return "Unlocked EEPROM";
+                    case bitField.hwStatusEnum.OAT_FAIL:
+                        return "OAT Fail";
+                    case bitField.hwStatusEnum.EXT_MAG_FAIL:
+                        return "Ext Mag Fail";
+                    case bitField.hwStatusEnum.INTERNAL_AIR_DATA:
+                        return "Internal Air Data";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string comStatusEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.comStatusEnum)idx)
+                {
+                    // The labels name the missing source ("No External GPS"), while the members
+                    // are named for the aiding input.
+                    case bitField.comStatusEnum.EXT_GPS_DATA_AIDING:
+                        return "No External GPS";
+                    case bitField.comStatusEnum.EXT_MAG_DATA_AIDING:
+                        return "No External Mag";
+                    case bitField.comStatusEnum.EXT_AIR_DATA_AIDING:
+                        return "No External Air Data";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string swStatusEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.swStatusEnum)idx)
+                {
+                    case bitField.swStatusEnum.ALGO_STATUS_INIT:
+                        return "Algorithm Initializing";
+                    case bitField.swStatusEnum.HIGH_GAIN_MODE:
+                        return "High Gain";
+                    case bitField.swStatusEnum.ATTITUDE_ONLY_ALG:
+                        return "Attitude Only Alg";
+                    case bitField.swStatusEnum.HEADING_SWITCH:
+                        return "Turn Switch";
+                    case bitField.swStatusEnum.NO_TRK_REFERENCE:
+                        return "No GPS track ref";
+                    case bitField.swStatusEnum.NO_MAG_HEADING_REFERENCE:
+                        return "No Mag Heading ref";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        public static string sensorStatusEnumToString(int idx)
+        {
+            try
+            {
+                switch ((bitField.sensorStatusEnum)idx)
+                {
+                    case bitField.sensorStatusEnum.SENS_OVER_RANGE:
+                        return "Sensor Over Range";
+                    case bitField.sensorStatusEnum.MAG_ALIGN_OUT_OF_BOUNDS:
+                        return "Mag Alignment Invalid";
+                    case bitField.sensorStatusEnum.MAG_SN_FAIL:
+                        return "Mag SN Match Fail";
+                    case bitField.sensorStatusEnum.NO_AIR_DATA_AIDING:
+                        return "No Air Data Aiding";
+                    default:
+                        return "reserved";
+                }
+            }
+            catch
+            {
+                return "reserved";
+            }
+        }
+
+        #endregion
+    }
+
+}

@@ -1,0 +1,12 @@
+namespace Garveza.packetLib
+{
+    public class rs422HwVersionReqPacket : rs422Packet
+    {
+        public rs422HwVersionReqPacket()
+        {
+            // An empty payload makes the length field 1, covering only the id.
+            this.dataBytes=0x00;
+            this.id = 0xFA;
+        }
+    }
+}
