@@ -7,7 +7,7 @@ using System.Windows.Forms ;
 using System.Drawing;
 using GARVEZA.NavView.factoryCfgUserControls;
 using GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls;
-using navViewApp ;
+using static GARVEZA.NavView.navViewApp;
 namespace GARVEZA.NavView
 {
     /// <summary>

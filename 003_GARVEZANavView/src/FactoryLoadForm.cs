@@ -5,9 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Garveza.packetLib;
 using NationalInstruments.UI;
-using GARVEZA.NavGUI;
 using GARVEZA.NavView.factoryCfgUserControls;
-using GARVEZA.NavView.myGlobalFuncs;
 
 namespace GARVEZA.NavView
 {

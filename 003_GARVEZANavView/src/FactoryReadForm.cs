@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using GARVEZA.NavView;
-using navViewApp;
+using static GARVEZA.NavView.navViewApp;
 using GARVEZA.NavView.Config;
 using GARVEZA.NavView.factoryCfgUserControls;
 

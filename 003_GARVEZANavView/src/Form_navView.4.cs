@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using System.Xml.Serialization;
 
-using Garveza.NavGUI.Display;
 using Garveza.packetLib;
 
 using Microsoft.Win32;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using Garveza.packetLib;
-using navViewData;
-using Garveza.ConfigurationGUI;
 
 
 namespace GARVEZA.NavView
@@ -394,7 +392,7 @@ namespace GARVEZA.NavView
         /// present, each one redraws the horizon in turn, and the last non-null one in this order
         /// (b2 last) is the one left showing.
         /// </summary>
-        public void navViewUpdateHorizonView(horizonViewForm horizonView, packetQueueCollection pQueues)
+        public void navViewUpdateHorizonView(horizonViewForm horizonView, navViewData.packetQueueCollection pQueues)
         {
             if (pQueues.a0Packet != null)
             {
@@ -469,7 +467,7 @@ namespace GARVEZA.NavView
         /// Feeds the compass from the queues that hold a packet. The last non-null one in this
         /// order (b1 last) is the one left showing. a6, a7 and b2 packets never drive the compass.
         /// </summary>
-        public void navViewUpdateCompassView(compassViewForm compassView, packetQueueCollection pQueues)
+        public void navViewUpdateCompassView(compassViewForm compassView, navViewData.packetQueueCollection pQueues)
         {
             if (pQueues.a0Packet != null)
             {

@@ -8,11 +8,6 @@ using System.Windows.Forms;
 using System.IO;
 
 using Garveza.packetLib;
-using Garveza.navView;
-using Garveza.navGUI;
-using Garveza.navViewDisplay;
-using Garveza.navViewApp;
-using Garveza.navGraph;
 
 
 namespace GARVEZA.NavView

@@ -2,11 +2,8 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 
-using IMSystems;
-using GarvezaPacketLib;
 using GARVEZA.Serial;
 
-using GARVEZA.NavView.Properties;
 
 namespace GARVEZA.NavView
 {

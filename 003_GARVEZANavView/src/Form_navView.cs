@@ -8,12 +8,6 @@ using System.Threading;
 using NationalInstruments.UI.WindowsForms;
 using NationalInstruments.UI;
 
-using GARVEZA.NavGUI;
-using GARVEZA.UiLib;
-using GARVEZA.SensorMessages;
-using GARVEZA.Utils;
-using GARVEZA.GarvezaMsg;
-using GARVEZA.MagCalib3D;
 
 namespace GARVEZA.NavView
 {

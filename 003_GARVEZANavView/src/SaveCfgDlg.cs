@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Garveza.packetLib;
-using Garveza.NavGUI;
 using GARVEZA.NavView.factoryCfgUserControls;
 
 

@@ -1,6 +1,5 @@
 #region using directives
-using navGUI;
-using navViewLib;
+using static GARVEZA.NavView.navViewLib;
 
 using System;
 using System.IO;

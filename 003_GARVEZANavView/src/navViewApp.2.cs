@@ -11,7 +11,6 @@ using GARVEZA.Serial;
 using GARVEZA.NavView.Config;
 using GARVEZA.NavView.factoryCfgUserControls;
 using navView.dataPacketUserControls;
-using GARVEZA.NavView.TraceLog;
 
 #endregion data bus messages
 

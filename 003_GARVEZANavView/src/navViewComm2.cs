@@ -7,7 +7,6 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
 //Library Manager Class
-using GARVEZA.NavGUI;
 
 //packet library
 using Garveza.packetLib;

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
-using navGUILib;
 using Garveza.packetLib;
 
 namespace GARVEZA.NavView

@@ -1,7 +1,4 @@
 using System;
-using Garveza.serialLib;
-using Garveza.dataLib;
-using Garveza.globalDefs;
 
 namespace Garveza.packetLib
 {

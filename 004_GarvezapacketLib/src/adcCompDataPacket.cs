@@ -66,7 +66,7 @@ namespace Garveza.packetLib
             int i = 0;
             try
             {
-                if (leftRight == leftRightEnum.leftEnum)
+                if (leftRight == leftRightEnum.left)
                 {
                     source = RS422EquipmentEnum.adcLeft;
                     dest = RS422EquipmentEnum.ahrsLeft;

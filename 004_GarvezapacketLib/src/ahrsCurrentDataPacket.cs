@@ -50,7 +50,7 @@ namespace Garveza.packetLib
         {
             try
             {
-                if (leftRight == leftRightEnum.leftEnum)
+                if (leftRight == leftRightEnum.left)
                 {
                     source = RS422EquipmentEnum.ahrsLeft;
                     dest = RS422EquipmentEnum.adcLeft;

@@ -13,7 +13,7 @@ namespace Garveza.packetLib
         public garvezaPacket_echo(int numBytes)
             : base()
         {
-            this.id = (ushort)packetDefEnum.XBOWSPP_CUSTOM_ECHO_PACKET_ID;
+            this.id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_ECHO;
             this.dataBytes = numBytes;
         }
     }
@@ -27,7 +27,7 @@ namespace Garveza.packetLib
         public garvezaPacket_echoResponse(packet basePacket)
             : base()
         {
-            this.id = (ushort)packetDefEnum.XBOWSPP_CUSTOM_ECHO_PACKET_ID;
+            this.id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_ECHO;
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
 

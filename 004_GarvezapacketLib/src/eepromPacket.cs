@@ -107,7 +107,7 @@ namespace Garveza.packetLib
         public garvezaPacket_ReadEeprom(byte nWords): base()
         {
             numWords = nWords;
-            id = (ushort)packetIdEnum.READ_EEPROM;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM;
         }
     }
 
@@ -118,7 +118,7 @@ namespace Garveza.packetLib
             // Three header bytes plus two bytes per word; with 4 words dataBytes is 11.
             dataBytes = nWords * 2 + 3;
             numWords = nWords;
-            id = (ushort)packetIdEnum.WRITE_EEPROM;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
         }
     }
 
@@ -126,7 +126,7 @@ namespace Garveza.packetLib
     {
         public garvezaPacket_ReadEepromResponse(packet basePacket): base()
         {
-            id = (ushort)packetIdEnum.READ_EEPROM;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM;
             // The length comes from the received packet, not from numWords, so a response is
             // copied whole even if its count byte disagrees.
             dataBytes = basePacket.dataBytes;
@@ -141,7 +141,7 @@ namespace Garveza.packetLib
     {
         public garvezaPacket_WriteEepromResponse(packet basePacket): base()
         {
-            id = (ushort)packetIdEnum.WRITE_EEPROM;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
             dataBytes = basePacket.dataBytes;
             preamble = basePacket.preamble;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);
@@ -158,14 +158,14 @@ namespace Garveza.packetLib
             // Same layout as an EEPROM write: 3 header bytes plus two bytes per word.
             dataBytes = nWords * 2 + 3;
             numWords = nWords;
-            id = (ushort)packetIdEnum.WRITE_CALIBRATION;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE;
         }
     }
     public class garvezaPacket_WriteCalibrationResponse : eepromPacket
     {
         public garvezaPacket_WriteCalibrationResponse(packet basePacket) : base()
         {
-            id = (ushort)packetIdEnum.WRITE_CALIBRATION;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE;
             dataBytes = basePacket.dataBytes;
             preamble = basePacket.preamble;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);

@@ -138,7 +138,7 @@ namespace Garveza.packetLib
         public garvezaPacket_setFields(byte nFields)
             : base(nFields)
         {
-            id = (ushort)packetIdEnum.SET_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
         }
     }
 
@@ -150,7 +150,7 @@ namespace Garveza.packetLib
         public garvezaPacket_writeFields(byte nFields)
             : base(nFields)
         {
-            id = (ushort)packetIdEnum.WRITE_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS;
         }
     }
 
@@ -162,7 +162,7 @@ namespace Garveza.packetLib
         public garvezaPacket_getFieldsResponse(packet basePacket)
             : base(basePacket)
         {
-            id = (ushort)packetIdEnum.GET_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS;
         }
     }
 
@@ -174,7 +174,7 @@ namespace Garveza.packetLib
         public garvezaPacket_readFieldsResponse(packet basePacket)
             : base(basePacket)
         {
-            id = (ushort)packetIdEnum.READ_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS;
         }
     }
 

@@ -107,7 +107,7 @@ namespace Garveza.packetLib
         public garvezaPacket_getFields(byte nFields)
             : base(nFields)
         {
-            id = (ushort)packetIdEnum.GET_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS;
         }
     }
     /// <summary>
@@ -118,7 +118,7 @@ namespace Garveza.packetLib
         public garvezaPacket_readFields(byte nFields)
             : base(nFields)
         {
-            id = (ushort)packetIdEnum.READ_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS;
         }
     }
 
@@ -126,7 +126,7 @@ namespace Garveza.packetLib
     {
         public garvezaPacket_setFieldsResponse(packet basePacket) : base(basePacket)
         {
-            id = (ushort)packetIdEnum.SET_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
         }
     }
 
@@ -135,7 +135,7 @@ namespace Garveza.packetLib
         public garvezaPacket_writeFieldsResponse(packet basePacket)
             : base(basePacket)
         {
-            id = (ushort)packetIdEnum.WRITE_FIELDS;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS;
         }
     }
 

@@ -130,7 +130,7 @@ namespace Garveza.packetLib
             // Five bytes cover the 32-bit address and the count byte of the 32-bit layout.
             dataBytes = 5;
             this.numBytes32 = nBytes;
-            id = (ushort)packetIdEnum.READ_APP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_APP;
         }
     }
 
@@ -142,7 +142,7 @@ namespace Garveza.packetLib
         public calralixPacket_ReadIAP(byte nBytes): base()
         {
             this.numBytes = nBytes;
-            id = (ushort)packetIdEnum.READ_IAP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_IAP;
         }
     }
 
@@ -153,7 +153,7 @@ namespace Garveza.packetLib
             // Five header bytes plus the data: 64 bytes give 69.
             this.dataBytes = nBytes + 5;
             this.numBytes32 = nBytes;
-            id = (ushort)packetIdEnum.WRITE_APP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_APP;
         }
     }
 
@@ -164,7 +164,7 @@ namespace Garveza.packetLib
             // Three header bytes plus the data: 64 bytes give 67.
             this.dataBytes = nBytes + 3;
             this.numBytes = nBytes;
-            id = (ushort)packetIdEnum.WRITE_IAP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_IAP;
         }
     }
 
@@ -172,7 +172,7 @@ namespace Garveza.packetLib
     {
         public calralixPacket_ReadAppResponse(packet basePacket): base()
         {
-            id = (ushort)packetIdEnum.READ_APP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_APP;
             this.dataBytes = basePacket.dataBytes;
             this.preamble = basePacket.preamble;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);
@@ -186,7 +186,7 @@ namespace Garveza.packetLib
         public calralixPacket_ReadIAPResponse(packet basePacket)
             : base()
         {
-            id = (ushort)packetIdEnum.READ_IAP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_IAP;
             this.dataBytes = basePacket.dataBytes;
             this.preamble = basePacket.preamble;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);
@@ -199,7 +199,7 @@ namespace Garveza.packetLib
     {
         public calralixPacket_WriteAppResponse(packet basePacket): base()
         {
-            id = (ushort)packetIdEnum.WRITE_APP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_APP;
             this.dataBytes = basePacket.dataBytes;
             this.preamble = basePacket.preamble;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);
@@ -213,7 +213,7 @@ namespace Garveza.packetLib
         public calralixPacket_WriteIAPResponse(packet basePacket)
             : base()
         {
-            id = (ushort)packetIdEnum.WRITE_IAP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_WRITE_IAP;
             this.dataBytes = basePacket.dataBytes;
             this.preamble = basePacket.preamble;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);
@@ -227,7 +227,7 @@ namespace Garveza.packetLib
         public calralixPacket_Jump2Iap()
             : base()
         {
-            id = (ushort)packetIdEnum.JUMP_TO_IAP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_JUMP_IAP;
             // Jump commands carry no payload.
             dataBytes = 0;
         }
@@ -237,7 +237,7 @@ namespace Garveza.packetLib
     {
         public calralixPacket_Jump2IapResponse(packet basePacket): base()
         {
-            id = (ushort)packetIdEnum.JUMP_TO_IAP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_JUMP_IAP;
             preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);
@@ -251,7 +251,7 @@ namespace Garveza.packetLib
         public calralixPacket_Jump2App()
             : base()
         {
-            id = (ushort)packetIdEnum.JUMP_TO_APP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_JUMP_APP;
             dataBytes = 0;
         }
     }
@@ -260,7 +260,7 @@ namespace Garveza.packetLib
     {
         public calralixPacket_Jump2AppResponse(packet basePacket) : base()
         {
-            id = (ushort)packetIdEnum.JUMP_TO_APP;
+            id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_JUMP_APP;
             preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, this.data, 0, dataBytes);

@@ -10,7 +10,7 @@ namespace Garveza.packetLib
 		public garvezaPacket_getPacket()
 			: base()
 		{
-			this.id   = (ushort)packetDefEnum.XBOWCMDPACKET_GETPACKET;
+			this.id   = (ushort)garvezaPacketEnum.GARVEZA_PACKET_GET_PACKET;
 			this.dataBytes = 2;
 		}	
 
@@ -39,7 +39,7 @@ namespace Garveza.packetLib
         public garvezaPacket_calibrate()
             : base()
         {
-            this.id = (ushort)packetDefEnum.XBOWCMDPACKET_CALIBRATE;
+            this.id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE;
             this.dataBytes = 2;
         }
     }
@@ -53,7 +53,7 @@ namespace Garveza.packetLib
         public garvezaPacket_calibrateAck(packet basePacket)
             : base()
         {
-            this.id = (ushort)packetDefEnum.XBOWCMDPACKET_CALIBRATE;
+            this.id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE;
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
 

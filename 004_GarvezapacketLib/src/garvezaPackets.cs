@@ -57,7 +57,7 @@ namespace Garveza.packetLib
             // The model string chosen here decides the hard-iron scale below; this overload is the
             // only way to get the 10x scale, because the one-argument constructor leaves MODEL as
             // a single space, which matches none of the model substrings.
-            this.id             = (int)garvezaPacketEnum.pktID_calibrateParamsResponse; // Update types
+            this.id             = (int)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS; // Update types
             this.preamble       = basePacket.preamble;
             this.dataBytes      = basePacket.dataBytes;
             // Only the first dataBytes bytes of the base payload are copied, so the data array
@@ -75,7 +75,7 @@ namespace Garveza.packetLib
         /// <param name="basePacket"></param>
         public garvezaPacket_calibrateParamsResponse(packet basePacket)
         {
-            this.id             = (int)garvezaPacketEnum.pktID_calibrateParamsResponse; // Update types
+            this.id             = (int)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS; // Update types
             this.preamble       = basePacket.preamble;
             this.dataBytes      = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);
@@ -217,7 +217,7 @@ namespace Garveza.packetLib
         /// <param name="basePacket"></param>
         public garvezaPacket_calibrateParams1Response(packet basePacket)
         {
-            this.id = (int)garvezaPacketEnum.pktID_calibrateParams1Response; // Update types
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS1; // Update types
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);
@@ -331,7 +331,7 @@ namespace Garveza.packetLib
             // The two-argument constructor stores the model so the hard-iron properties can pick
             // their scale; the one-argument form keeps the default single-space model and always
             // uses the 2^-15 scale.
-            this.id = (int)garvezaPacketEnum.pktID_calibrateParams3Response; // Update types
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS3; // Update types
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);
@@ -346,7 +346,7 @@ namespace Garveza.packetLib
         /// <param name="basePacket"></param>
         public garvezaPacket_calibrateParams3Response(packet basePacket)
         {
-            this.id = (int)garvezaPacketEnum.pktID_calibrateParams3Response; // Update types
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS3; // Update types
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);
@@ -495,7 +495,7 @@ namespace Garveza.packetLib
         {
             // This is a command with no payload; only the id and a zero length are set, and the
             // packet is not sent here.
-            this.id = (int)garvezaPacketEnum.pktID_swReset; // reset software
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_SW_RESET; // reset software
             this.dataBytes = 0;
         }
 
@@ -514,7 +514,7 @@ namespace Garveza.packetLib
         {
             // The response keeps the same id as the reset command, so a caller tells request and
             // reply apart by type, not by id.
-            this.id = (int)garvezaPacketEnum.pktID_swReset;
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_SW_RESET;
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);
@@ -534,7 +534,7 @@ namespace Garveza.packetLib
         /// </summary>
         public garvezaPacket_algReset()
         {
-            this.id = (int)garvezaPacketEnum.pktID_algReset;
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_ALG_RESET;
             this.dataBytes = 0;
         }
 
@@ -553,7 +553,7 @@ namespace Garveza.packetLib
         {
             // The algorithm reset reply also reuses the command id rather than a separate response
             // id.
-            this.id = (int)garvezaPacketEnum.pktID_algReset;
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_ALG_RESET;
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);
@@ -572,7 +572,7 @@ namespace Garveza.packetLib
         /// </summary>
         public garvezaPacket_unlockEeprom()
         {
-            this.id = (int)garvezaPacketEnum.pktID_unlockEeprom;
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_UNLOCK_EEPROM;
             // The payload is exactly the two bytes of unlockCrc, so the length must stay 2 while
             // that field is at offset 0.
             this.dataBytes = 2;
@@ -601,7 +601,7 @@ namespace Garveza.packetLib
         public garvezaPacket_unlockEepromResponse(packet basePacket)
         {
             // The reply reuses the unlock command id, and its payload is copied as received.
-            this.id = (int)garvezaPacketEnum.pktID_unlockEeprom;
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_UNLOCK_EEPROM;
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);
@@ -623,7 +623,7 @@ namespace Garveza.packetLib
         public garvezaPacket_errorResponse(packet basePacket)
         {
             // The error reply is tagged with the error id whatever the base packet id was.
-            this.id = (int)garvezaPacketEnum.pktID_error;
+            this.id = (int)garvezaPacketEnum.GARVEZA_PACKET_ERROR;
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
             Array.Copy(basePacket.data, 0, data, 0, this.dataBytes);

@@ -48,7 +48,7 @@ namespace Garveza.packetLib
             int i = 0;
             try
             {
-                if (leftRight == leftRightEnum.leftEnum)
+                if (leftRight == leftRightEnum.left)
                 {
                     source = RS422EquipmentEnum.gpsLeft;
                     dest = RS422EquipmentEnum.ahrsLeft;

@@ -26,7 +26,7 @@ namespace Garveza.packetLib
             int i;
             try
             {
-                if (leftRight == leftRightEnum.leftEnum)
+                if (leftRight == leftRightEnum.left)
                 {
                     source = RS422EquipmentEnum.gpsLeft;
                     dest = RS422EquipmentEnum.ahrsLeft;

@@ -13,7 +13,7 @@ namespace Garveza.packetLib
         public garvezaPacket_ping()
             : base()
         {
-            this.id = (ushort)packetDefEnum.XBOWSPP_CUSTOM_PING_PACKET_ID;
+            this.id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_PING;
             this.dataBytes = 0;
         }
     }
@@ -27,7 +27,7 @@ namespace Garveza.packetLib
         public garvezaPacket_pingResponse(packet basePacket)
             : base()
         {
-            this.id = (ushort)packetDefEnum.XBOWSPP_CUSTOM_PING_PACKET_ID;
+            this.id = (ushort)garvezaPacketEnum.GARVEZA_PACKET_PING;
             this.preamble = basePacket.preamble;
             this.dataBytes = basePacket.dataBytes;
 

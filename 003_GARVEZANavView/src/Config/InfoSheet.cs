@@ -1,4 +1,4 @@
-using navViewLib;
+using static GARVEZA.NavView.navViewLib;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

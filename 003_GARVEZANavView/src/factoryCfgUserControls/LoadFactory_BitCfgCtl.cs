@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using GARVEZA.NavView;
 using navView.dataPacketUserControls;
-using Garveza.navGUI;
 using Garveza.packetLib;
 
 

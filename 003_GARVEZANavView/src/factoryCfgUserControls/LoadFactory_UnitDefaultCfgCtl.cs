@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Garveza.packetLib;
-using Garveza.packetLib.productConfigFields;
+using static Garveza.packetLib.productConfigFields;
 using GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls;
 
 namespace GARVEZA.NavView.factoryCfgUserControls

@@ -13,11 +13,6 @@ using OpenTK;
 
 using Garveza.packetLib;
 using GARVEZA.NavView.Config;
-using GARVEZA.NavView.operations;
-using GARVEZA.NavView.operations.interfaces;
-using GARVEZA.GuiCustomLib;
-using GARVEZA.NavView.Executable__Debug;
-using GARVEZA.NavView.NavGUI;
 #endregion
 namespace GARVEZA.NavView.factoryCfgUserControls
 {

@@ -8,13 +8,10 @@ using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 
 using Garveza.packetLib;
-using Garveza.deviceLib;
 #if USE_NAV_ENGINE || USE_LE_ENGINE
 using GARVEZANavEngineLib;
 #endif
 
-using GARVEZA.NavFormsLib;
-using GARVEZA.stateLib;
 
 namespace GARVEZA.NavView.messageViewUserControls {
     public class Angle3PacketCtl : UserControl,   engUnitInerface {

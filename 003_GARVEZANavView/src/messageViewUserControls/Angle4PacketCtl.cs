@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Garveza.packetLib;
-using Garveza.SimpleEditor;
-using EditFieldBase;
-using GARVEZA.NavView.packetSupport;
 
 namespace GARVEZA.NavView.messageViewUserControls
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using Garveza.packetLib;
 using GARVEZA.NavView;
-using navViewApp;
+using static GARVEZA.NavView.navViewApp;
 
 namespace GARVEZA.NavView.messageViewUserControls
 {

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 
-using GARVEZA.NavView.dataControls;
-using GARVEZA.NavView.dataPacketUserControls;
 using GARVEZA.NavView;
 
 namespace GARVEZA.NavView.messageViewUserControls

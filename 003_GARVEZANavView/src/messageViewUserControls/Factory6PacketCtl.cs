@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using NationalInstruments.UI;
 using NationalInstruments.UI.WindowsForms;
 using OpenTK;
-using Garveza.NavGUI.Rendering;
-using Garveza.NavGUI.CommonControls;
 using Garveza.packetLib;
 using navView.dataPacketUserControls;
 

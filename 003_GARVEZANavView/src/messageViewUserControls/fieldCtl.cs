@@ -4,9 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Garveza.packetLib;
-using GARVEZA.NavGUI;
-using GARVEZA.NavGUI.OpenGL;
-using GARVEZA.NavView.navViewApp;
+using static GARVEZA.NavView.navViewApp;
 
 namespace GARVEZA.NavView.messageViewUserControls
 {

@@ -1,6 +1,5 @@
 using System;
 using Garveza.packetLib;
-using NavGUI.userControls.plotUserControl;
 
 namespace GARVEZA.NavView.messageViewUserControls
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Garveza.packetLib;
-using Garveza.packetLib.productConfigFields;
+using static Garveza.packetLib.productConfigFields;
 
 namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
 {

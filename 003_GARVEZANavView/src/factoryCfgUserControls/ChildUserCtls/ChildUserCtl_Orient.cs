@@ -1,6 +1,5 @@
 using System;
 using Garveza.packetLib;
-using GARVEZA.navGUI;
 
 namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
 {

@@ -18,11 +18,6 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
     public delegate void ValidateModelDelegate ( object sender, bool isValid );
 
     /**
-     * Delegate for the orientation validate
-     */
-    public delegate void ValidateOrientDelegate ( object sender, bool isValid );
-
-    /**
      * Delegate for the model and serial number validate
      */
     public delegate void ValidateModelOrSNDelegate ( object sender, bool modelValid, bool snValid );

@@ -1,0 +1,5 @@
+// PLACEHOLDER (phase 1): to be written.
+namespace Garveza.UCBComm
+{
+    public class GarvezaUCBSerial { }
+}
