@@ -79,87 +79,86 @@ namespace GARVEZA.NavView
             switch (fieldType)
             {
                 // Several fields have no case here and come back as "unknown field type". These
-                // are the GPS_*_EXT offsets, the PERMANENT_*_MAX limits, PERMANENT_ALARM_SELECTOR
-                // and the ECU fields.
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
+                // are the alarm limits, alarmSelector and the ECU fields.
+                case configFieldsEnum.analogFilterClock1:
                     return "Analog filter clocks 1";
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
+                case configFieldsEnum.analogFilterClock2:
                     return "Analog filter clocks 2";
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                case configFieldsEnum.analogFilterClock3:
                     return "Analog filter clocks 3";
-                case configFieldsEnum.BAUD_RATE:
+                case configFieldsEnum.baudRate:
                     return "Baud rate";
-                case configFieldsEnum.DATA_TYPE:
+                case configFieldsEnum.contPacketType:
                     return "Packet type";
-                case configFieldsEnum.OPTO_RATE:
+                case configFieldsEnum.packetRateDivider:
                     return "Packet rate";
-                case configFieldsEnum.USER_BEHAVIOR:
+                case configFieldsEnum.userBehaviorSwitches:
                     return "User behavior";
-                case configFieldsEnum.ORIENTATION:
+                case configFieldsEnum.orientation:
                     return "Orientation";
-                case configFieldsEnum.ORIENTATION_EXT:
+                case configFieldsEnum.orientationExt:
                     return "Orientation External";
-                case configFieldsEnum.HARD_IRON_X:
+                case configFieldsEnum.xHardIronBias:
                     return "X hard iron bias";
-                case configFieldsEnum.HARD_IRON_Y:
+                case configFieldsEnum.yHardIronBias:
                     return "Y hard iron bias";
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
+                case configFieldsEnum.softIronScaleRatio:
                     return "Soft Iron Scale Ratio";
-                case configFieldsEnum.SOFT_IRON_ANGLE:
+                case configFieldsEnum.softIronAngle:
                     return "Soft Iron Angle";
-                case configFieldsEnum.TRACK_OFF_OFFSET:
+                case configFieldsEnum.headingTrackOffset:
                     return "Heading Track Offset";
-                case configFieldsEnum.TRACK_SWITCH:
+                case configFieldsEnum.turnSwitchThresh:
                     return "Turn Switch Threshold";
-                case configFieldsEnum.BIT_MSG_HW:
+                case configFieldsEnum.hwStatusEnable:
                     return "Hardware Status Enable";
-                case configFieldsEnum.BIT_MSG_COMM:
+                case configFieldsEnum.comStatusEnable:
                     return "Comm Status Enable";
-                case configFieldsEnum.BIT_MSG_SW:
+                case configFieldsEnum.swStatusEnable:
                     return "Software Status Enable";
-                case configFieldsEnum.BIT_MSG_SENS:
+                case configFieldsEnum.sensorStatusEnable:
                     return "Sensor Status Enable";
-                case configFieldsEnum.GPS_BAUD_RATE:
+                case configFieldsEnum.gpsBaud:
                     return "GPS baud rate";
-                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                case configFieldsEnum.gpsProtocol:
                     return "GPS protocol";
-                case configFieldsEnum.BAROMETER_INPUT:
+                case configFieldsEnum.baroSetting:
                     return "Baro Setting";
-                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
+                case configFieldsEnum.rollOffset:
                     return "Roll Offset";
-                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
+                case configFieldsEnum.pitchOffset:
                     return "Pitch Offset";
-                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                case configFieldsEnum.yawOffset:
                     return "Yaw Offset";
-                // The GPS_ROLL_OFFSET and GPS_PITCH_OFFSET fields carry the "Ext Mag" labels.
+                // The rollOffsetExtMag and pitchOffsetExtMag fields carry the "Ext Mag" labels.
                 // configFieldsStringToEnum maps those labels back to the same two members.
-                case configFieldsEnum.GPS_ROLL_OFFSET:
+                case configFieldsEnum.rollOffsetExtMag:
                     return "Roll Offset Ext Mag";
-                case configFieldsEnum.GPS_PITCH_OFFSET:
+                case configFieldsEnum.pitchOffsetExtMag:
                     return "Pitch Offset Ext Mag";
-                case configFieldsEnum.HARD_IRON_X_EXT:
+                case configFieldsEnum.xHardIronBiasExt:
                     return "X hard iron bias Ext";
-                case configFieldsEnum.HARD_IRON_Y_EXT:
+                case configFieldsEnum.yHardIronBiasExt:
                     return "Y hard iron bias Ext";
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                case configFieldsEnum.softIronScaleRatioExt:
                     return "Soft Iron Scale Ratio Ext";
-                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                case configFieldsEnum.softIronAngleExt:
                     return "Soft Iron Angle Ext";
-                case configFieldsEnum.PORT1_USAGE:
+                case configFieldsEnum.portOneUsage:
                     return "Port One Usage";
-                case configFieldsEnum.PORT2_USAGE:
+                case configFieldsEnum.portTwoUsage:
                     return "Port Two Usage";
-                case configFieldsEnum.PORT3_USAGE:
+                case configFieldsEnum.portThreeUsage:
                     return "Port Three Usage";
-                case configFieldsEnum.PORT4_USAGE:
+                case configFieldsEnum.portFourUsage:
                     return "Port Four Usage";
-                case configFieldsEnum.PORT1_BAUD_RATE:
+                case configFieldsEnum.portOneBaudRate:
                     return "Port One Baud Rate";
-                case configFieldsEnum.PORT2_BAUD_RATE:
+                case configFieldsEnum.portTwoBaudRate:
                     return "Port Two Baud Rate";
-                case configFieldsEnum.PORT3_BAUD_RATE:
+                case configFieldsEnum.portThreeBaudRate:
                     return "Port Three Baud Rate";
-                case configFieldsEnum.PORT4_BAUD_RATE:
+                case configFieldsEnum.portFourBaudRate:
                     return "Port Four Baud Rate";
                 default:
                     return "unknown field type";
@@ -179,88 +178,88 @@ namespace GARVEZA.NavView
             {
                 case "Filter XY Accel":
                 case "Filter XZ Accel":
-                    return configFieldsEnum.ANALOG_FILTER_CLOCKS1;
+                    return configFieldsEnum.analogFilterClock1;
                 case "Filter Z Accel":
                 case "Filter Y Accel":
-                    return configFieldsEnum.ANALOG_FILTER_CLOCKS2;
+                    return configFieldsEnum.analogFilterClock2;
                 case "Filter Rate Sensor":
-                    return configFieldsEnum.ANALOG_FILTER_CLOCKS3;
+                    return configFieldsEnum.analogFilterClock3;
                 case "Baud rate":
-                    return configFieldsEnum.BAUD_RATE;
+                    return configFieldsEnum.baudRate;
                 case "Packet type":
-                    return configFieldsEnum.DATA_TYPE;
+                    return configFieldsEnum.contPacketType;
                 case "Packet rate":
-                    return configFieldsEnum.OPTO_RATE;
+                    return configFieldsEnum.packetRateDivider;
                 case "Orientation":
-                    return configFieldsEnum.ORIENTATION;
+                    return configFieldsEnum.orientation;
                 case "Orientation External":
-                    return configFieldsEnum.ORIENTATION_EXT;
+                    return configFieldsEnum.orientationExt;
                 case "User behavior":
-                    return configFieldsEnum.USER_BEHAVIOR;
+                    return configFieldsEnum.userBehaviorSwitches;
                 case "X hard iron bias":
-                    return configFieldsEnum.HARD_IRON_X;
+                    return configFieldsEnum.xHardIronBias;
                 case "Y hard iron bias":
-                    return configFieldsEnum.HARD_IRON_Y;
+                    return configFieldsEnum.yHardIronBias;
                 case "Soft Iron Scale Ratio":
-                    return configFieldsEnum.SOFT_IRON_SCALE_RATIO;
+                    return configFieldsEnum.softIronScaleRatio;
                 case "Soft Iron Angle":
-                    return configFieldsEnum.SOFT_IRON_ANGLE;
+                    return configFieldsEnum.softIronAngle;
                 case "Heading Track Offset":
-                    return configFieldsEnum.TRACK_OFF_OFFSET;
+                    return configFieldsEnum.headingTrackOffset;
                 case "Turn Switch Threshold":
-                    return configFieldsEnum.TRACK_SWITCH;
+                    return configFieldsEnum.turnSwitchThresh;
                 case "Hardware Status Enable":
-                    return configFieldsEnum.BIT_MSG_HW;
+                    return configFieldsEnum.hwStatusEnable;
                 case "Comm Status Enable":
-                    return configFieldsEnum.BIT_MSG_COMM;
+                    return configFieldsEnum.comStatusEnable;
                 case "Software Status Enable":
-                    return configFieldsEnum.BIT_MSG_SW;
+                    return configFieldsEnum.swStatusEnable;
                 case "Sensor Status Enable":
-                    return configFieldsEnum.BIT_MSG_SENS;
+                    return configFieldsEnum.sensorStatusEnable;
                 case "GPS baud rate":
-                    return configFieldsEnum.GPS_BAUD_RATE;
+                    return configFieldsEnum.gpsBaud;
                 case "GPS protocol":
-                    return configFieldsEnum.GPS_PORT_PROTOCOL;
+                    return configFieldsEnum.gpsProtocol;
                 case "X hard iron bias Ext":
-                    return configFieldsEnum.HARD_IRON_X_EXT;
+                    return configFieldsEnum.xHardIronBiasExt;
                 case "Y hard iron bias Ext":
-                    return configFieldsEnum.HARD_IRON_Y_EXT;
+                    return configFieldsEnum.yHardIronBiasExt;
                 case "Soft Iron Scale Ratio Ext":
-                    return configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT;
+                    return configFieldsEnum.softIronScaleRatioExt;
                 case "Soft Iron Angle Ext":
-                    return configFieldsEnum.SOFT_IRON_ANGLE_EXT;
+                    return configFieldsEnum.softIronAngleExt;
                 case "Baro Setting":
-                    return configFieldsEnum.BAROMETER_INPUT;
+                    return configFieldsEnum.baroSetting;
                 case "Roll Offset":
-                    return configFieldsEnum.PERMANENT_ROLL_OFFSET;
+                    return configFieldsEnum.rollOffset;
                 case "Pitch Offset":
-                    return configFieldsEnum.PERMANENT_PITCH_OFFSET;
+                    return configFieldsEnum.pitchOffset;
                 case "Yaw Offset":
-                    return configFieldsEnum.PERMANENT_YAW_OFFSET;
+                    return configFieldsEnum.yawOffset;
                 case "Roll Offset Ext Mag":
-                    return configFieldsEnum.GPS_ROLL_OFFSET;
+                    return configFieldsEnum.rollOffsetExtMag;
                 case "Pitch Offset Ext Mag":
-                    return configFieldsEnum.GPS_PITCH_OFFSET;
+                    return configFieldsEnum.pitchOffsetExtMag;
                 case "Port One Usage":
-                    return configFieldsEnum.PORT1_USAGE;
+                    return configFieldsEnum.portOneUsage;
                 case "Port Two Usage":
-                    return configFieldsEnum.PORT2_USAGE;
+                    return configFieldsEnum.portTwoUsage;
                 case "Port Three Usage":
-                    return configFieldsEnum.PORT3_USAGE;
+                    return configFieldsEnum.portThreeUsage;
                 case "Port Four Usage":
-                    return configFieldsEnum.PORT4_USAGE;
+                    return configFieldsEnum.portFourUsage;
                 case "Port One Baud Rate":
-                    return configFieldsEnum.PORT1_BAUD_RATE;
+                    return configFieldsEnum.portOneBaudRate;
                 case "Port Two Baud Rate":
-                    return configFieldsEnum.PORT2_BAUD_RATE;
+                    return configFieldsEnum.portTwoBaudRate;
                 case "Port Three Baud Rate":
-                    return configFieldsEnum.PORT3_BAUD_RATE;
+                    return configFieldsEnum.portThreeBaudRate;
                 case "Port Four Baud Rate":
-                    return configFieldsEnum.PORT4_BAUD_RATE;
+                    return configFieldsEnum.portFourBaudRate;
                 default:
-                    // An unmatched label, null or empty included, falls back to OPTO_RATE rather
+                    // An unmatched label, null or empty included, falls back to packetRateDivider rather
                     // than failing, so a caller cannot tell an unknown label from "Packet rate".
-                    return configFieldsEnum.OPTO_RATE;
+                    return configFieldsEnum.packetRateDivider;
             }
         }
 
@@ -273,86 +272,81 @@ namespace GARVEZA.NavView
             switch (fieldType)
             {
                 // enums
-                case configFieldsEnum.BAUD_RATE:
+                case configFieldsEnum.baudRate:
                 // This overload shows hard iron on the fixed ±1 scale and is the only one with
                 // display cases for the ECU fields. The overload taking a model scales hard iron
                 // by model and shows ECU fields as plain numbers.
-                case configFieldsEnum.PORT1_BAUD_RATE:
-                case configFieldsEnum.PORT2_BAUD_RATE:
-                case configFieldsEnum.PORT3_BAUD_RATE:
-                case configFieldsEnum.PORT4_BAUD_RATE:
+                case configFieldsEnum.portOneBaudRate:
+                case configFieldsEnum.portTwoBaudRate:
+                case configFieldsEnum.portThreeBaudRate:
+                case configFieldsEnum.portFourBaudRate:
                     return baudRateEnumToString((baudRateEnum)fieldValue);
-                case configFieldsEnum.PORT1_USAGE:
-                case configFieldsEnum.PORT2_USAGE:
-                case configFieldsEnum.PORT3_USAGE:
-                case configFieldsEnum.PORT4_USAGE:
+                case configFieldsEnum.portOneUsage:
+                case configFieldsEnum.portTwoUsage:
+                case configFieldsEnum.portThreeUsage:
+                case configFieldsEnum.portFourUsage:
                     return portUsageEnumtoString((portUsageEnum)fieldValue);
-                case configFieldsEnum.DATA_TYPE:
+                case configFieldsEnum.contPacketType:
                     // An unknown packet code shows as "Unknown". packetTypeStringToEnum rejects
                     // that text, so fieldPanelToValue turns it into 0.
                     return packetTypeEnumToString((garvezaPacketEnum)fieldValue);
-                case configFieldsEnum.OPTO_RATE:
+                case configFieldsEnum.packetRateDivider:
                     // An unknown rate code shows as "Invalid packet rate", which parses back as
-                    // PRD_STOP_STREAM.
+                    // quiet.
                     return packetRateEnumToString((packetRateDividerEnum)fieldValue);
                 // clock counts
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                case configFieldsEnum.analogFilterClock1:
+                case configFieldsEnum.analogFilterClock2:
+                case configFieldsEnum.analogFilterClock3:
                     return analogFilterClockCountToFreqString((UInt16)(fieldValue));
-                case configFieldsEnum.HARD_IRON_X:
-                case configFieldsEnum.HARD_IRON_Y:
-                case configFieldsEnum.HARD_IRON_X_EXT:
-                case configFieldsEnum.HARD_IRON_Y_EXT:
+                case configFieldsEnum.xHardIronBias:
+                case configFieldsEnum.yHardIronBias:
+                case configFieldsEnum.xHardIronBiasExt:
+                case configFieldsEnum.yHardIronBiasExt:
                     // The 16-bit field is reinterpreted as signed. 0x8000 is -32768 and shows as
                     // -1.00000 on this ±1 scale.
                     return HardIronOffsetCountToString((short)fieldValue);
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                case configFieldsEnum.softIronScaleRatio:
+                case configFieldsEnum.softIronScaleRatioExt:
                     return SoftIronRatioCountToString(fieldValue);
-                case configFieldsEnum.SOFT_IRON_ANGLE:
-                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                case configFieldsEnum.softIronAngle:
+                case configFieldsEnum.softIronAngleExt:
                     // Signed degrees: raw 0xC000 shows as -90.00.
                     return countToDegString((short)fieldValue);
-                case configFieldsEnum.TRACK_OFF_OFFSET:
-                case configFieldsEnum.GPS_ROLL_OFFSET:
-                case configFieldsEnum.GPS_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
-                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_YAW_OFFSET:
-                case configFieldsEnum.GPS_ROLL_OFFSET_EXT:
-                case configFieldsEnum.GPS_PITCH_OFFSET_EXT:
-                case configFieldsEnum.GPS_YAW_OFFSET_EXT:
-                case configFieldsEnum.GPS_HEADING_OFFSET_EXT:
+                case configFieldsEnum.headingTrackOffset:
+                case configFieldsEnum.rollOffsetExtMag:
+                case configFieldsEnum.pitchOffsetExtMag:
+                case configFieldsEnum.rollOffset:
+                case configFieldsEnum.pitchOffset:
+                case configFieldsEnum.yawOffset:
                     // All of these are signed, so raw 0xC000 shows as -90.00 rather than 270.00.
                     return countToDegString((short)fieldValue);
-                case configFieldsEnum.TRACK_SWITCH:
-                case configFieldsEnum.PERMANENT_ROLL_OFFSET_MAX:
-                case configFieldsEnum.PERMANENT_PITCH_OFFSET_MAX:
-                case configFieldsEnum.PERMANENT_YAW_OFFSET_MAX:
-                case configFieldsEnum.PERMANENT_CONE_ANGLE_MAX:
+                case configFieldsEnum.turnSwitchThresh:
+                case configFieldsEnum.rollUpperAlarmLimit:
+                case configFieldsEnum.pitchUpperAlarmLimit:
+                case configFieldsEnum.coneAngleLimit:
                     // These limits are read as unsigned and never display as negative: raw 0xC000
                     // shows as 270.00.
                     return countToDegString(fieldValue);
-                case configFieldsEnum.GPS_BAUD_RATE:
+                case configFieldsEnum.gpsBaud:
                     return GPSPortBaudRateEnumToString((GPSPortBaudRateEnum)fieldValue);
-                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                case configFieldsEnum.gpsProtocol:
                     return GPSPortProtocolEnumToString((GPSPortProtocolEnum)fieldValue);
-                case configFieldsEnum.USER_BEHAVIOR:
+                case configFieldsEnum.userBehaviorSwitches:
                     // Shown as the raw decimal number. Parsing it back goes through the plain
                     // Convert.ToUInt16 branch of fieldStringToValue.
                     return fieldValue.ToString();
-                case configFieldsEnum.BAROMETER_INPUT:
+                case configFieldsEnum.baroSetting:
                     return baroCountToString(fieldValue);
-                case configFieldsEnum.PERMANENT_ALARM_SELECTOR:
+                case configFieldsEnum.alarmSelector:
                     // Codes other than the two known alarm types also display as "Independent
                     // Axis".
                     return alarmTypeEnumToString((alarmType)fieldValue);
-                case configFieldsEnum.ECU_BAUD_RATE:
+                case configFieldsEnum.ecuBaudRate:
                     return ecuBaudRateToString((ecuBaudRateEnum)fieldValue);
-                case configFieldsEnum.ECU_120_OHM:
+                case configFieldsEnum.ecuTerminalResistorEnable:
                     return Ohm120ToString((ecu120OhmEnum)fieldValue);
-                case configFieldsEnum.ECU_BAUD_RATE_DETECTION:
+                case configFieldsEnum.ecuBaudRateDetectEnable:
                     return baudRateDetectionToString((ecuBaudRateDetectionEnum)fieldValue);
                 default:
                     // Fields without a case display their raw unsigned decimal value.
@@ -367,67 +361,67 @@ namespace GARVEZA.NavView
             switch (fieldType)
             {
                 // enums
-                case configFieldsEnum.BAUD_RATE:
-                case configFieldsEnum.PORT1_BAUD_RATE:
-                case configFieldsEnum.PORT2_BAUD_RATE:
-                case configFieldsEnum.PORT3_BAUD_RATE:
-                case configFieldsEnum.PORT4_BAUD_RATE:
-                    // Baud text that is not recognised parses as BAUD_57600, and the display text
+                case configFieldsEnum.baudRate:
+                case configFieldsEnum.portOneBaudRate:
+                case configFieldsEnum.portTwoBaudRate:
+                case configFieldsEnum.portThreeBaudRate:
+                case configFieldsEnum.portFourBaudRate:
+                    // Baud text that is not recognised parses as baud_57600, and the display text
                     // "invalid" does too.
                     return (UInt16)(baudRateStringToEnum(valueString));
-                case configFieldsEnum.PORT1_USAGE:
-                case configFieldsEnum.PORT2_USAGE:
-                case configFieldsEnum.PORT3_USAGE:
-                case configFieldsEnum.PORT4_USAGE:
-                    // Usage text that is not recognised parses as OFF.
+                case configFieldsEnum.portOneUsage:
+                case configFieldsEnum.portTwoUsage:
+                case configFieldsEnum.portThreeUsage:
+                case configFieldsEnum.portFourUsage:
+                    // Usage text that is not recognised parses as PORT_OFF.
                     return (UInt16)(portUsageStringtoEnum(valueString));
-                case configFieldsEnum.DATA_TYPE:
+                case configFieldsEnum.contPacketType:
                     return (UInt16)(packetTypeStringToEnum(valueString));
-                case configFieldsEnum.OPTO_RATE:
+                case configFieldsEnum.packetRateDivider:
                     return (UInt16)(packetRateStringToEnum(valueString));
                 // clock counts
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                case configFieldsEnum.analogFilterClock1:
+                case configFieldsEnum.analogFilterClock2:
+                case configFieldsEnum.analogFilterClock3:
                     return (UInt16)(analogFilterClockFreqStringToCount(valueString));
-                case configFieldsEnum.HARD_IRON_X:
-                case configFieldsEnum.HARD_IRON_Y:
-                case configFieldsEnum.HARD_IRON_X_EXT:
-                case configFieldsEnum.HARD_IRON_Y_EXT:
+                case configFieldsEnum.xHardIronBias:
+                case configFieldsEnum.yHardIronBias:
+                case configFieldsEnum.xHardIronBiasExt:
+                case configFieldsEnum.yHardIronBiasExt:
                     // This overload parses hard iron on the ±1 scale: 0.5 becomes 16384, stored as
                     // 0x4000.
                     return (UInt16)(HardIronOffsetStringToCount(valueString));
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                case configFieldsEnum.softIronScaleRatio:
+                case configFieldsEnum.softIronScaleRatioExt:
                     return (SoftIronRatioStringToCount(valueString));
-                case configFieldsEnum.SOFT_IRON_ANGLE:
-                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                case configFieldsEnum.softIronAngle:
+                case configFieldsEnum.softIronAngleExt:
                     return (UInt16)(SoftIronAngleStringToCount(valueString));
-                case configFieldsEnum.TRACK_OFF_OFFSET:
-                case configFieldsEnum.GPS_ROLL_OFFSET:
-                case configFieldsEnum.GPS_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
-                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                case configFieldsEnum.headingTrackOffset:
+                case configFieldsEnum.rollOffsetExtMag:
+                case configFieldsEnum.pitchOffsetExtMag:
+                case configFieldsEnum.rollOffset:
+                case configFieldsEnum.pitchOffset:
+                case configFieldsEnum.yawOffset:
                     // The Int16 result is cast to UInt16 without a check, keeping its
                     // two's-complement bits. -90 degrees gives -16384, stored as 0xC000 (49152).
                     // The Int16 display cast turns it back into -90.00.
                     return (UInt16)(degStringToSignedCount16(valueString));
-                case configFieldsEnum.TRACK_SWITCH:
+                case configFieldsEnum.turnSwitchThresh:
                     // Unsigned angle: 45 degrees becomes 8192, and negative text becomes 0xFFFF.
                     return (degToUnsignedCount16(valueString));
-                case configFieldsEnum.GPS_BAUD_RATE:
+                case configFieldsEnum.gpsBaud:
                     return (UInt16)(GPSBaudRateStringToEnum(valueString));
-                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                case configFieldsEnum.gpsProtocol:
                     return (UInt16)(GPSPortProtocolStringToEnum(valueString));
-                case configFieldsEnum.BAROMETER_INPUT:
+                case configFieldsEnum.baroSetting:
                     // Pressure is kept in thousandths and clamped to 25000..35000.
                     return (baroToCount(valueString));
-                case configFieldsEnum.ECU_BAUD_RATE:
+                case configFieldsEnum.ecuBaudRate:
                     return (UInt16)(ecuBaudRateStringToEnum(valueString));
                 default:
-                    // Fields with no case above, such as the *_EXT offsets, the *_MAX limits,
-                    // USER_BEHAVIOR and the alarm selector, are parsed as plain unsigned integers.
+                    // Fields with no case above, such as the alarm limits,
+                    // userBehaviorSwitches and the alarm selector, are parsed as plain unsigned integers.
                     // Text in the degree form the display side produces, such as "12.50",
                     // therefore ends in the catch below.
                     try
@@ -458,66 +452,61 @@ namespace GARVEZA.NavView
             switch (fieldType)
             {
                 // enums
-                case configFieldsEnum.BAUD_RATE:
+                case configFieldsEnum.baudRate:
                 // This overload differs from the one above only in hard iron, which is scaled by
                 // model, and in having no ECU cases, so ECU fields show as plain numbers.
-                case configFieldsEnum.PORT1_BAUD_RATE:
-                case configFieldsEnum.PORT2_BAUD_RATE:
-                case configFieldsEnum.PORT3_BAUD_RATE:
-                case configFieldsEnum.PORT4_BAUD_RATE:
+                case configFieldsEnum.portOneBaudRate:
+                case configFieldsEnum.portTwoBaudRate:
+                case configFieldsEnum.portThreeBaudRate:
+                case configFieldsEnum.portFourBaudRate:
                     return (baudRateEnumToString((baudRateEnum)fieldValue));
-                case configFieldsEnum.PORT1_USAGE:
-                case configFieldsEnum.PORT2_USAGE:
-                case configFieldsEnum.PORT3_USAGE:
-                case configFieldsEnum.PORT4_USAGE:
+                case configFieldsEnum.portOneUsage:
+                case configFieldsEnum.portTwoUsage:
+                case configFieldsEnum.portThreeUsage:
+                case configFieldsEnum.portFourUsage:
                     return (portUsageEnumtoString((portUsageEnum)fieldValue));
-                case configFieldsEnum.DATA_TYPE:
+                case configFieldsEnum.contPacketType:
                     return (packetTypeEnumToString((garvezaPacketEnum)fieldValue));
-                case configFieldsEnum.OPTO_RATE:
+                case configFieldsEnum.packetRateDivider:
                     return (packetRateEnumToString((packetRateDividerEnum)fieldValue));
                 // clock counts
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                case configFieldsEnum.analogFilterClock1:
+                case configFieldsEnum.analogFilterClock2:
+                case configFieldsEnum.analogFilterClock3:
                     return (analogFilterClockCountToFreqString((UInt16)(fieldValue)));
-                case configFieldsEnum.HARD_IRON_X:
-                case configFieldsEnum.HARD_IRON_Y:
-                case configFieldsEnum.HARD_IRON_X_EXT:
-                case configFieldsEnum.HARD_IRON_Y_EXT:
+                case configFieldsEnum.xHardIronBias:
+                case configFieldsEnum.yHardIronBias:
+                case configFieldsEnum.xHardIronBiasExt:
+                case configFieldsEnum.yHardIronBiasExt:
                     // Same count, different scale by model: 16384 shows as 5.00000 or 0.50000.
                     return (HardIronOffsetCountToString((short)fieldValue, model));
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                case configFieldsEnum.softIronScaleRatio:
+                case configFieldsEnum.softIronScaleRatioExt:
                     return (SoftIronRatioCountToString(fieldValue));
-                case configFieldsEnum.SOFT_IRON_ANGLE:
-                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                case configFieldsEnum.softIronAngle:
+                case configFieldsEnum.softIronAngleExt:
                     return (countToDegString((short)fieldValue));
-                case configFieldsEnum.TRACK_OFF_OFFSET:
-                case configFieldsEnum.GPS_ROLL_OFFSET:
-                case configFieldsEnum.GPS_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
-                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_YAW_OFFSET:
-                case configFieldsEnum.GPS_ROLL_OFFSET_EXT:
-                case configFieldsEnum.GPS_PITCH_OFFSET_EXT:
-                case configFieldsEnum.GPS_YAW_OFFSET_EXT:
-                case configFieldsEnum.GPS_HEADING_OFFSET_EXT:
+                case configFieldsEnum.headingTrackOffset:
+                case configFieldsEnum.rollOffsetExtMag:
+                case configFieldsEnum.pitchOffsetExtMag:
+                case configFieldsEnum.rollOffset:
+                case configFieldsEnum.pitchOffset:
+                case configFieldsEnum.yawOffset:
                     return (countToDegString((short)fieldValue));
-                case configFieldsEnum.TRACK_SWITCH:
-                case configFieldsEnum.PERMANENT_ROLL_OFFSET_MAX:
-                case configFieldsEnum.PERMANENT_PITCH_OFFSET_MAX:
-                case configFieldsEnum.PERMANENT_YAW_OFFSET_MAX:
-                case configFieldsEnum.PERMANENT_CONE_ANGLE_MAX:
+                case configFieldsEnum.turnSwitchThresh:
+                case configFieldsEnum.rollUpperAlarmLimit:
+                case configFieldsEnum.pitchUpperAlarmLimit:
+                case configFieldsEnum.coneAngleLimit:
                     return (countToDegString((UInt16)fieldValue));
-                case configFieldsEnum.GPS_BAUD_RATE:
+                case configFieldsEnum.gpsBaud:
                     return (GPSPortBaudRateEnumToString((GPSPortBaudRateEnum)fieldValue));
-                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                case configFieldsEnum.gpsProtocol:
                     return (GPSPortProtocolEnumToString((GPSPortProtocolEnum)fieldValue));
-                case configFieldsEnum.USER_BEHAVIOR:
+                case configFieldsEnum.userBehaviorSwitches:
                     return (fieldValue.ToString());
-                case configFieldsEnum.BAROMETER_INPUT:
+                case configFieldsEnum.baroSetting:
                     return (baroCountToString(fieldValue));
-                case configFieldsEnum.PERMANENT_ALARM_SELECTOR:
+                case configFieldsEnum.alarmSelector:
                     return (alarmTypeEnumToString((alarmType)fieldValue));
                 default:
                     return (fieldValue.ToString());
@@ -532,54 +521,54 @@ namespace GARVEZA.NavView
             switch (fieldType)
             {
                 // enums
-                case configFieldsEnum.BAUD_RATE:
+                case configFieldsEnum.baudRate:
                 // Same as the overload without a model, except that hard iron is parsed on the ±10
-                // scale and ECU_BAUD_RATE is parsed as a plain number.
-                case configFieldsEnum.PORT1_BAUD_RATE:
-                case configFieldsEnum.PORT2_BAUD_RATE:
-                case configFieldsEnum.PORT3_BAUD_RATE:
-                case configFieldsEnum.PORT4_BAUD_RATE:
+                // scale and ecuBaudRate is parsed as a plain number.
+                case configFieldsEnum.portOneBaudRate:
+                case configFieldsEnum.portTwoBaudRate:
+                case configFieldsEnum.portThreeBaudRate:
+                case configFieldsEnum.portFourBaudRate:
                     return (UInt16)(baudRateStringToEnum(valueString));
-                case configFieldsEnum.PORT1_USAGE:
-                case configFieldsEnum.PORT2_USAGE:
-                case configFieldsEnum.PORT3_USAGE:
-                case configFieldsEnum.PORT4_USAGE:
+                case configFieldsEnum.portOneUsage:
+                case configFieldsEnum.portTwoUsage:
+                case configFieldsEnum.portThreeUsage:
+                case configFieldsEnum.portFourUsage:
                     return (UInt16)(portUsageStringtoEnum(valueString));
-                case configFieldsEnum.DATA_TYPE:
+                case configFieldsEnum.contPacketType:
                     return (UInt16)(packetTypeStringToEnum(valueString));
-                case configFieldsEnum.OPTO_RATE:
+                case configFieldsEnum.packetRateDivider:
                     return (UInt16)(packetRateStringToEnum(valueString));
                 // clock counts
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS1:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS2:
-                case configFieldsEnum.ANALOG_FILTER_CLOCKS3:
+                case configFieldsEnum.analogFilterClock1:
+                case configFieldsEnum.analogFilterClock2:
+                case configFieldsEnum.analogFilterClock3:
                     return (UInt16)(analogFilterClockFreqStringToCount(valueString));
-                case configFieldsEnum.HARD_IRON_X:
-                case configFieldsEnum.HARD_IRON_Y:
-                case configFieldsEnum.HARD_IRON_X_EXT:
-                case configFieldsEnum.HARD_IRON_Y_EXT:
+                case configFieldsEnum.xHardIronBias:
+                case configFieldsEnum.yHardIronBias:
+                case configFieldsEnum.xHardIronBiasExt:
+                case configFieldsEnum.yHardIronBiasExt:
                     // ±10 scale: 5.0 becomes 16384, stored as 0x4000.
                     return (UInt16)(HardIronOffsetStringToCount(valueString, model));
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO:
-                case configFieldsEnum.SOFT_IRON_SCALE_RATIO_EXT:
+                case configFieldsEnum.softIronScaleRatio:
+                case configFieldsEnum.softIronScaleRatioExt:
                     return (SoftIronRatioStringToCount(valueString));
-                case configFieldsEnum.SOFT_IRON_ANGLE:
-                case configFieldsEnum.SOFT_IRON_ANGLE_EXT:
+                case configFieldsEnum.softIronAngle:
+                case configFieldsEnum.softIronAngleExt:
                     return (UInt16)(SoftIronAngleStringToCount(valueString));
-                case configFieldsEnum.TRACK_OFF_OFFSET:
-                case configFieldsEnum.GPS_ROLL_OFFSET:
-                case configFieldsEnum.GPS_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_ROLL_OFFSET:
-                case configFieldsEnum.PERMANENT_PITCH_OFFSET:
-                case configFieldsEnum.PERMANENT_YAW_OFFSET:
+                case configFieldsEnum.headingTrackOffset:
+                case configFieldsEnum.rollOffsetExtMag:
+                case configFieldsEnum.pitchOffsetExtMag:
+                case configFieldsEnum.rollOffset:
+                case configFieldsEnum.pitchOffset:
+                case configFieldsEnum.yawOffset:
                     return (UInt16)(degStringToSignedCount16(valueString));
-                case configFieldsEnum.TRACK_SWITCH:
+                case configFieldsEnum.turnSwitchThresh:
                     return (degToUnsignedCount16(valueString));
-                case configFieldsEnum.GPS_BAUD_RATE:
+                case configFieldsEnum.gpsBaud:
                     return (UInt16)(GPSBaudRateStringToEnum(valueString));
-                case configFieldsEnum.GPS_PORT_PROTOCOL:
+                case configFieldsEnum.gpsProtocol:
                     return (UInt16)(GPSPortProtocolStringToEnum(valueString));
-                case configFieldsEnum.BAROMETER_INPUT:
+                case configFieldsEnum.baroSetting:
                     return (baroToCount(valueString));
                 default:
                     try
@@ -655,19 +644,19 @@ namespace GARVEZA.NavView
         }
         /// <summary>
         /// Values outside the four members show as "invalid port usage", and that text parses back
-        /// as OFF.
+        /// as PORT_OFF.
         /// </summary>
         public static string portUsageEnumtoString(portUsageEnum fieldValue)
         {
             switch (fieldValue)
             {
-                case portUsageEnum.OFF:
+                case portUsageEnum.PORT_OFF:
                     return "port off";
-                case portUsageEnum.CRM:
+                case portUsageEnum.CRM_PORT:
                     return "CRM port";
-                case portUsageEnum.UCB_PRIMARY:
+                case portUsageEnum.PRIMARY_UCB_PORT:
                     return "primary UCB port";
-                case portUsageEnum.UCB_SECONDARY:
+                case portUsageEnum.SECONDARY_UCB_PORT:
                     return "secondary UCB port";
                 default:
                     return "invalid port usage";
@@ -675,26 +664,26 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown text, null included, maps to OFF, so this parser never fails.
+        /// Unknown text, null included, maps to PORT_OFF, so this parser never fails.
         /// </summary>
         public static portUsageEnum portUsageStringtoEnum(string usageString)
         {
             switch (usageString)
             {
                 case "CRM port":
-                    return portUsageEnum.CRM;
+                    return portUsageEnum.CRM_PORT;
                 case "primary UCB port":
-                    return portUsageEnum.UCB_PRIMARY;
+                    return portUsageEnum.PRIMARY_UCB_PORT;
                 case "secondary UCB port":
-                    return portUsageEnum.UCB_SECONDARY;
+                    return portUsageEnum.SECONDARY_UCB_PORT;
                 case "port off":
                 default:
-                    return portUsageEnum.OFF;
+                    return portUsageEnum.PORT_OFF;
             }
         }
 
         /// <summary>
-        /// Unknown text maps to INDEPENDENT_AXES. alarmTypeEnumToString also shows unknown codes as
+        /// Unknown text maps to ALARM_INDEPENDENT. alarmTypeEnumToString also shows unknown codes as
         /// "Independent Axis", so this field never displays as invalid.
         /// </summary>
         public static alarmType alarmSelectorStringtoEnum(string alarmTypeString)
@@ -702,11 +691,11 @@ namespace GARVEZA.NavView
             switch (alarmTypeString)
             {
                 case "Independent Axis":
-                    return alarmType.INDEPENDENT_AXES;
+                    return alarmType.ALARM_INDEPENDENT;
                 case "Cone Angle":
-                    return alarmType.CONE_ANGLE;
+                    return alarmType.ALARM_CONE_ANGLE;
                 default:
-                    return alarmType.INDEPENDENT_AXES;
+                    return alarmType.ALARM_INDEPENDENT;
             }
         }
 
@@ -714,9 +703,9 @@ namespace GARVEZA.NavView
         {
             switch (fieldValue)
             {
-                case alarmType.INDEPENDENT_AXES:
+                case alarmType.ALARM_INDEPENDENT:
                     return "Independent Axis";
-                case alarmType.CONE_ANGLE:
+                case alarmType.ALARM_CONE_ANGLE:
                     return "Cone Angle";
                 default:
                     return "Independent Axis";
@@ -724,17 +713,17 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown codes show as "invalid", which ecuBaudRateStringToEnum reads back as BAUD_500K.
+        /// Unknown codes show as "invalid", which ecuBaudRateStringToEnum reads back as baud_500.
         /// </summary>
         public static string ecuBaudRateToString(ecuBaudRateEnum baud)
         {
             switch (baud)
             {
-                case ecuBaudRateEnum.BAUD_500K:
+                case ecuBaudRateEnum.baud_500:
                     return ("500kbps");
-                case ecuBaudRateEnum.BAUD_250K:
+                case ecuBaudRateEnum.baud_250:
                     return ("250kbps");
-                case ecuBaudRateEnum.BAUD_125K:
+                case ecuBaudRateEnum.baud_125:
                     return ("125kbps");
                 default:
                     return ("invalid");
@@ -750,21 +739,21 @@ namespace GARVEZA.NavView
             // returns string corresponding to a "RATE is x" field
             switch (fieldValue)
             {
-                case baudRateEnum.BAUD_9600:
+                case baudRateEnum.baud_9600:
                     return "9600 baud";
-                case baudRateEnum.BAUD_19200:
+                case baudRateEnum.baud_19200:
                     return "19200 baud";
-                case baudRateEnum.BAUD_38400:
+                case baudRateEnum.baud_38400:
                     return "38400 baud";
-                case baudRateEnum.BAUD_57600:
+                case baudRateEnum.baud_57600:
                     return "57600 baud";
-                case baudRateEnum.BAUD_115200:
+                case baudRateEnum.baud_115200:
                     return "115200 baud";
-                case baudRateEnum.BAUD_230400:
+                case baudRateEnum.baud_230400:
                     return "230400 baud";
-                case baudRateEnum.BAUD_460800:
+                case baudRateEnum.baud_460800:
                     return "460800 baud";
-                case baudRateEnum.BAUD_912600:
+                case baudRateEnum.baud_921600:
                     return "921600 baud";
                 default:
                     return "invalid";
@@ -772,15 +761,15 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown codes show as "invalid", which ecuBaudRateDetectionToEnum reads back as CLOSE.
+        /// Unknown codes show as "invalid", which ecuBaudRateDetectionToEnum reads back as auto_detect_close.
         /// </summary>
         public static string baudRateDetectionToString(ecuBaudRateDetectionEnum fieldValue)
         {
             switch (fieldValue)
             {
-                case ecuBaudRateDetectionEnum.CLOSE:
+                case ecuBaudRateDetectionEnum.auto_detect_close:
                     return "close";
-                case ecuBaudRateDetectionEnum.OPEN:
+                case ecuBaudRateDetectionEnum.auto_detect_open:
                     return "open";
                 default:
                     return "invalid";
@@ -788,15 +777,15 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown codes show as "invalid", which ecuOhmToEnum reads back as OFF.
+        /// Unknown codes show as "invalid", which ecuOhmToEnum reads back as Ohm_close.
         /// </summary>
         public static string Ohm120ToString(ecu120OhmEnum fieldValue)
         {
             switch (fieldValue)
             {
-                case ecu120OhmEnum.OFF:
+                case ecu120OhmEnum.Ohm_close:
                     return "OFF";
-                case ecu120OhmEnum.ON:
+                case ecu120OhmEnum.Ohm_open:
                     return "ON";
                 default:
                     return "invalid";
@@ -804,30 +793,30 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown text, including "invalid" and null, selects BAUD_57600.
+        /// Unknown text, including "invalid" and null, selects baud_57600.
         /// </summary>
         public static baudRateEnum baudRateStringToEnum(string baudString)
         {
             switch (baudString)
             {
                 case "9600 baud":
-                    return baudRateEnum.BAUD_9600;
+                    return baudRateEnum.baud_9600;
                 case "19200 baud":
-                    return baudRateEnum.BAUD_19200;
+                    return baudRateEnum.baud_19200;
                 case "38400 baud":
-                    return baudRateEnum.BAUD_38400;
+                    return baudRateEnum.baud_38400;
                 case "57600 baud":
-                    return baudRateEnum.BAUD_57600;
+                    return baudRateEnum.baud_57600;
                 case "115200 baud":
-                    return baudRateEnum.BAUD_115200;
+                    return baudRateEnum.baud_115200;
                 case "230400 baud":
-                    return baudRateEnum.BAUD_230400;
+                    return baudRateEnum.baud_230400;
                 case "460800 baud":
-                    return baudRateEnum.BAUD_460800;
+                    return baudRateEnum.baud_460800;
                 case "921600 baud":
-                    return baudRateEnum.BAUD_912600;
+                    return baudRateEnum.baud_921600;
                 default:
-                    return baudRateEnum.BAUD_57600;
+                    return baudRateEnum.baud_57600;
             }
         }
 
@@ -840,21 +829,21 @@ namespace GARVEZA.NavView
             // stop). 115200 gives 11520.
             switch (baudRateE)
             {
-                case baudRateEnum.BAUD_9600:
+                case baudRateEnum.baud_9600:
                     return (960);
-                case baudRateEnum.BAUD_19200:
+                case baudRateEnum.baud_19200:
                     return (1920);
-                case baudRateEnum.BAUD_38400:
+                case baudRateEnum.baud_38400:
                     return (3840);
-                case baudRateEnum.BAUD_57600:
+                case baudRateEnum.baud_57600:
                     return (5760);
-                case baudRateEnum.BAUD_115200:
+                case baudRateEnum.baud_115200:
                     return (11520);
-                case baudRateEnum.BAUD_230400:
+                case baudRateEnum.baud_230400:
                     return (23040);
-                case baudRateEnum.BAUD_460800:
+                case baudRateEnum.baud_460800:
                     return (46080);
-                case baudRateEnum.BAUD_912600:
+                case baudRateEnum.baud_921600:
                     return (92160);
                 // Values with no case return 0, so a caller dividing by this result has to test
                 // for zero first.
@@ -868,32 +857,32 @@ namespace GARVEZA.NavView
             // returns string corresponding to a "RATE is x" field
             switch (fieldValue)
             {
-                // The divider members count down from a 100 Hz base, PRD_N giving 100 / N Hz:
-                // PRD_50 is 2 Hz, PRD_4 is 25 Hz and PRD_1 is 100 Hz. Rates above 100 Hz have
+                // The divider members hold the divisor of a 100 Hz base and are named for the rate:
+                // divider_2Hz is 50, divider_25Hz is 4 and divider_100Hz is 1. Rates above 100 Hz have
                 // their own named members.
-                case packetRateDividerEnum.PRD_STOP_STREAM:
+                case packetRateDividerEnum.quiet:
                     return "Quiet";
-                case packetRateDividerEnum.PRD_50:
+                case packetRateDividerEnum.divider_2Hz:
                     return "2 Hz";
-                case packetRateDividerEnum.PRD_20:
+                case packetRateDividerEnum.divider_5Hz:
                     return "5 Hz";
-                case packetRateDividerEnum.PRD_10:
+                case packetRateDividerEnum.divider_10Hz:
                     return "10 Hz";
-                case packetRateDividerEnum.PRD_5:
+                case packetRateDividerEnum.divider_20Hz:
                     return "20 Hz";
-                case packetRateDividerEnum.PRD_4:
+                case packetRateDividerEnum.divider_25Hz:
                     return "25 Hz";
-                case packetRateDividerEnum.PRD_2:
+                case packetRateDividerEnum.divider_50Hz:
                     return "50 Hz";
-                case packetRateDividerEnum.PRD_1:
+                case packetRateDividerEnum.divider_100Hz:
                     return "100 Hz";
-                case packetRateDividerEnum.PRD_200HZ:
+                case packetRateDividerEnum.divider_200Hz:
                     return "200 Hz";
-                case packetRateDividerEnum.PRD_500HZ:
+                case packetRateDividerEnum.divider_500Hz:
                     return "500 Hz";
-                case packetRateDividerEnum.PRD_1000HZ:
+                case packetRateDividerEnum.divider_1000Hz:
                     return "1000 Hz";
-                case packetRateDividerEnum.PRD_2000HZ:
+                case packetRateDividerEnum.divider_2000Hz:
                     return "2000 Hz";
                 default:
                     return "Invalid packet rate";
@@ -905,54 +894,54 @@ namespace GARVEZA.NavView
             switch (dividerString)
             {
                 case "2 Hz":
-                    return packetRateDividerEnum.PRD_50;
+                    return packetRateDividerEnum.divider_2Hz;
                 case "5 Hz":
-                    return packetRateDividerEnum.PRD_20;
+                    return packetRateDividerEnum.divider_5Hz;
                 case "10 Hz":
-                    return packetRateDividerEnum.PRD_10;
+                    return packetRateDividerEnum.divider_10Hz;
                 case "20 Hz":
-                    return packetRateDividerEnum.PRD_5;
+                    return packetRateDividerEnum.divider_20Hz;
                 case "25 Hz":
-                    return packetRateDividerEnum.PRD_4;
+                    return packetRateDividerEnum.divider_25Hz;
                 case "50 Hz":
-                    return packetRateDividerEnum.PRD_2;
+                    return packetRateDividerEnum.divider_50Hz;
                 case "100 Hz":
-                    return packetRateDividerEnum.PRD_1;
+                    return packetRateDividerEnum.divider_100Hz;
                 case "200 Hz":
-                    return packetRateDividerEnum.PRD_200HZ;
+                    return packetRateDividerEnum.divider_200Hz;
                 case "500 Hz":
-                    return packetRateDividerEnum.PRD_500HZ;
+                    return packetRateDividerEnum.divider_500Hz;
                 case "1000 Hz":
-                    return packetRateDividerEnum.PRD_1000HZ;
+                    return packetRateDividerEnum.divider_1000Hz;
                 case "2000 Hz":
-                    return packetRateDividerEnum.PRD_2000HZ;
-                // Any unrecognised string selects PRD_STOP_STREAM, including null and a rate not
+                    return packetRateDividerEnum.divider_2000Hz;
+                // Any unrecognised string selects quiet, including null and a rate not
                 // listed here. A mistyped rate therefore stops output rather than raising an
                 // error.
                 case "Quiet":
                 default:
-                    return packetRateDividerEnum.PRD_STOP_STREAM;
+                    return packetRateDividerEnum.quiet;
             }
         }
 
         /// <summary>
         /// Each string here must match the case in GPSBaudRateStringToEnum that returns the same
         /// member, or the value changes on a round trip. Unknown codes show as "Invalid baud",
-        /// which parses back as GPSAutoBaud.
+        /// which parses back as autoBaud.
         /// </summary>
         public static string GPSPortBaudRateEnumToString(GPSPortBaudRateEnum fieldValue)
         {
             switch (fieldValue)
             {
-                case GPSPortBaudRateEnum.GPSAutoBaud:
+                case GPSPortBaudRateEnum.autoBaud:
                     return "Auto baud";
-                case GPSPortBaudRateEnum.GPSBaud4800:
+                case GPSPortBaudRateEnum.baud_9600:
                     return "9600 baud";
-                case GPSPortBaudRateEnum.GPSBaud9600:
+                case GPSPortBaudRateEnum.baud_19200:
                     return "19200 baud";
-                case GPSPortBaudRateEnum.GPSBaud19200:
+                case GPSPortBaudRateEnum.baud_38400:
                     return "38400 baud";
-                case GPSPortBaudRateEnum.GPSBaud38400:
+                case GPSPortBaudRateEnum.baud_57600:
                     return "57600 baud";
                 default:
                     return "Invalid baud";
@@ -960,7 +949,7 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown text selects GPSAutoBaud.
+        /// Unknown text selects autoBaud.
         /// </summary>
         public static GPSPortBaudRateEnum GPSBaudRateStringToEnum(string fieldValue)
         {
@@ -968,94 +957,94 @@ namespace GARVEZA.NavView
             switch (fieldValue)
             {
                 case "Auto baud":
-                    return GPSPortBaudRateEnum.GPSAutoBaud;
+                    return GPSPortBaudRateEnum.autoBaud;
                 case "9600 baud":
-                    return GPSPortBaudRateEnum.GPSBaud4800;
+                    return GPSPortBaudRateEnum.baud_9600;
                 case "19200 baud":
-                    return GPSPortBaudRateEnum.GPSBaud9600;
+                    return GPSPortBaudRateEnum.baud_19200;
                 case "38400 baud":
-                    return GPSPortBaudRateEnum.GPSBaud19200;
+                    return GPSPortBaudRateEnum.baud_38400;
                 case "57600 baud":
-                    return GPSPortBaudRateEnum.GPSBaud38400;
+                    return GPSPortBaudRateEnum.baud_57600;
                 default:
-                    return GPSPortBaudRateEnum.GPSAutoBaud;
+                    return GPSPortBaudRateEnum.autoBaud;
             }
         }
 
         /// <summary>
-        /// Unknown text, "invalid" included, selects BAUD_500K.
+        /// Unknown text, "invalid" included, selects baud_500.
         /// </summary>
         public static ecuBaudRateEnum ecuBaudRateStringToEnum(string baud)
         {
             switch (baud)
             {
                 case "500kbps":
-                    return (ecuBaudRateEnum.BAUD_500K);
+                    return (ecuBaudRateEnum.baud_500);
                 case "250kbps":
-                    return (ecuBaudRateEnum.BAUD_250K);
+                    return (ecuBaudRateEnum.baud_250);
                 case "125kbps":
-                    return (ecuBaudRateEnum.BAUD_125K);
+                    return (ecuBaudRateEnum.baud_125);
                 default:
-                    return (ecuBaudRateEnum.BAUD_500K);
+                    return (ecuBaudRateEnum.baud_500);
             }
         }
 
         /// <summary>
-        /// Unknown text selects CLOSE.
+        /// Unknown text selects auto_detect_close.
         /// </summary>
         public static ecuBaudRateDetectionEnum ecuBaudRateDetectionToEnum(string detect)
         {
             switch (detect)
             {
                 case "close":
-                    return (ecuBaudRateDetectionEnum.CLOSE);
+                    return (ecuBaudRateDetectionEnum.auto_detect_close);
                 case "open":
-                    return (ecuBaudRateDetectionEnum.OPEN);
+                    return (ecuBaudRateDetectionEnum.auto_detect_open);
                 default:
-                    return (ecuBaudRateDetectionEnum.CLOSE);
+                    return (ecuBaudRateDetectionEnum.auto_detect_close);
             }
         }
 
         /// <summary>
-        /// Matching is case-sensitive, so "on" in lower case selects OFF.
+        /// Matching is case-sensitive, so "on" in lower case selects Ohm_close.
         /// </summary>
         public static ecu120OhmEnum ecuOhmToEnum(string ohm)
         {
             switch (ohm)
             {
                 case "OFF":
-                    return (ecu120OhmEnum.OFF);
+                    return (ecu120OhmEnum.Ohm_close);
                 case "ON":
-                    return (ecu120OhmEnum.ON);
+                    return (ecu120OhmEnum.Ohm_open);
                 default:
-                    return (ecu120OhmEnum.OFF);
+                    return (ecu120OhmEnum.Ohm_close);
             }
         }
 
         /// <summary>
         /// This parser takes the bare number without a unit, unlike packetRateStringToEnum. Unknown
-        /// text selects ODR_2HZ.
+        /// text selects ODR_2Hz.
         /// </summary>
         public static ecuODREnum ecuODRToEnum(string odr)
         {
             switch (odr)
             {
                 case "2":
-                    return (ecuODREnum.ODR_2HZ);
+                    return (ecuODREnum.ODR_2Hz);
                 case "5":
-                    return (ecuODREnum.ODR_5HZ);
+                    return (ecuODREnum.ODR_5Hz);
                 case "10":
-                    return (ecuODREnum.ODR_10HZ);
+                    return (ecuODREnum.ODR_10Hz);
                 case "20":
-                    return (ecuODREnum.ODR_20HZ);
+                    return (ecuODREnum.ODR_20Hz);
                 case "25":
-                    return (ecuODREnum.ODR_25HZ);
+                    return (ecuODREnum.ODR_25Hz);
                 case "50":
-                    return (ecuODREnum.ODR_50HZ);
+                    return (ecuODREnum.ODR_50Hz);
                 case "100":
-                    return (ecuODREnum.ODR_100HZ);
+                    return (ecuODREnum.ODR_100Hz);
                 default:
-                    return (ecuODREnum.ODR_2HZ);
+                    return (ecuODREnum.ODR_2Hz);
             }
         }
 
@@ -1066,15 +1055,15 @@ namespace GARVEZA.NavView
         {
             switch (fieldValue)
             {
-                case GPSPortProtocolEnum.GPSAutoBaud:                   // yes, I know it's the same as auto baud
+                case GPSPortProtocolEnum.autoDetect:                   // yes, I know it's the same as auto baud
                     return "Auto detect";
-                case GPSPortProtocolEnum.GPSControlGPSnTech:
+                case GPSPortProtocolEnum.ublox:
                     return "ublox";
-                case GPSPortProtocolEnum.GPSControlNOVA_OEMV:
+                case GPSPortProtocolEnum.NovatelBinary:
                     return "Novatel binary";
-                case GPSPortProtocolEnum.GPSControlNOVA_OEM3:
+                case GPSPortProtocolEnum.NovatelAscii:
                     return "Novatel ASCII";
-                case GPSPortProtocolEnum.GPSControlNmea:
+                case GPSPortProtocolEnum.NMEA:
                     return "NMEA";
                 default:
                     return "Invalid protocol";
@@ -1082,7 +1071,7 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown text, null included, selects GPSAutoBaud.
+        /// Unknown text, null included, selects autoDetect.
         /// </summary>
         public static GPSPortProtocolEnum GPSPortProtocolStringToEnum(string fieldValue)
         {
@@ -1090,17 +1079,17 @@ namespace GARVEZA.NavView
             switch (fieldValue)
             {
                 case "Auto detect":
-                    return GPSPortProtocolEnum.GPSAutoBaud;   // yes, I know it's the same as auto baud
+                    return GPSPortProtocolEnum.autoDetect;   // yes, I know it's the same as auto baud
                 case "ublox":
-                    return GPSPortProtocolEnum.GPSControlGPSnTech;
+                    return GPSPortProtocolEnum.ublox;
                 case "Novatel binary":
-                    return GPSPortProtocolEnum.GPSControlNOVA_OEMV;
+                    return GPSPortProtocolEnum.NovatelBinary;
                 case "Novatel ASCII":
-                    return GPSPortProtocolEnum.GPSControlNOVA_OEM3;
+                    return GPSPortProtocolEnum.NovatelAscii;
                 case "NMEA":
-                    return GPSPortProtocolEnum.GPSControlNmea;
+                    return GPSPortProtocolEnum.NMEA;
                 default:
-                    return GPSPortProtocolEnum.GPSAutoBaud;
+                    return GPSPortProtocolEnum.autoDetect;
             }
         }
 
@@ -1110,111 +1099,111 @@ namespace GARVEZA.NavView
         {
             Int32 dataSize = 0;
             // Each entry is the payload length only; the fixed overhead is added once at the
-            // return. ANGLES0, for example, gives 30 + 7 = 37 bytes.
+            // return. GARVEZA_PACKET_ANGLE0, for example, gives 30 + 7 = 37 bytes.
             switch (packetType)
             {
-                case garvezaPacketEnum.ANGLES0:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE0:
                     dataSize = 30;
                     break;
-                case garvezaPacketEnum.ANGLES1:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE1:
                     dataSize = 32;
                     break;
-                case garvezaPacketEnum.ANGLES2:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE2:
                     dataSize = 30;
                     break;
-                case garvezaPacketEnum.ANGLES3:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE3:
                     dataSize = 52;
                     break;
-                case garvezaPacketEnum.ANGLES4:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE4:
                     dataSize = 38;
                     break;
-                case garvezaPacketEnum.ANGLES5:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE5:
                     dataSize = 52;
                     break;
-                case garvezaPacketEnum.ANGLES6:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE6:
                     dataSize = 10;
                     break;
-                case garvezaPacketEnum.ANGLES7:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE7:
                     dataSize = 16;
                     break;
-                case garvezaPacketEnum.ANGLESUKF:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLEU:
                     dataSize = 42;
                     break;
-                case garvezaPacketEnum.SCALED_SENSORS0:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR0:
                     dataSize = 30;
                     break;
-                case garvezaPacketEnum.SCALED_SENSORS1:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1:
                     dataSize = 24;
                     break;
-                case garvezaPacketEnum.SCALED_SENSORS2:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2:
                     dataSize = 28;
                     break;
-                case garvezaPacketEnum.SCALED_SENSORS3:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR3:
                     dataSize = 54;
                     break;
-                case garvezaPacketEnum.SCALED_SENSORSM:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSORM:
                     dataSize = 62;
                     break;
-                case garvezaPacketEnum.NAVIGATION0:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV0:
                     dataSize = 32;
                     break;
-                case garvezaPacketEnum.NAVIGATION1:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV1:
                     dataSize = 42;
                     break;
-                case garvezaPacketEnum.FACTORYRAW0:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW0:
                     dataSize = 54;
                     break;
-                case garvezaPacketEnum.FACTORYRAW1:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1:
                     dataSize = 54;
                     break;
-                case garvezaPacketEnum.FACTORYRAW2:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW2:
                     dataSize = 66;
                     break;
-                case garvezaPacketEnum.FACTORYRAW3:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW3:
                     dataSize = 38;
                     break;
-                case garvezaPacketEnum.FACTORYRAW4:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4:
                     dataSize = 54;
                     break;
-                case garvezaPacketEnum.FACTORYRAW5:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW5:
                     dataSize = 70;
                     break;
-                case garvezaPacketEnum.FACTORYRAW6:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW6:
                     dataSize = 66;
                     break;
-                case garvezaPacketEnum.FACTORYRAW7:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7:
                     dataSize = 134;
                     break;
-                case garvezaPacketEnum.FACTORYRAWM:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAWM:
                     dataSize = 116;
                     break;
-                case garvezaPacketEnum.TEST0:
+                case garvezaPacketEnum.GARVEZA_PACKET_TEST0:
                     dataSize = 28;
                     break;
-                case garvezaPacketEnum.TEST1:
+                case garvezaPacketEnum.GARVEZA_PACKET_TEST1:
                     dataSize = 30;
                     break;
-                case garvezaPacketEnum.ID:
+                case garvezaPacketEnum.GARVEZA_PACKET_ID:
                     dataSize = 37; //count + id + major + minor + packetIDs + deviceID + model + dummy + checksum
                     break;
-                case garvezaPacketEnum.VERSION_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                     dataSize = 5;
                     break;
-                case garvezaPacketEnum.VERSION_ALLDATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                     dataSize = 15;
                     break;
-                case garvezaPacketEnum.KERNEL_CPU:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     dataSize = 1;
                     break;
-                case garvezaPacketEnum.OP_B1:
+                case garvezaPacketEnum.GARVEZA_PACKET_B1:
                     dataSize = 1;
                     break;
-                case garvezaPacketEnum.OP_B2:
+                case garvezaPacketEnum.GARVEZA_PACKET_B2:
                     dataSize = 1;
                     break;
                 default:
-                    // Packet types with no case, including KERNEL_TASKS, KERNEL_SEMAPHORES,
-                    // USER_MSG1, USER_MSG2 and any new member, get a payload of 1000, so the
+                    // Packet types with no case, including GARVEZA_PACKET_KERNEL_TASKS, _KERNEL_SEMAPHORES,
+                    // _USER1, _USER2 and any new member, get a payload of 1000, so the
                     // method returns 1007.
                     dataSize = 1000;
                     break;
@@ -1227,79 +1216,79 @@ namespace GARVEZA.NavView
         {
             switch (fieldValue)
             {
-                case garvezaPacketEnum.ANGLES0:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE0:
                     return packetTypeString_angle0;
-                case garvezaPacketEnum.ANGLES1:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE1:
                     return packetTypeString_angle1;
-                case garvezaPacketEnum.ANGLES2:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE2:
                     return packetTypeString_angle2;
-                case garvezaPacketEnum.ANGLES3:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE3:
                     return packetTypeString_angle3;
-                case garvezaPacketEnum.ANGLES4:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE4:
                     return packetTypeString_angle4;
-                case garvezaPacketEnum.ANGLES5:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE5:
                     return packetTypeString_angle5;
-                case garvezaPacketEnum.ANGLES6:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE6:
                     return packetTypeString_angle6;
-                case garvezaPacketEnum.ANGLES7:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE7:
                     return packetTypeString_angle7;
-                case garvezaPacketEnum.ANGLESUKF:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLEU:
                     return packetTypeString_angleU;
-                case garvezaPacketEnum.SCALED_SENSORS0:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR0:
                     return packetTypeString_scaledSensor0;
-                case garvezaPacketEnum.SCALED_SENSORS1:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1:
                     return packetTypeString_scaledSensor1;
-                case garvezaPacketEnum.SCALED_SENSORS2:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2:
                     return packetTypeString_scaledSensor2;
-                case garvezaPacketEnum.SCALED_SENSORS3:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR3:
                     return packetTypeString_scaledSensor3;
-                case garvezaPacketEnum.SCALED_SENSORSM:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSORM:
                     return packetTypeString_scaledSensorM;
-                case garvezaPacketEnum.NAVIGATION0:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV0:
                     return packetTypeString_navigation0;
-                case garvezaPacketEnum.NAVIGATION1:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV1:
                     return packetTypeString_navigation1;
-                case garvezaPacketEnum.FACTORYRAW0:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW0:
                     return packetTypeString_factoryRaw0;
-                case garvezaPacketEnum.FACTORYRAW1:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1:
                     return packetTypeString_factoryRaw1;
-                case garvezaPacketEnum.FACTORYRAW2:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW2:
                     return packetTypeString_factoryRaw2;
-                case garvezaPacketEnum.FACTORYRAW3:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW3:
                     return packetTypeString_factoryRaw3;
-                case garvezaPacketEnum.FACTORYRAW4:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4:
                     return packetTypeString_factoryRaw4;
-                case garvezaPacketEnum.FACTORYRAW5:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW5:
                     return packetTypeString_factoryRaw5;
-                case garvezaPacketEnum.FACTORYRAW6:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW6:
                     return packetTypeString_factoryRaw6;
-                case garvezaPacketEnum.FACTORYRAW7:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7:
                     return packetTypeString_factoryRaw7;
-                case garvezaPacketEnum.FACTORYRAWM:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAWM:
                     return packetTypeString_factoryRawM;
-                case garvezaPacketEnum.TEST0:
+                case garvezaPacketEnum.GARVEZA_PACKET_TEST0:
                     return packetTypeString_test0;
-                case garvezaPacketEnum.TEST1:
+                case garvezaPacketEnum.GARVEZA_PACKET_TEST1:
                     return packetTypeString_test1;
-                case garvezaPacketEnum.ID:
+                case garvezaPacketEnum.GARVEZA_PACKET_ID:
                     return packetTypeString_id;
-                case garvezaPacketEnum.VERSION_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                     return packetTypeString_versionData;
-                case garvezaPacketEnum.VERSION_ALLDATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                     return packetTypeString_versionAllData;
-                case garvezaPacketEnum.KERNEL_CPU:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     return packetTypeString_kernelCpu;
-                case garvezaPacketEnum.KERNEL_TASKS:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS:
                     return packetTypeString_kernelTasks;
-                case garvezaPacketEnum.KERNEL_SEMAPHORES:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES:
                     return packetTypeString_kernelSemaphores;
-                case garvezaPacketEnum.OP_B1:
+                case garvezaPacketEnum.GARVEZA_PACKET_B1:
                     return packetTypeString_b1;
-                case garvezaPacketEnum.OP_B2:
+                case garvezaPacketEnum.GARVEZA_PACKET_B2:
                     return packetTypeString_b2;
-                case garvezaPacketEnum.USER_MSG1:
+                case garvezaPacketEnum.GARVEZA_PACKET_USER1:
                     return packetTypeString_user1;
-                case garvezaPacketEnum.USER_MSG2:
+                case garvezaPacketEnum.GARVEZA_PACKET_USER2:
                     return packetTypeString_user2;
                 default:
                     return "Unknown";
@@ -1314,79 +1303,79 @@ namespace GARVEZA.NavView
                 // are declared const. packetTypeEnumToString returns the same constants, so every
                 // named packet type round-trips exactly.
                 case packetTypeString_angle0:
-                    return garvezaPacketEnum.ANGLES0;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE0;
                 case packetTypeString_angle1:
-                    return garvezaPacketEnum.ANGLES1;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE1;
                 case packetTypeString_angle2:
-                    return garvezaPacketEnum.ANGLES2;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE2;
                 case packetTypeString_angle3:
-                    return garvezaPacketEnum.ANGLES3;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE3;
                 case packetTypeString_angle4:
-                    return garvezaPacketEnum.ANGLES4;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE4;
                 case packetTypeString_angle5:
-                    return garvezaPacketEnum.ANGLES5;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE5;
                 case packetTypeString_angle6:
-                    return garvezaPacketEnum.ANGLES6;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE6;
                 case packetTypeString_angle7:
-                    return garvezaPacketEnum.ANGLES7;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLE7;
                 case packetTypeString_angleU:
-                    return garvezaPacketEnum.ANGLESUKF;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ANGLEU;
                 case packetTypeString_scaledSensor0:
-                    return garvezaPacketEnum.SCALED_SENSORS0;
+                    return garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR0;
                 case packetTypeString_scaledSensor1:
-                    return garvezaPacketEnum.SCALED_SENSORS1;
+                    return garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1;
                 case packetTypeString_scaledSensor2:
-                    return garvezaPacketEnum.SCALED_SENSORS2;
+                    return garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2;
                 case packetTypeString_scaledSensor3:
-                    return garvezaPacketEnum.SCALED_SENSORS3;
+                    return garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR3;
                 case packetTypeString_scaledSensorM:
-                    return garvezaPacketEnum.SCALED_SENSORSM;
+                    return garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSORM;
                 case packetTypeString_navigation0:
-                    return garvezaPacketEnum.NAVIGATION0;
+                    return garvezaPacketEnum.GARVEZA_PACKET_NAV0;
                 case packetTypeString_navigation1:
-                    return garvezaPacketEnum.NAVIGATION1;
+                    return garvezaPacketEnum.GARVEZA_PACKET_NAV1;
                 case packetTypeString_factoryRaw0:
-                    return garvezaPacketEnum.FACTORYRAW0;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW0;
                 case packetTypeString_factoryRaw1:
-                    return garvezaPacketEnum.FACTORYRAW1;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1;
                 case packetTypeString_factoryRaw2:
-                    return garvezaPacketEnum.FACTORYRAW2;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW2;
                 case packetTypeString_factoryRaw3:
-                    return garvezaPacketEnum.FACTORYRAW3;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW3;
                 case packetTypeString_factoryRaw4:
-                    return garvezaPacketEnum.FACTORYRAW4;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4;
                 case packetTypeString_factoryRaw5:
-                    return garvezaPacketEnum.FACTORYRAW5;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW5;
                 case packetTypeString_factoryRaw6:
-                    return garvezaPacketEnum.FACTORYRAW6;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW6;
                 case packetTypeString_factoryRaw7:
-                    return garvezaPacketEnum.FACTORYRAW7;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7;
                 case packetTypeString_factoryRawM:
-                    return garvezaPacketEnum.FACTORYRAWM;
+                    return garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAWM;
                 case packetTypeString_test0:
-                    return garvezaPacketEnum.TEST0;
+                    return garvezaPacketEnum.GARVEZA_PACKET_TEST0;
                 case packetTypeString_test1:
-                    return garvezaPacketEnum.TEST1;
+                    return garvezaPacketEnum.GARVEZA_PACKET_TEST1;
                 case packetTypeString_id:
-                    return garvezaPacketEnum.ID;
+                    return garvezaPacketEnum.GARVEZA_PACKET_ID;
                 case packetTypeString_versionData:
-                    return garvezaPacketEnum.VERSION_DATA;
+                    return garvezaPacketEnum.GARVEZA_PACKET_VERSION;
                 case packetTypeString_versionAllData:
-                    return garvezaPacketEnum.VERSION_ALLDATA;
+                    return garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL;
                 case packetTypeString_kernelCpu:
-                    return garvezaPacketEnum.KERNEL_CPU;
+                    return garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU;
                 case packetTypeString_kernelTasks:
-                    return garvezaPacketEnum.KERNEL_TASKS;
+                    return garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS;
                 case packetTypeString_kernelSemaphores:
-                    return garvezaPacketEnum.KERNEL_SEMAPHORES;
+                    return garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES;
                 case packetTypeString_b1:
-                    return garvezaPacketEnum.OP_B1;
+                    return garvezaPacketEnum.GARVEZA_PACKET_B1;
                 case packetTypeString_b2:
-                    return garvezaPacketEnum.OP_B2;
+                    return garvezaPacketEnum.GARVEZA_PACKET_B2;
                 case packetTypeString_user1:
-                    return garvezaPacketEnum.USER_MSG1;
+                    return garvezaPacketEnum.GARVEZA_PACKET_USER1;
                 case packetTypeString_user2:
-                    return garvezaPacketEnum.USER_MSG2;
+                    return garvezaPacketEnum.GARVEZA_PACKET_USER2;
                 default:
                     // Unlike the other parsers in this file, an unknown packet string throws
                     // instead of returning a default. fieldPanelToValue catches the exception and
@@ -1447,23 +1436,23 @@ namespace GARVEZA.NavView
 
         /// <summary>
         /// Each axis enum has its own converter. Unknown codes show as "unknown orientation", which
-        /// the matching parser reads back as POS_X.
+        /// the matching parser reads back as posX.
         /// </summary>
         public static string forwardOrientationToString(orientationField.forwardOrientationEnum inOrient)
         {
             switch (inOrient)
             {
-                case orientationField.forwardOrientationEnum.POS_X:
+                case orientationField.forwardOrientationEnum.posX:
                     return ("+Ux");
-                case orientationField.forwardOrientationEnum.NEG_X:
+                case orientationField.forwardOrientationEnum.negX:
                     return ("-Ux");
-                case orientationField.forwardOrientationEnum.POS_Y:
+                case orientationField.forwardOrientationEnum.posY:
                     return ("+Uy");
-                case orientationField.forwardOrientationEnum.NEG_Y:
+                case orientationField.forwardOrientationEnum.negY:
                     return ("-Uy");
-                case orientationField.forwardOrientationEnum.POS_Z:
+                case orientationField.forwardOrientationEnum.posZ:
                     return ("+Uz");
-                case orientationField.forwardOrientationEnum.NEG_Z:
+                case orientationField.forwardOrientationEnum.negZ:
                     return ("-Uz");
                 default:
                     return "unknown orientation";
@@ -1474,17 +1463,17 @@ namespace GARVEZA.NavView
         {
             switch (inOrient)
             {
-                case orientationField.rightOrientationEnum.POS_X:
+                case orientationField.rightOrientationEnum.posX:
                     return ("+Ux");
-                case orientationField.rightOrientationEnum.NEG_X:
+                case orientationField.rightOrientationEnum.negX:
                     return ("-Ux");
-                case orientationField.rightOrientationEnum.POS_Y:
+                case orientationField.rightOrientationEnum.posY:
                     return ("+Uy");
-                case orientationField.rightOrientationEnum.NEG_Y:
+                case orientationField.rightOrientationEnum.negY:
                     return ("-Uy");
-                case orientationField.rightOrientationEnum.POS_Z:
+                case orientationField.rightOrientationEnum.posZ:
                     return ("+Uz");
-                case orientationField.rightOrientationEnum.NEG_Z:
+                case orientationField.rightOrientationEnum.negZ:
                     return ("-Uz");
                 default:
                     return "unknown orientation";
@@ -1495,17 +1484,17 @@ namespace GARVEZA.NavView
         {
             switch (inOrient)
             {
-                case orientationField.downOrientationEnum.POS_X:
+                case orientationField.downOrientationEnum.posX:
                     return ("+Ux");
-                case orientationField.downOrientationEnum.NEG_X:
+                case orientationField.downOrientationEnum.negX:
                     return ("-Ux");
-                case orientationField.downOrientationEnum.POS_Y:
+                case orientationField.downOrientationEnum.posY:
                     return ("+Uy");
-                case orientationField.downOrientationEnum.NEG_Y:
+                case orientationField.downOrientationEnum.negY:
                     return ("-Uy");
-                case orientationField.downOrientationEnum.POS_Z:
+                case orientationField.downOrientationEnum.posZ:
                     return ("+Uz");
-                case orientationField.downOrientationEnum.NEG_Z:
+                case orientationField.downOrientationEnum.negZ:
                     return ("-Uz");
                 default:
                     return "unknown orientation";
@@ -1513,7 +1502,7 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Unknown text selects POS_X. Forward, right and down are converted independently, and
+        /// Unknown text selects posX. Forward, right and down are converted independently, and
         /// nothing here checks that they name different axes.
         /// </summary>
         public static orientationField.forwardOrientationEnum forwardOrientationStringToEnum(string inOrientStr)
@@ -1521,67 +1510,67 @@ namespace GARVEZA.NavView
             switch (inOrientStr)
             {
                 case "+Ux":
-                    return orientationField.forwardOrientationEnum.POS_X;
+                    return orientationField.forwardOrientationEnum.posX;
                 case "-Ux":
-                    return orientationField.forwardOrientationEnum.NEG_X;
+                    return orientationField.forwardOrientationEnum.negX;
                 case "+Uy":
-                    return orientationField.forwardOrientationEnum.POS_Y;
+                    return orientationField.forwardOrientationEnum.posY;
                 case "-Uy":
-                    return orientationField.forwardOrientationEnum.NEG_Y;
+                    return orientationField.forwardOrientationEnum.negY;
                 case "+Uz":
-                    return orientationField.forwardOrientationEnum.POS_Z;
+                    return orientationField.forwardOrientationEnum.posZ;
                 case "-Uz":
-                    return orientationField.forwardOrientationEnum.NEG_Z;
+                    return orientationField.forwardOrientationEnum.negZ;
                 default:
-                    return orientationField.forwardOrientationEnum.POS_X;
+                    return orientationField.forwardOrientationEnum.posX;
             }
         }
 
         /// <summary>
-        /// Unknown text selects POS_X, the same default as the forward axis.
+        /// Unknown text selects posX, the same default as the forward axis.
         /// </summary>
         public static orientationField.rightOrientationEnum rightOrientationStringToEnum(string inOrientStr)
         {
             switch (inOrientStr)
             {
                 case "+Ux":
-                    return orientationField.rightOrientationEnum.POS_X;
+                    return orientationField.rightOrientationEnum.posX;
                 case "-Ux":
-                    return orientationField.rightOrientationEnum.NEG_X;
+                    return orientationField.rightOrientationEnum.negX;
                 case "+Uy":
-                    return orientationField.rightOrientationEnum.POS_Y;
+                    return orientationField.rightOrientationEnum.posY;
                 case "-Uy":
-                    return orientationField.rightOrientationEnum.NEG_Y;
+                    return orientationField.rightOrientationEnum.negY;
                 case "+Uz":
-                    return orientationField.rightOrientationEnum.POS_Z;
+                    return orientationField.rightOrientationEnum.posZ;
                 case "-Uz":
-                    return orientationField.rightOrientationEnum.NEG_Z;
+                    return orientationField.rightOrientationEnum.negZ;
                 default:
-                    return orientationField.rightOrientationEnum.POS_X;
+                    return orientationField.rightOrientationEnum.posX;
             }
         }
 
         /// <summary>
-        /// Unknown text selects POS_X, the same default as the other two axes.
+        /// Unknown text selects posX, the same default as the other two axes.
         /// </summary>
         public static orientationField.downOrientationEnum downOrientationStringToEnum(string inOrientStr)
         {
             switch (inOrientStr)
             {
                 case "+Ux":
-                    return orientationField.downOrientationEnum.POS_X;
+                    return orientationField.downOrientationEnum.posX;
                 case "-Ux":
-                    return orientationField.downOrientationEnum.NEG_X;
+                    return orientationField.downOrientationEnum.negX;
                 case "+Uy":
-                    return orientationField.downOrientationEnum.POS_Y;
+                    return orientationField.downOrientationEnum.posY;
                 case "-Uy":
-                    return orientationField.downOrientationEnum.NEG_Y;
+                    return orientationField.downOrientationEnum.negY;
                 case "+Uz":
-                    return orientationField.downOrientationEnum.POS_Z;
+                    return orientationField.downOrientationEnum.posZ;
                 case "-Uz":
-                    return orientationField.downOrientationEnum.NEG_Z;
+                    return orientationField.downOrientationEnum.negZ;
                 default:
-                    return orientationField.downOrientationEnum.POS_X;
+                    return orientationField.downOrientationEnum.posX;
             }
         }
 
@@ -1595,17 +1584,17 @@ namespace GARVEZA.NavView
             {
                 switch ((userBehaviorEnum)idx)
                 {
-                    case userBehaviorEnum.FREE_INTEGRATE:
+                    case userBehaviorEnum.freelyIntegrate:
                         return userBehaviorString_freelyIntegrate;
-                    case userBehaviorEnum.RESTART_OVER_RANGE:
+                    case userBehaviorEnum.restartOnOverRange:
                         return userBehaviorString_restartOnOverRange;
-                    case userBehaviorEnum.STATIONARY_YAW_LOCK:
+                    case userBehaviorEnum.stationaryYawLock:
                         return userBehaviorString_stationaryYawLock;
-                    case userBehaviorEnum.USE_GPS:
+                    case userBehaviorEnum.useGps:
                         return userBehaviorString_useGps;
-                    case userBehaviorEnum.USE_MAGS:
+                    case userBehaviorEnum.useMags:
                         return userBehaviorString_useMags;
-                    case userBehaviorEnum.DYNAMIC_MOTION:
+                    case userBehaviorEnum.dynamicMotion:
                         return userBehaviorString_dynamicMotion;
                     default:
                         return "reserved";
@@ -1622,12 +1611,12 @@ namespace GARVEZA.NavView
             // must be distinct and lie in 0..5. A value of 6 or more throws
             // IndexOutOfRangeException, and a duplicate leaves one slot null.
             string[] strings = new string[6];
-            strings[(int)userBehaviorEnum.FREE_INTEGRATE] = boolToString(inUserBehavior.freeIntegrate);
-            strings[(int)userBehaviorEnum.USE_MAGS] = boolToString(inUserBehavior.useMags);
-            strings[(int)userBehaviorEnum.USE_GPS] = boolToString(inUserBehavior.useGps);
-            strings[(int)userBehaviorEnum.STATIONARY_YAW_LOCK] = boolToString(inUserBehavior.stationaryYawLock);
-            strings[(int)userBehaviorEnum.RESTART_OVER_RANGE] = boolToString(inUserBehavior.restartOnOver);
-            strings[(int)userBehaviorEnum.DYNAMIC_MOTION] = boolToString(inUserBehavior.dynamicMotion);
+            strings[(int)userBehaviorEnum.freelyIntegrate] = boolToString(inUserBehavior.freeIntegrate);
+            strings[(int)userBehaviorEnum.useMags] = boolToString(inUserBehavior.useMags);
+            strings[(int)userBehaviorEnum.useGps] = boolToString(inUserBehavior.useGps);
+            strings[(int)userBehaviorEnum.stationaryYawLock] = boolToString(inUserBehavior.stationaryYawLock);
+            strings[(int)userBehaviorEnum.restartOnOverRange] = boolToString(inUserBehavior.restartOnOver);
+            strings[(int)userBehaviorEnum.dynamicMotion] = boolToString(inUserBehavior.dynamicMotion);
             return strings;
         }
         public static string boolToString(bool inBool)
@@ -1903,29 +1892,29 @@ namespace GARVEZA.NavView
                 // a member the enum defines but the switch omits, shows as "reserved".
                 switch ((bitField.oldBitEnum)idx)
                 {
-                    case bitField.oldBitEnum.ALGO_INTEGRITY_LSB:
+                    case bitField.oldBitEnum.algIntegrityLSB:
                         return "Algorithm Integrity (LSB)";
-                    case bitField.oldBitEnum.ALGO_INTEGRITY_MSB:
+                    case bitField.oldBitEnum.algIntegrityMSB:
                         return "Algorithm Integrity (MSB)";
-                    case bitField.oldBitEnum.EEPROM_ERROR:
+                    case bitField.oldBitEnum.eepromError:
                         return "EEPROM Error";
-                    case bitField.oldBitEnum.HARDWARE_ERROR:
+                    case bitField.oldBitEnum.hwError:
                         return "Hardware Error";
-                    case bitField.oldBitEnum.MAG_ALIGN:
+                    case bitField.oldBitEnum.magAlign:
                         return "Mag Align";
-                    case bitField.oldBitEnum.NO_1PPS_LOCK:
+                    case bitField.oldBitEnum.noLock1PPS:
                         return "No 1PPS Lock";
-                    case bitField.oldBitEnum.NO_GPS_LOCK:
+                    case bitField.oldBitEnum.noLockGPS:
                         return "No GPS Lock";
-                    case bitField.oldBitEnum.SENSOR_OVER_RANGE:
+                    case bitField.oldBitEnum.sensorOverRange:
                         return "Sensor Over Range";
-                    case bitField.oldBitEnum.SERIAL_COMM:
+                    case bitField.oldBitEnum.serialCommError:
                         return "Serial Comm Error";
-                    case bitField.oldBitEnum.SOFTWARE_ERROR:
+                    case bitField.oldBitEnum.swError:
                         return "Software Error";
-                    // "Turn Switch" is also the label swStatusEnumToString gives HEADING_SWITCH,
+                    // "Turn Switch" is also the label swStatusEnumToString gives turnSwitch,
                     // so the text alone does not identify the group.
-                    case bitField.oldBitEnum.TURN_SWITCH:
+                    case bitField.oldBitEnum.turnSwitch:
                         return "Turn Switch";
                     default:
                         return "reserved";
@@ -1943,23 +1932,23 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.masterBitStatusEnum)idx)
                 {
-                    case bitField.masterBitStatusEnum.COMM_ERROR:
+                    case bitField.masterBitStatusEnum.comError:
                         return "Comm Error";
-                    case bitField.masterBitStatusEnum.COMM_STATUSs:
+                    case bitField.masterBitStatusEnum.comStatus:
                         return "Comm Status";
-                    case bitField.masterBitStatusEnum.HW_ERROR:
+                    case bitField.masterBitStatusEnum.hwError:
                         return "Hardware Error";
-                    case bitField.masterBitStatusEnum.HW_STATUS:
+                    case bitField.masterBitStatusEnum.hwStatus:
                         return "Hardware Status";
-                    case bitField.masterBitStatusEnum.MASTER_FAILURE:
+                    case bitField.masterBitStatusEnum.masterFail:
                         return "Master Failure";
-                    case bitField.masterBitStatusEnum.MASTER_STATUS:
+                    case bitField.masterBitStatusEnum.masterStatus:
                         return "Master Status";
-                    case bitField.masterBitStatusEnum.SENSOR_STATUS:
+                    case bitField.masterBitStatusEnum.sensorStatus:
                         return "Sensor Status";
-                    case bitField.masterBitStatusEnum.SW_ERROR:
+                    case bitField.masterBitStatusEnum.swError:
                         return "Software Error";
-                    case bitField.masterBitStatusEnum.SW_STATUS:
+                    case bitField.masterBitStatusEnum.swStatus:
                         return "Software Status";
                     default:
                         return "reserved";
@@ -1980,29 +1969,29 @@ namespace GARVEZA.NavView
                 // will not find the other.
                 switch ((bitField.masterBitStatusTopEnum)idx)
                 {
-                    case bitField.masterBitStatusTopEnum.MASTER_FAILURE:
+                    case bitField.masterBitStatusTopEnum.masterFailTop:
                         return "Master Fail";
-                    case bitField.masterBitStatusTopEnum.ALGO_INIT:
+                    case bitField.masterBitStatusTopEnum.algorithmInit:
                         return "Algorithm Init";
-                    case bitField.masterBitStatusTopEnum.ATTITUDE:
+                    case bitField.masterBitStatusTopEnum.attidataFail:
                         return "Attitude";
-                    case bitField.masterBitStatusTopEnum.HEADING:
+                    case bitField.masterBitStatusTopEnum.headingFail:
                         return "Heading";
-                    case bitField.masterBitStatusTopEnum.AIR_DATA:
+                    case bitField.masterBitStatusTopEnum.airdataFail:
                         return "Air Data";
-                    case bitField.masterBitStatusTopEnum.MAG_ALIGN:
+                    case bitField.masterBitStatusTopEnum.magAlignInvalid:
                         return "Mag Align";
-                    case bitField.masterBitStatusTopEnum.OAT:
+                    case bitField.masterBitStatusTopEnum.oatFail:
                         return "OAT Fail";
-                    case bitField.masterBitStatusTopEnum.MASTER_STATUS:
+                    case bitField.masterBitStatusTopEnum.masterStatus:
                         return "Master Status";
-                    case bitField.masterBitStatusTopEnum.HW_STATUS:
+                    case bitField.masterBitStatusTopEnum.hardwareStatus:
                         return "HW Status";
-                    case bitField.masterBitStatusTopEnum.COMM_STATUS:
+                    case bitField.masterBitStatusTopEnum.comStatus:
                         return "COM Status";
-                    case bitField.masterBitStatusTopEnum.SW_STATUS:
+                    case bitField.masterBitStatusTopEnum.softwareStatus:
                         return "SW Status";
-                    case bitField.masterBitStatusTopEnum.SENSOR_STATUS:
+                    case bitField.masterBitStatusTopEnum.sensorStatus:
                         return "Sensor Status";
                     default:
                         return "reserved";
@@ -2019,9 +2008,9 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.hwBitEnum)idx)
                 {
-                    case bitField.hwBitEnum.POWER_ERROR:
+                    case bitField.hwBitEnum.powerError:
                         return "Power Error";
-                    case bitField.hwBitEnum.ENVIRONMENT_ERROR:
+                    case bitField.hwBitEnum.envError:
                         return "Environmental Error";
                     default:
                         return "reserved";
@@ -2039,23 +2028,23 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.hwPowerBitEnum)idx)
                 {
-                    case bitField.hwPowerBitEnum.INPUT_POWER:
+                    case bitField.hwPowerBitEnum.inPower:
                         return "Input Power";
-                    case bitField.hwPowerBitEnum.INPUT_CURRENT:
+                    case bitField.hwPowerBitEnum.inCurrent:
                         return "Input Current";
-                    case bitField.hwPowerBitEnum.INPUT_VOLTAGE:
+                    case bitField.hwPowerBitEnum.inVoltage:
                         return "Input Voltage";
-                    case bitField.hwPowerBitEnum.BUS_5V:
+                    case bitField.hwPowerBitEnum.fiveVolt:
                         return "5V Bus";
-                    case bitField.hwPowerBitEnum.BUS_3V:
+                    case bitField.hwPowerBitEnum.threeVolt:
                         return "3V Bus";
-                    case bitField.hwPowerBitEnum.BUS_2V:
+                    case bitField.hwPowerBitEnum.twoVolt:
                         return "2V Bus";
-                    case bitField.hwPowerBitEnum.REF_2PT5V:
+                    case bitField.hwPowerBitEnum.twoFiveRef:
                         return "2.5V Reference";
-                    case bitField.hwPowerBitEnum.BUS_6V:
+                    case bitField.hwPowerBitEnum.sixVolt:
                         return "6V Bus";
-                    case bitField.hwPowerBitEnum.GROUND_REF:
+                    case bitField.hwPowerBitEnum.gndRef:
                         return "Ground Reference";
                     default:
                         return "reserved";
@@ -2073,21 +2062,21 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.hwSensorBitEnum)idx)
                 {
-                    case bitField.hwSensorBitEnum.XACCEL_CURRENT:
+                    case bitField.hwSensorBitEnum.accel1Current:
                         return "Accel1 Current";
-                    case bitField.hwSensorBitEnum.XACCEL2_CURRENT:
+                    case bitField.hwSensorBitEnum.accel2Current:
                         return "Accel2 Current";
-                    case bitField.hwSensorBitEnum.RACCEL_CURRENT:
+                    case bitField.hwSensorBitEnum.accel3Current:
                         return "Accel3 Current";
-                    case bitField.hwSensorBitEnum.XRATE_CURRENT:
+                    case bitField.hwSensorBitEnum.rate1Current:
                         return "Rate1 Current";
-                    case bitField.hwSensorBitEnum.XRATE2_CURRENT:
+                    case bitField.hwSensorBitEnum.rate2Current:
                         return "Rate2 Current";
-                    case bitField.hwSensorBitEnum.RRATE_CURRENT:
+                    case bitField.hwSensorBitEnum.rate3Current:
                         return "Rate3 Current";
-                    case bitField.hwSensorBitEnum.SRATIC_CURRENT:
+                    case bitField.hwSensorBitEnum.staticPresCurrent:
                         return "Static Pressure Current";
-                    case bitField.hwSensorBitEnum.DPRESS_CURRENT:
+                    case bitField.hwSensorBitEnum.dynamicPresCurrent:
                         return "Dynamic Pressure Current";
                     default:
                         return "reserved";
@@ -2104,13 +2093,13 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.hwInternalCommEnum)idx)
                 {
-                    case bitField.hwInternalCommEnum.SENSOR_DATA_ERROR:
+                    case bitField.hwInternalCommEnum.sensorDataErr:
                         return "Sensor Data Err";
-                    case bitField.hwInternalCommEnum.ADC_ERROR:
+                    case bitField.hwInternalCommEnum.adcErr:
                         return "ADC Err";
-                    case bitField.hwInternalCommEnum.IOUP_NO_COMM:
+                    case bitField.hwInternalCommEnum.ioupNoComm:
                         return "IOUP No Comm";
-                    case bitField.hwInternalCommEnum.IOUP_NO_LOAD:
+                    case bitField.hwInternalCommEnum.ioupNoLoad:
                         return "IOUP No Load";
                     default:
                         return "reserved";
@@ -2127,7 +2116,7 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.hwEnvBitEnum)idx)
                 {
-                    case bitField.hwEnvBitEnum.INTERNAL_TEMPERATURE:
+                    case bitField.hwEnvBitEnum.pcbTemp:
                         return "PCB Temp";
                     default:
                         return "reserved";
@@ -2144,9 +2133,9 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.comBitEnum)idx)
                 {
-                    case bitField.comBitEnum.COM_PORT_A_ERROR:
+                    case bitField.comBitEnum.serialAError:
                         return "Serial Port A Error";
-                    case bitField.comBitEnum.COM_PORT_B_ERROR:
+                    case bitField.comBitEnum.serialBError:
                         return "Serial Port B Error";
                     default:
                         return "reserved";
@@ -2163,15 +2152,15 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.comSerialBitEnum)idx)
                 {
-                    case bitField.comSerialBitEnum.BREAK_DETECT:
+                    case bitField.comSerialBitEnum.breakDetect:
                         return "Break Detect";
-                    case bitField.comSerialBitEnum.FRAMING_ERROR:
+                    case bitField.comSerialBitEnum.framingError:
                         return "Framing Error";
-                    case bitField.comSerialBitEnum.PARITY_ERROR:
+                    case bitField.comSerialBitEnum.parityError:
                         return "Parity Error";
-                    case bitField.comSerialBitEnum.RX_OVERFLOW:
+                    case bitField.comSerialBitEnum.rxOverflow:
                         return "RX oveflow";
-                    case bitField.comSerialBitEnum.TX_OVERFLOW:
+                    case bitField.comSerialBitEnum.txOverflow:
                         return "TX overflow";
                     default:
                         return "reserved";
@@ -2189,9 +2178,9 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.swBitEnum)idx)
                 {
-                    case bitField.swBitEnum.ALGORITHM_ERROR:
+                    case bitField.swBitEnum.algError:
                         return "Algorithm Error";
-                    case bitField.swBitEnum.DATA_ERROR:
+                    case bitField.swBitEnum.dataError:
                         return "Data Error";
                     default:
                         return "reserved";
@@ -2209,11 +2198,11 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.swAlgBitEnum)idx)
                 {
-                    case bitField.swAlgBitEnum.ALGORITHM_INIT:
+                    case bitField.swAlgBitEnum.init:
                         return "Algorithm Init";
-                    case bitField.swAlgBitEnum.MISSED_NAV_STEP:
+                    case bitField.swAlgBitEnum.missedNavStep:
                         return "Missed Navigation Step";
-                    case bitField.swAlgBitEnum.OVER_RANGE:
+                    case bitField.swAlgBitEnum.overRange:
                         return "Over Range";
                     default:
                         return "reserved";
@@ -2230,9 +2219,9 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.swDataBitEnum)idx)
                 {
-                    case bitField.swDataBitEnum.CAL_CRC_ERROR:
+                    case bitField.swDataBitEnum.calCrcError:
                         return "Cal CRC Error";
-                    case bitField.swDataBitEnum.MAG_ALIGN_OOB:
+                    case bitField.swDataBitEnum.magAlignOutOfBounds:
                         return "Mag Align Out of Bounds";
                     default:
                         return "reserved";
@@ -2250,19 +2239,19 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.hwStatusEnum)idx)
                 {
-                    case bitField.hwStatusEnum.NO_DGPS:
+                    case bitField.hwStatusEnum.noDGPS:
                         return "No DGPS";
-                    case bitField.hwStatusEnum.NO_PPS_SYNC:
+                    case bitField.hwStatusEnum.unlocked1PPS:
                         return "Unlocked 1PPS";
-                    case bitField.hwStatusEnum.NO_IGPS_SYNC:
+                    case bitField.hwStatusEnum.unlockedInternalGPS:
                         return "Unlocked Internal GPS";
-                    case bitField.hwStatusEnum.NO_EE_SYNC:
+                    case bitField.hwStatusEnum.unlockedEeprom:
                         return "Unlocked EEPROM";
-                    case bitField.hwStatusEnum.OAT_FAIL:
+                    case bitField.hwStatusEnum.oatFail:
                         return "OAT Fail";
-                    case bitField.hwStatusEnum.EXT_MAG_FAIL:
+                    case bitField.hwStatusEnum.externalMagFail:
                         return "Ext Mag Fail";
-                    case bitField.hwStatusEnum.INTERNAL_AIR_DATA:
+                    case bitField.hwStatusEnum.internalAirData:
                         return "Internal Air Data";
                     default:
                         return "reserved";
@@ -2280,13 +2269,11 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.comStatusEnum)idx)
                 {
-                    // The labels name the missing source ("No External GPS"), while the members
-                    // are named for the aiding input.
-                    case bitField.comStatusEnum.EXT_GPS_DATA_AIDING:
+                    case bitField.comStatusEnum.noExternalGPS:
                         return "No External GPS";
-                    case bitField.comStatusEnum.EXT_MAG_DATA_AIDING:
+                    case bitField.comStatusEnum.noExternalMag:
                         return "No External Mag";
-                    case bitField.comStatusEnum.EXT_AIR_DATA_AIDING:
+                    case bitField.comStatusEnum.noExternalAirData:
                         return "No External Air Data";
                     default:
                         return "reserved";
@@ -2304,17 +2291,17 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.swStatusEnum)idx)
                 {
-                    case bitField.swStatusEnum.ALGO_STATUS_INIT:
+                    case bitField.swStatusEnum.algInit:
                         return "Algorithm Initializing";
-                    case bitField.swStatusEnum.HIGH_GAIN_MODE:
+                    case bitField.swStatusEnum.highGain:
                         return "High Gain";
-                    case bitField.swStatusEnum.ATTITUDE_ONLY_ALG:
+                    case bitField.swStatusEnum.attitudeOnlyAlg:
                         return "Attitude Only Alg";
-                    case bitField.swStatusEnum.HEADING_SWITCH:
+                    case bitField.swStatusEnum.turnSwitch:
                         return "Turn Switch";
-                    case bitField.swStatusEnum.NO_TRK_REFERENCE:
+                    case bitField.swStatusEnum.noGpsTrackRef:
                         return "No GPS track ref";
-                    case bitField.swStatusEnum.NO_MAG_HEADING_REFERENCE:
+                    case bitField.swStatusEnum.noMagHeadingRef:
                         return "No Mag Heading ref";
                     default:
                         return "reserved";
@@ -2332,13 +2319,13 @@ namespace GARVEZA.NavView
             {
                 switch ((bitField.sensorStatusEnum)idx)
                 {
-                    case bitField.sensorStatusEnum.SENS_OVER_RANGE:
+                    case bitField.sensorStatusEnum.overRange:
                         return "Sensor Over Range";
-                    case bitField.sensorStatusEnum.MAG_ALIGN_OUT_OF_BOUNDS:
+                    case bitField.sensorStatusEnum.magAlignInvalid:
                         return "Mag Alignment Invalid";
-                    case bitField.sensorStatusEnum.MAG_SN_FAIL:
+                    case bitField.sensorStatusEnum.magSnMatchFail:
                         return "Mag SN Match Fail";
-                    case bitField.sensorStatusEnum.NO_AIR_DATA_AIDING:
+                    case bitField.sensorStatusEnum.noAirDataAiding:
                         return "No Air Data Aiding";
                     default:
                         return "reserved";
