@@ -27,9 +27,9 @@ namespace GARVEZA.NavView
 		private static int patch = 2;
         private const bool FinalRelease = true;
 		/// <summary>
-		/// Stage follows FinalRelease at compile time: Final when true, ConfidenceTest otherwise.
+		/// Stage follows FinalRelease at compile time: releaseCandidate when true, beta otherwise.
 		/// </summary>
-		private static int stage = (FinalRelease) ? (int) garvezaPacket_versionData.versionStageEnum.Final : (int) garvezaPacket_versionData.versionStageEnum.ConfidenceTest;
+		private static int stage = (FinalRelease) ? (int) garvezaPacket_versionData.versionStageEnum.releaseCandidate : (int) garvezaPacket_versionData.versionStageEnum.beta;
 		private static int build = Assembly.GetExecutingAssembly().GetName().Version.Build;
 
 		//----------------------------------------------------------------------
@@ -99,7 +99,7 @@ namespace GARVEZA.NavView
 			string bld = "." + build.ToString();
 			// Final releases drop stage and build, giving 3.1.2 rather than 3.1.2.<stage
 			// letter>.45; every other stage keeps both.
-			if (stage == (int) garvezaPacket_versionData.versionStageEnum.Final)
+			if (stage == (int) garvezaPacket_versionData.versionStageEnum.releaseCandidate)
 				{ stg = "";		bld = ""; }
 			string retVal = "";
 			retVal = major.ToString() + "."

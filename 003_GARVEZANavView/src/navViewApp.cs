@@ -218,17 +218,17 @@ namespace GARVEZA.NavView
                     // is still examined.
                     try
                     {
-                        if (p.id == (ushort)garvezaPacketEnum.garvezaPacketType_setFields && fieldsCmdResp.success)
+                        if (p.id == (ushort)garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS && fieldsCmdResp.success)
                         {
                             fieldRxPacket rxFields = new fieldRxPacket(p);
                             for (fieldIdx = 0; fieldIdx < rxFields.numFields; fieldIdx++)
                             {
                                 configFieldsEnum fieldType = rxFields.getFieldType(fieldIdx);
-                                if (fieldType == configFieldsEnum.cfgFieldsType_packetRate_divisor)
+                                if (fieldType == configFieldsEnum.packetRateDivider)
                                 {
                                     for (inputIdx = 0; inputIdx < cmdResp.userInput.numFieldsUsed; inputIdx++)
                                     {
-                                        if (cmdResp.userInput.fields[inputIdx].type == configFieldsEnum.cfgFieldsType_packetRate_divisor)
+                                        if (cmdResp.userInput.fields[inputIdx].type == configFieldsEnum.packetRateDivider)
                                         {
                                             // The period in milliseconds is the divisor times 10:
                                             // divisor 20 gives 200 ms, i.e. 0.2 s.
@@ -237,11 +237,11 @@ namespace GARVEZA.NavView
                                         }
                                     }
                                 }
-                                else if (fieldType == configFieldsEnum.cfgFieldsType_packetType)
+                                else if (fieldType == configFieldsEnum.contPacketType)
                                 {
                                     for (inputIdx = 0; inputIdx < cmdResp.userInput.numFieldsUsed; inputIdx++)
                                     {
-                                        if (cmdResp.userInput.fields[inputIdx].type == configFieldsEnum.cfgFieldsType_packetType)
+                                        if (cmdResp.userInput.fields[inputIdx].type == configFieldsEnum.contPacketType)
                                         {
                                             garvezaPacketEnum packetType = (garvezaPacketEnum)cmdResp.userInput.fields[inputIdx].data;
                                             if (unitInfo.contPacketType != packetType)
@@ -250,8 +250,8 @@ namespace GARVEZA.NavView
                                                 // KC, KT and KS types count as continuous output.
                                                 // Any other requested type leaves contPacketType
                                                 // unchanged.
-                                                if (navDataPacket.garvezaPacketEnumIsNavDataPacket(packetType) || packetType == garvezaPacketEnum.garvezaPacketType_id || packetType == garvezaPacketEnum.garvezaPacketType_versionData || packetType == garvezaPacketEnum.garvezaPacketType_versionAllData
-                                                    || packetType == garvezaPacketEnum.garvezaPacketType_KC || packetType == garvezaPacketEnum.garvezaPacketType_KT || packetType == garvezaPacketEnum.garvezaPacketType_KS)
+                                                if (navDataPacket.garvezaPacketEnumIsNavDataPacket(packetType) || packetType == garvezaPacketEnum.GARVEZA_PACKET_ID || packetType == garvezaPacketEnum.GARVEZA_PACKET_VERSION || packetType == garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL
+                                                    || packetType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU || packetType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS || packetType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES)
                                                 {
                                                     unitInfo.contPacketType = packetType;
                                                     unitInfo.contPacketTypeChanged = true;
@@ -326,8 +326,8 @@ namespace GARVEZA.NavView
                 packetRatePeriod = packetPeriod;
                 if (contPacketType != packetType)
                 {
-                    if (navDataPacket.garvezaPacketEnumIsNavDataPacket(packetType) || packetType == garvezaPacketEnum.garvezaPacketType_id || packetType == garvezaPacketEnum.garvezaPacketType_versionData || packetType == garvezaPacketEnum.garvezaPacketType_versionAllData
-                        || packetType == garvezaPacketEnum.garvezaPacketType_KC || packetType == garvezaPacketEnum.garvezaPacketType_KT || packetType == garvezaPacketEnum.garvezaPacketType_KS)
+                    if (navDataPacket.garvezaPacketEnumIsNavDataPacket(packetType) || packetType == garvezaPacketEnum.GARVEZA_PACKET_ID || packetType == garvezaPacketEnum.GARVEZA_PACKET_VERSION || packetType == garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL
+                        || packetType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU || packetType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS || packetType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES)
                     {
                         contPacketType = packetType;
                         contPacketTypeChanged = true;
@@ -509,7 +509,7 @@ namespace GARVEZA.NavView
                 {
                     foreach (packet p in receivedPackets)
                     {
-                        if (p.id == (ushort)garvezaPacketEnum.garvezaPacketType_calralixPacket_ReadAppResponse)
+                        if (p.id == (ushort)garvezaPacketEnum.GARVEZA_PACKET_READ_APP)
                         {
                             calralixPacket_ReadAppResponse readAppResP = new calralixPacket_ReadAppResponse(p);
                             ret = new byte[readAppResP.numBytes32];
@@ -640,7 +640,7 @@ namespace GARVEZA.NavView
                 {
                     foreach (packet p in receivedPackets)
                     {
-                        if (p.id == (ushort)garvezaPacketEnum.garvezaPacketType_id)
+                        if (p.id == (ushort)garvezaPacketEnum.GARVEZA_PACKET_ID)
                         {
                             garvezaPacket_id ret = new garvezaPacket_id(p);
                             idStrings[0] = ret.serialNum.ToString();
@@ -701,10 +701,10 @@ namespace GARVEZA.NavView
                 {
                     foreach (packet p in receivedPackets)
                     {
-                        if (p.id == (ushort)garvezaPacketEnum.garvezaPacketType_getFields)
+                        if (p.id == (ushort)garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS)
                         {
                             fieldAndDataRxPacket packetRateValue = new fieldAndDataRxPacket(p);
-                            if (packetRateValue.numFields == 1 && packetRateValue.getFieldType(0) == configFieldsEnum.cfgFieldsType_packetRate_divisor)
+                            if (packetRateValue.numFields == 1 && packetRateValue.getFieldType(0) == configFieldsEnum.packetRateDivider)
                                 ret = packetRateValue.getFieldValue(0);
                         }
                     }
@@ -726,7 +726,7 @@ namespace GARVEZA.NavView
                 {
                     foreach (packet p in receivedPackets)
                     {
-                        if (p.id == (UInt16)garvezaPacketEnum.garvezaPacketType_readEeprom)
+                        if (p.id == (UInt16)garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM)
                         {
                             garvezaPacket_ReadEepromResponse ret = new garvezaPacket_ReadEepromResponse(p);
                             // Responses are matched on both start address and word count, so
@@ -755,45 +755,45 @@ namespace GARVEZA.NavView
             public void setReadCfgFieldsData(fieldsUserInputData tempFieldsInput)
             {
                 Int32 idx = 0;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_packetType;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_baudRate;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_filterClock1;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_filterClock2;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_filterClock3;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_magBias_0;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_magBias_1;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_softIronCompensationMatrix0;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_intFieldMagVermxZ;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_userBehaviorSwitches;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_orientation;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_gpsPortBaudRate;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_gpsPortProtocol;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_hwStatusEnableMask;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_swStatusEnableMask;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_sensorStatusEnableMask;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_comStatusEnableMask;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_hdgTrackOffset;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_turnSwitchThreshold;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_magBias_0_2;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_magBias_1_2;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_softIronCompensationMatrix0_2;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_intFieldMagVermxZ_2;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_deltaAngleOffset_roll_2;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_deltaAngleOffset_pitch_2;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_baroSetting;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_referenceOffset_roll;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_referenceOffset_pitch;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_referenceOffset_yaw;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_orientation_ext;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portOneUsage;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portTwoUsage;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portThreeUsage;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portFourUsage;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portOneBaudRate;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portTwoBaudRate;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portThreeBaudRate;
-                tempFieldsInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_portFourBaudRate;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.contPacketType;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.packetRateDivider;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.baudRate;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.analogFilterClock1;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.analogFilterClock2;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.analogFilterClock3;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.xHardIronBias;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.yHardIronBias;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.softIronScaleRatio;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.softIronAngle;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.userBehaviorSwitches;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.orientation;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.gpsBaud;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.gpsProtocol;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.hwStatusEnable;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.swStatusEnable;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.sensorStatusEnable;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.comStatusEnable;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.headingTrackOffset;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.turnSwitchThresh;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.xHardIronBiasExt;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.yHardIronBiasExt;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.softIronScaleRatioExt;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.softIronAngleExt;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.rollOffsetExtMag;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.pitchOffsetExtMag;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.baroSetting;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.rollOffset;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.pitchOffset;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.yawOffset;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.orientationExt;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portOneUsage;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portTwoUsage;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portThreeUsage;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portFourUsage;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portOneBaudRate;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portTwoBaudRate;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portThreeBaudRate;
+                tempFieldsInput.fields[idx++].type = configFieldsEnum.portFourBaudRate;
                 tempFieldsInput.numFieldsUsed = (byte)idx;
             }
 
@@ -815,7 +815,7 @@ namespace GARVEZA.NavView
                 {
                     foreach (packet p in receivedPackets)
                     {
-                        if (p.id == (UInt16)garvezaPacketEnum.garvezaPacketType_readFields)
+                        if (p.id == (UInt16)garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS)
                         {
                             garvezaPacket_readFieldsResponse readResponse = new garvezaPacket_readFieldsResponse(p);
 
@@ -828,143 +828,143 @@ namespace GARVEZA.NavView
 
                                 switch (fldType)
                                 {
-                                    case configFieldsEnum.cfgFieldsType_packetType:
+                                    case configFieldsEnum.contPacketType:
                                         myCfg.packetType = (garvezaPacketEnum)fldValue;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_packetRate_divisor:
+                                    case configFieldsEnum.packetRateDivider:
                                         myCfg.packetRate = (packetRateDividerEnum)fldValue;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_baudRate:
+                                    case configFieldsEnum.baudRate:
                                         myCfg.baudRate = (baudRateEnum)fldValue;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_filterClock1:
+                                    case configFieldsEnum.analogFilterClock1:
                                         myCfg.filterClocks.filterClock1 = navViewLib.analogFilterClockCountToFreqFloat(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_filterClock2:
+                                    case configFieldsEnum.analogFilterClock2:
                                         myCfg.filterClocks.filterClock2 = navViewLib.analogFilterClockCountToFreqFloat(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_filterClock3:
+                                    case configFieldsEnum.analogFilterClock3:
                                         myCfg.filterClocks.filterClock3 = navViewLib.analogFilterClockCountToFreqFloat(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_magBias_0:
+                                    case configFieldsEnum.xHardIronBias:
                                         // Signed fields are reinterpreted as two's complement
                                         // before conversion, so 0xFFFF is read as -1.
                                         magBias[0] = navViewLib.HardIronCountToFloat((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_magBias_1:
+                                    case configFieldsEnum.yHardIronBias:
                                         magBias[1] = navViewLib.HardIronCountToFloat((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_softIronCompensationMatrix0:
+                                    case configFieldsEnum.softIronScaleRatio:
                                         magBias[2] = navViewLib.SoftIronCountToFloat((UInt16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_intFieldMagVermxZ:
+                                    case configFieldsEnum.softIronAngle:
                                         magBias[3] = navViewLib.countToDeg((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_userBehaviorSwitches:
+                                    case configFieldsEnum.userBehaviorSwitches:
                                         userBehaviorField ubf = new userBehaviorField();
                                         ubf.setUserBehaviorValue((UInt16)fldValue);
                                         myCfg.userBehaviorSwitches = ubf;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_orientation:
+                                    case configFieldsEnum.orientation:
                                         orientationField of = new orientationField();
                                         of.setOrientationWord((UInt16)fldValue);
                                         myCfg.orientation = of;
                                         break;
 
 
-                                    case configFieldsEnum.cfgFieldsType_orientation_ext:
+                                    case configFieldsEnum.orientationExt:
                                         orientationField of_ext = new orientationField();
                                         of_ext.setOrientationWord((UInt16)fldValue);
                                         myCfg.orientationExt = of_ext;
                                         break;
 
-                                    case configFieldsEnum.cfgFieldsType_hwStatusEnableMask:
+                                    case configFieldsEnum.hwStatusEnable:
                                         hwStatus hw = new hwStatus();
                                         hw.setHWStatusValue((UInt16)fldValue);
                                         myCfg.hardwareStatusEnableField = hw;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_swStatusEnableMask:
+                                    case configFieldsEnum.swStatusEnable:
                                         swStatus sw = new swStatus();
                                         sw.setSwStatusValue((UInt16)fldValue);
                                         myCfg.softwareStatusEnableField = sw;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_sensorStatusEnableMask:
+                                    case configFieldsEnum.sensorStatusEnable:
                                         sensorStatus sensor = new sensorStatus();
                                         sensor.setSensorStatusValue((UInt16)fldValue);
                                         myCfg.sensorStatusEnableField = sensor;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_comStatusEnableMask:
+                                    case configFieldsEnum.comStatusEnable:
                                         comStatus com = new comStatus();
                                         com.setComStatusValue((UInt16)fldValue);
                                         myCfg.comStatusEnableField = com;
                                         break;
 
-                                    case configFieldsEnum.cfgFieldsType_gpsPortBaudRate:
+                                    case configFieldsEnum.gpsBaud:
                                         myCfg.gpsBaud = (GPSPortBaudRateEnum)fldValue;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_gpsPortProtocol:
+                                    case configFieldsEnum.gpsProtocol:
                                         myCfg.gpsProtocol = (GPSPortProtocolEnum)fldValue;
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_hdgTrackOffset:
+                                    case configFieldsEnum.headingTrackOffset:
                                         myCfg.headingTrackOffset = navViewLib.countToDeg((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_turnSwitchThreshold:
+                                    case configFieldsEnum.turnSwitchThresh:
                                         myCfg.turnSwitchThreshold = navViewLib.turnSwitchCountToDegFloat(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_magBias_0_2:
+                                    case configFieldsEnum.xHardIronBiasExt:
                                         extMagBias[0] = navViewLib.HardIronCountToFloat((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_magBias_1_2:
+                                    case configFieldsEnum.yHardIronBiasExt:
                                         extMagBias[1] = navViewLib.HardIronCountToFloat((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_softIronCompensationMatrix0_2:
+                                    case configFieldsEnum.softIronScaleRatioExt:
                                         extMagBias[2] = navViewLib.SoftIronCountToFloat((UInt16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_intFieldMagVermxZ_2:
+                                    case configFieldsEnum.softIronAngleExt:
                                         extMagBias[3] = navViewLib.countToDeg((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_deltaAngleOffset_roll_2:
+                                    case configFieldsEnum.rollOffsetExtMag:
                                         extMagBias[4] = navViewLib.countToDeg((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_deltaAngleOffset_pitch_2:
+                                    case configFieldsEnum.pitchOffsetExtMag:
                                         extMagBias[5] = navViewLib.countToDeg((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_baroSetting:
+                                    case configFieldsEnum.baroSetting:
                                         myCfg.baroSetting = navViewLib.baroCountToFloat(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_referenceOffset_roll:
+                                    case configFieldsEnum.rollOffset:
                                         myCfg.rollOffset = navViewLib.countToDeg((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_referenceOffset_pitch:
+                                    case configFieldsEnum.pitchOffset:
                                         myCfg.pitchOffset = navViewLib.countToDeg((Int16)fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_referenceOffset_yaw:
+                                    case configFieldsEnum.yawOffset:
                                         myCfg.yawOffset = navViewLib.countToDeg((Int16)fldValue);
                                         break;
 
 
-                                    case configFieldsEnum.cfgFieldsType_portOneUsage:
+                                    case configFieldsEnum.portOneUsage:
                                         myCfg.portOneUsage = (portUsageEnum)(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_portTwoUsage:
+                                    case configFieldsEnum.portTwoUsage:
                                         myCfg.portTwoUsage = (portUsageEnum)(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_portThreeUsage:
+                                    case configFieldsEnum.portThreeUsage:
                                         myCfg.portThreeUsage = (portUsageEnum)(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_portFourUsage:
+                                    case configFieldsEnum.portFourUsage:
                                         myCfg.portFourUsage = (portUsageEnum)(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_portOneBaudRate:
+                                    case configFieldsEnum.portOneBaudRate:
                                         myCfg.portOneBaudRate = (baudRateEnum)(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_portTwoBaudRate:
+                                    case configFieldsEnum.portTwoBaudRate:
                                         myCfg.portTwoBaudRate = (baudRateEnum)(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_portThreeBaudRate:
+                                    case configFieldsEnum.portThreeBaudRate:
                                         myCfg.portThreeBaudRate = (baudRateEnum)(fldValue);
                                         break;
-                                    case configFieldsEnum.cfgFieldsType_portFourBaudRate:
+                                    case configFieldsEnum.portFourBaudRate:
                                         myCfg.portFourBaudRate = (baudRateEnum)(fldValue);
                                         break;
                                     default:
@@ -995,10 +995,10 @@ namespace GARVEZA.NavView
                 {
                     foreach (packet p in receivedPackets)
                     {
-                        if (p.id == (ushort)garvezaPacketEnum.garvezaPacketType_Test0)
+                        if (p.id == (ushort)garvezaPacketEnum.GARVEZA_PACKET_TEST0)
                         {
                             navDataPacket test0 = new garvezaPacket_test0(p);
-                            ret = (ushort)test0.getFieldValue(dataFieldEnum.dataField_HWstatus);
+                            ret = (ushort)test0.getFieldValue(dataFieldEnum.GARVEZA_STATUS_HW);
                         }
                     }
 
@@ -1026,13 +1026,13 @@ namespace GARVEZA.NavView
 
             public readFactoryCmdResponse()
             {
-                readStep = readFactoryStepEnum.none;
+                readStep = readFactoryStepEnum.pre_start;
             }
 
             public override void Reset()
             {
                 base.Reset();
-                readStep = readFactoryStepEnum.none;
+                readStep = readFactoryStepEnum.pre_start;
             }
 
             public void getUnitDefaultCfgFields()
@@ -1105,22 +1105,22 @@ namespace GARVEZA.NavView
                         switch (ii)
                         {
                             case 0:
-                                myNavCfg.X_Accel = new NavSensorCfg(navSensorEnum.xAccelField, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.X_Accel = new NavSensorCfg(navSensorEnum.xAccel, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                             case 1:
-                                myNavCfg.Y_Accel = new NavSensorCfg(navSensorEnum.yAccelField, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.Y_Accel = new NavSensorCfg(navSensorEnum.yAccel, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                             case 2:
-                                myNavCfg.Z_Accel = new NavSensorCfg(navSensorEnum.zAccelField, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.Z_Accel = new NavSensorCfg(navSensorEnum.zAccel, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                             case 3:
-                                myNavCfg.X_RateSensor = new NavSensorCfg(navSensorEnum.xRateField, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.X_RateSensor = new NavSensorCfg(navSensorEnum.xRateSensor, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                             case 4:
-                                myNavCfg.Y_RateSensor = new NavSensorCfg(navSensorEnum.yRateField, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.Y_RateSensor = new NavSensorCfg(navSensorEnum.yRateSensor, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                             case 5:
-                                myNavCfg.Z_RateSensor = new NavSensorCfg(navSensorEnum.zRateField, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.Z_RateSensor = new NavSensorCfg(navSensorEnum.zRateSensor, tempTableA, inerialTableA, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                         }
                     }
@@ -1145,13 +1145,13 @@ namespace GARVEZA.NavView
                         switch (ii)
                         {
                             case 6:
-                                myNavCfg.X_Mag = new NavSensorCfg(navSensorEnum.xMagField, tempTableB_0, inerialTableA, false, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.X_Mag = new NavSensorCfg(navSensorEnum.xMag, tempTableB_0, inerialTableA, false, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                             case 7:
-                                myNavCfg.Y_Mag = new NavSensorCfg(navSensorEnum.yMagField, tempTableB_1, inerialTableA, false, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.Y_Mag = new NavSensorCfg(navSensorEnum.yMag, tempTableB_1, inerialTableA, false, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                             case 8:
-                                myNavCfg.Z_Mag = new NavSensorCfg(navSensorEnum.zMagField, tempTableB_2, inerialTableA, false, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                                myNavCfg.Z_Mag = new NavSensorCfg(navSensorEnum.zMag, tempTableB_2, inerialTableA, false, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
                                 break;
                         }
                     }
@@ -1170,8 +1170,8 @@ namespace GARVEZA.NavView
                     myCaliTable.convertInertialTableBData(5, out inerialTableB_5);
                     myCaliTable.convertInertialTableBData(6, out inerialTableB_6);
 
-                    myNavCfg.StaticPres = new NavSensorCfg(navSensorEnum.presStatField, tempTableB_3, inerialTableB_5, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
-                    myNavCfg.DynPres = new NavSensorCfg(navSensorEnum.presPitotField, tempTableB_4, inerialTableB_6, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                    myNavCfg.StaticPres = new NavSensorCfg(navSensorEnum.sPres, tempTableB_3, inerialTableB_5, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
+                    myNavCfg.DynPres = new NavSensorCfg(navSensorEnum.dPres, tempTableB_4, inerialTableB_6, true, myNavCfg.ProductCfgField, myNavCfg.ModelVersion);
 
                     #endregion
 
@@ -1213,7 +1213,7 @@ namespace GARVEZA.NavView
             private string m_dmuModel = " ";
             public loadFactoryCmdResponse(string model)
             {
-                loadStep = loadFactoryStepEnum.none;
+                loadStep = loadFactoryStepEnum.pre_start;
                 m_dmuModel = model;
             }
 
@@ -1224,7 +1224,7 @@ namespace GARVEZA.NavView
             }
             public loadFactoryCmdResponse()
             {
-                loadStep = loadFactoryStepEnum.none;
+                loadStep = loadFactoryStepEnum.pre_start;
             }
 
             public override void Reset()
@@ -1234,7 +1234,7 @@ namespace GARVEZA.NavView
                 userInput.configs = null;
                 userInput.trigger = FactoryLoadForm.loadFactoryCmdRespSource.None;
                 userInput.serialNumber = "";
-                loadStep = loadFactoryStepEnum.none;
+                loadStep = loadFactoryStepEnum.pre_start;
                 base.Reset();
             }
 
@@ -1439,11 +1439,11 @@ namespace GARVEZA.NavView
             public fieldsUserInputData getCfgFieldsFromUserInput()
             {
                 Int32 idx = 0;
-                // hasBaro is forced on for B- and C-indexed architectures, whatever isAdahrs says.
+                // hasBaro is forced on for the KFD840 and KFD840_2 architectures, whatever isAdahrs says.
                 bool hasMags = userInput.configs.productCfgFields.hasMags;
                 bool hasBaro = userInput.configs.productCfgFields.isAdahrs;
-                if (userInput.configs.productCfgFields.architecture == productConfigFields.architectureEnum.architectureBIndexed ||
-                    userInput.configs.productCfgFields.architecture == productConfigFields.architectureEnum.architectureCIndexed)
+                if (userInput.configs.productCfgFields.architecture == productConfigFields.architectureEnum.KFD840 ||
+                    userInput.configs.productCfgFields.architecture == productConfigFields.architectureEnum.KFD840_2)
                     hasBaro = true;
 
                 fieldsUserInputData tempFieldsInput = new fieldsUserInputData();
@@ -1453,54 +1453,54 @@ namespace GARVEZA.NavView
                     return tempFieldsInput;
                 }
 
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_packetType;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.contPacketType;
                 tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.packetType;
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.packetRateDivider;
                 tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.packetRate;
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_baudRate;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.baudRate;
                 tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.baudRate;
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_userBehaviorSwitches;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.userBehaviorSwitches;
                 tempFieldsInput.fields[idx].data = this.userInput.configs.userBehaviorSwitches.getUserBehaviorValue();
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_orientation;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.orientation;
                 tempFieldsInput.fields[idx].data = this.userInput.configs.orientation.getOrientationWord();
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_hwStatusEnableMask;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.hwStatusEnable;
                 tempFieldsInput.fields[idx].data = this.userInput.configs.hardwareStatusEnableField.getHwStatusValue();
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_swStatusEnableMask;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.swStatusEnable;
                 tempFieldsInput.fields[idx].data = this.userInput.configs.softwareStatusEnableField.getSwStatusValue();
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_sensorStatusEnableMask;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.sensorStatusEnable;
                 tempFieldsInput.fields[idx].data = this.userInput.configs.sensorStatusEnableField.getSesnorStatusValue();
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_comStatusEnableMask;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.comStatusEnable;
                 tempFieldsInput.fields[idx].data = this.userInput.configs.comStatusEnableField.getComStatusValue();
                 idx++;
 
 
                 if (Garveza.packetLib.fieldFunctions.filterClockPresentPerArch(userInput.configs.productCfgFields.architecture))
                 {
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_filterClock1;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.analogFilterClock1;
                     tempFieldsInput.fields[idx].data = (UInt16)navViewLib.analogFilterClockFreqStringToCount(userInput.configs.filterClocks.filterClock1.ToString());
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_filterClock2;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.analogFilterClock2;
                     tempFieldsInput.fields[idx].data = (UInt16)navViewLib.analogFilterClockFreqStringToCount(userInput.configs.filterClocks.filterClock2.ToString());
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_filterClock3;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.analogFilterClock3;
                     tempFieldsInput.fields[idx].data = (UInt16)navViewLib.analogFilterClockFreqStringToCount(userInput.configs.filterClocks.filterClock3.ToString());
                     idx++;
                 }
 
                 if (!userInput.configs.productCfgFields.hasGps)
                 {
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_gpsPortBaudRate;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.gpsBaud;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.gpsBaud;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_gpsPortProtocol;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.gpsProtocol;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.gpsProtocol;
                     idx++;
                 }
@@ -1515,19 +1515,19 @@ namespace GARVEZA.NavView
                         // calibration to load.
                         if (!Single.IsNaN(userInput.magBias[0]) || !Single.IsNaN(userInput.magBias[1]) || !Single.IsNaN(userInput.magBias[2]))
                         {
-                            tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_magBias_0;
+                            tempFieldsInput.fields[idx].type = configFieldsEnum.xHardIronBias;
                             tempFieldsInput.fields[idx].data = (UInt16)navViewLib.HardIronOffsetStringToCount((this.userInput.magBias[0]).ToString(), m_dmuModel);
                             idx++;
-                            tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_magBias_1;
+                            tempFieldsInput.fields[idx].type = configFieldsEnum.yHardIronBias;
                             tempFieldsInput.fields[idx].data = (UInt16)navViewLib.HardIronOffsetStringToCount((this.userInput.magBias[1]).ToString(), m_dmuModel);
                             idx++;
-                            tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_softIronCompensationMatrix0;
+                            tempFieldsInput.fields[idx].type = configFieldsEnum.softIronScaleRatio;
                             tempFieldsInput.fields[idx].data = (UInt16)navViewLib.SoftIronRatioStringToCount((this.userInput.magBias[2]).ToString());
                             idx++;
                             // also magvarn, if present
                             if (userInput.magBias.Length > 2)
                             {
-                                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_intFieldMagVermxZ;
+                                tempFieldsInput.fields[idx].type = configFieldsEnum.softIronAngle;
                                 tempFieldsInput.fields[idx].data = (UInt16)navViewLib.degToSignedCount16(this.userInput.magBias[3].ToString());
                                 idx++;
                             }
@@ -1536,10 +1536,10 @@ namespace GARVEZA.NavView
                     }
                 }
 
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_hdgTrackOffset;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.headingTrackOffset;
                 tempFieldsInput.fields[idx].data = (UInt16)navViewLib.degFloatToCount(this.userInput.configs.headingTrackOffset);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_turnSwitchThreshold;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.turnSwitchThresh;
                 tempFieldsInput.fields[idx].data = navViewLib.turnSwitchDegFloatToCount(this.userInput.configs.turnSwitchThreshold);
                 idx++;
 
@@ -1548,20 +1548,20 @@ namespace GARVEZA.NavView
                 {
                     if (userInput.extMagBias != null)
                     {
-                        tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_magBias_0_2;
+                        tempFieldsInput.fields[idx].type = configFieldsEnum.xHardIronBiasExt;
                         tempFieldsInput.fields[idx].data = (UInt16)navViewLib.HardIronOffsetStringToCount((this.userInput.extMagBias[0]).ToString(), m_dmuModel);
                         idx++;
-                        tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_magBias_1_2;
+                        tempFieldsInput.fields[idx].type = configFieldsEnum.yHardIronBiasExt;
                         tempFieldsInput.fields[idx].data = (UInt16)navViewLib.HardIronOffsetStringToCount((this.userInput.extMagBias[1]).ToString(), m_dmuModel);
                         idx++;
-                        tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_softIronCompensationMatrix0_2;
+                        tempFieldsInput.fields[idx].type = configFieldsEnum.softIronScaleRatioExt;
                         tempFieldsInput.fields[idx].data = (UInt16)navViewLib.SoftIronRatioStringToCount((this.userInput.extMagBias[2]).ToString());
                         idx++;
                         // also magvarn, if present
 
                         if (userInput.extMagBias.Length > 3)
                         {
-                            tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_intFieldMagVermxZ_2;
+                            tempFieldsInput.fields[idx].type = configFieldsEnum.softIronAngleExt;
                             tempFieldsInput.fields[idx].data = (UInt16)navViewLib.degToSignedCount16(this.userInput.extMagBias[3].ToString());
                             idx++;
                         }
@@ -1569,7 +1569,7 @@ namespace GARVEZA.NavView
                 }
                 if (hasBaro)
                 {
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_baroSetting;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.baroSetting;
                     tempFieldsInput.fields[idx].data = navViewLib.baroToCount(this.userInput.configs.baroSetting);
                     idx++;
                 }
@@ -1578,10 +1578,10 @@ namespace GARVEZA.NavView
                 {
                     if (userInput.extMagBias.Length > 3)
                     {
-                        tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_deltaAngleOffset_roll_2;
+                        tempFieldsInput.fields[idx].type = configFieldsEnum.rollOffsetExtMag;
                         tempFieldsInput.fields[idx].data = (UInt16)navViewLib.degToSignedCount16(this.userInput.extMagBias[4]);
                         idx++;
-                        tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_deltaAngleOffset_pitch_2;
+                        tempFieldsInput.fields[idx].type = configFieldsEnum.pitchOffsetExtMag;
                         tempFieldsInput.fields[idx].data = (UInt16)navViewLib.degToSignedCount16(this.userInput.extMagBias[5]);
                         idx++;
                     }
@@ -1589,100 +1589,100 @@ namespace GARVEZA.NavView
 
                 if (userInput.configs.orientationExt != null)
                 {
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_orientation_ext;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.orientationExt;
                     tempFieldsInput.fields[idx].data = this.userInput.configs.orientationExt.getOrientationWord();
                     idx++;
                 }
 
-                if (userInput.configs.productCfgFields.architecture == productConfigFields.architectureEnum.architectureDIndexed)
+                if (userInput.configs.productCfgFields.architecture == productConfigFields.architectureEnum.AHC525)
                 {
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portOneUsage;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portOneUsage;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portOneUsage;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portTwoUsage;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portTwoUsage;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portTwoUsage;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portThreeUsage;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portThreeUsage;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portThreeUsage;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portFourUsage;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portFourUsage;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portFourUsage;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portOneBaudRate;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portOneBaudRate;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portOneBaudRate;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portTwoBaudRate;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portTwoBaudRate;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portTwoBaudRate;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portThreeBaudRate;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portThreeBaudRate;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portThreeBaudRate;
                     idx++;
-                    tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_portFourBaudRate;
+                    tempFieldsInput.fields[idx].type = configFieldsEnum.portFourBaudRate;
                     tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.portFourBaudRate;
                     idx++;
                 }
 
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_ecuAddress;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.ecuAddress;
                 // Parsed as hex into a signed 16-bit value and cast back, so "FFFF" yields 0xFFFF
                 // instead of an overflow.
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToInt16(this.userInput.configs.ecuAddress, 16);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_ecuBaudrate;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.ecuBaudRate;
                 tempFieldsInput.fields[idx].data = (UInt16)this.userInput.configs.ecuBaudrate;
                 idx++;
 
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_sensorEnable;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.sensorEnableSetting;
                 // Hex strings. A value above FFFF throws OverflowException, which is not caught in
                 // this method.
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.sensorEnableSetting, 16);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_outputSelect;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.outputSelectSettings;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.outputSelectSettings, 16);
                 idx++;
 
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelNoisePersistencyPeriod;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelNoisePersistencyPeriod;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelNoisePersistencyPeriod);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_rateNoisePersistencyPeriod;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.rateNoisePersistencyPeriod;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.rateNoisePersistencyPeriod);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelInvalidDataPersistencyPeriod;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelInvalidDataPersistencyPeriod;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelInvalidDataPersistencyPeriod);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelInconsistentDataPersistencyPeriod;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelInconsistentDataPersistencyPeriod;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelInconsistentDataPersistencyPeriod);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_rateInconsistentDataPersistencyPeriod;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.rateInconsistentDataPersistencyPeriod;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.rateInconsistentDataPersistencyPeriod);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_minimumAccelNoiseLevelThreshold;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.minimumAccelNoiseLevelThreshold;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.minimumAccelNoiseLevelThreshold);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_minimumRateNoiseLevelThreshold;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.minimumRateNoiseLevelThreshold;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.minimumRateNoiseLevelThreshold);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelInvalidDataThreshold;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelInvalidDataThreshold;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelInvalidDataThreshold);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelInconsistentDataThreshold;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelInconsistentDataThreshold;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelInconsistentDataThreshold);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_rateInconsistentDataThreshold;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.rateInconsistentDataThreshold;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.rateInconsistentDataThreshold);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelNoiseCheckEnable;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelNoiseCheckEnable;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelNoiseCheckEnable);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_rateNoiseCheckEnable;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.rateNoiseCheckEnable;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.rateNoiseCheckEnable);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelInvalidDataCheckEnable;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelInvalidDataCheckEnable;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelInvalidDataCheckEnable);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_accelInconsistentDataCheckEnable;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.accelInconsistentDataCheckEnable;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.accelInconsistentDataCheckEnable);
                 idx++;
-                tempFieldsInput.fields[idx].type = configFieldsEnum.cfgFieldsType_rateInconsistentDataCheckEnable;
+                tempFieldsInput.fields[idx].type = configFieldsEnum.rateInconsistentDataCheckEnable;
                 tempFieldsInput.fields[idx].data = (UInt16)Convert.ToUInt16(this.userInput.configs.rateInconsistentDataCheckEnable);
                 idx++;
 
@@ -1733,7 +1733,7 @@ namespace GARVEZA.NavView
 
                 // The baud-rate field is copied into attachedField so the extra-fields write sends
                 // it as its first entry. The scan stops at the first entry of that type.
-                tempFieldsInput.attachedField.type = configFieldsEnum.cfgFieldsType_baudRate;
+                tempFieldsInput.attachedField.type = configFieldsEnum.baudRate;
 
 
                 for (Int32 i = 0; i < tempFieldsInput.fields.Length; i++)
@@ -1757,11 +1757,11 @@ namespace GARVEZA.NavView
 
             public loadCaliDataCmdResponse()
             {
-                loadStep = loadCaliDataStepEnum.loadStep0SetPacket;
+                loadStep = loadCaliDataStepEnum.pre_start;
             }
             public override void Reset()
             {
-                loadStep = loadCaliDataStepEnum.loadStep0SetPacket;
+                loadStep = loadCaliDataStepEnum.pre_start;
                 base.Reset();
             }
         }
@@ -1859,7 +1859,7 @@ namespace GARVEZA.NavView
                 {
                     foreach (packet p in receivedPackets)
                     {
-                        if (p.id == (UInt16)garvezaPacketEnum.garvezaPacketType_readEeprom)
+                        if (p.id == (UInt16)garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM)
                         {
                             garvezaPacket_ReadEepromResponse ret = new garvezaPacket_ReadEepromResponse(p);
 
@@ -1985,7 +1985,7 @@ namespace GARVEZA.NavView
                 foreach (packet p in receivedPackets)
                 {
                     receivePacketNum++;
-                    if (p.id == (UInt16)garvezaPacketEnum.garvezaPacketType_readEeprom)
+                    if (p.id == (UInt16)garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM)
                     {
                         numtargeftPacket++;
                         garvezaPacket_ReadEepromResponse recievedPacket = new garvezaPacket_ReadEepromResponse(p);
@@ -2111,7 +2111,7 @@ namespace GARVEZA.NavView
 
             // Every packet other than a non-empty set-fields is rebuilt through buildPacket,
             // queued for reply matching and sent.
-            if (genericPacket.dataBytes <= 0 || genericPacket.id != (ushort)garvezaPacketEnum.garvezaPacketType_setFields)
+            if (genericPacket.dataBytes <= 0 || genericPacket.id != (ushort)garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS)
             {
                 buffer = genericPacket.buildPacket();
                 addTxPacketToQueue(genericPacket);
@@ -2132,7 +2132,7 @@ namespace GARVEZA.NavView
                     return;
                 }
                 debugInput.fieldsSource = fieldsSourceEnum.eFieldsSource_debug;
-                debugInput.cmdPacketType = garvezaPacketEnum.garvezaPacketType_setFields;
+                debugInput.cmdPacketType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
                 for (fieldIdx = 0; fieldIdx < numFields; fieldIdx++)
                 {
                     // Each field takes 4 bytes after the count byte, type then data, big-endian;
@@ -2417,7 +2417,7 @@ namespace GARVEZA.NavView
         /// </summary>
         public void jumpAppCmdRespProc()
         {
-            jumpAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_Jump2AppResponse;
+            jumpAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_JUMP_APP;
 
             mCmdResp.WaitOne();
             jumpAppCmdResp.state = cmdRespState.inProgress;
@@ -2439,7 +2439,7 @@ namespace GARVEZA.NavView
 
         public void jumpIapCmdRespProc()
         {
-            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_Jump2IapResponse;
+            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_JUMP_IAP;
 
             mCmdResp.WaitOne();
             jumpIapCmdResp.state = cmdRespState.inProgress;
@@ -2475,7 +2475,7 @@ namespace GARVEZA.NavView
                 System.Windows.Forms.MessageBox.Show("Connect bootloader fail.");
                 return;
             }
-            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_Jump2IapResponse;
+            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_JUMP_IAP;
 
             mCmdResp.WaitOne();
             jumpIapCmdResp.state = cmdRespState.inProgress;
@@ -2538,7 +2538,7 @@ namespace GARVEZA.NavView
 
 
             mCmdResp.WaitOne();
-            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_Jump2IapResponse;
+            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_JUMP_IAP;
 
             jumpIapCmdResp.state = cmdRespState.inProgress;
             try
@@ -2576,7 +2576,7 @@ namespace GARVEZA.NavView
 
 
 
-            writeAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_WriteAppResponse;
+            writeAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_APP;
 
             // The block size is in bytes despite the name. 240 fits the byte count passed to
             // sendWriteAppPacket.
@@ -2650,7 +2650,7 @@ namespace GARVEZA.NavView
             writeAppCmdResp.state = cmdRespState.done;
 
 
-            jumpAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_Jump2AppResponse;
+            jumpAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_JUMP_APP;
 
             jumpAppCmdResp.state = cmdRespState.inProgress;
             try
@@ -2684,7 +2684,7 @@ namespace GARVEZA.NavView
             firmwarePara.m_bIsUpgrading = true;
             mCmdResp.WaitOne();
 
-            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_Jump2IapResponse;
+            jumpIapCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_JUMP_IAP;
 
             jumpIapCmdResp.state = cmdRespState.inProgress;
             try
@@ -2735,7 +2735,7 @@ namespace GARVEZA.NavView
 
 
 
-            readAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_ReadAppResponse;
+            readAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_READ_APP;
             readAppCmdResp.state = cmdRespState.inProgress;
             while (startAddr < endIndex)
             {
@@ -2806,7 +2806,7 @@ namespace GARVEZA.NavView
             readAppCmdResp.state = cmdRespState.done;
 
 
-            jumpAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_calralixPacket_Jump2AppResponse;
+            jumpAppCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_JUMP_APP;
 
             jumpAppCmdResp.state = cmdRespState.inProgress;
             try
@@ -2832,7 +2832,7 @@ namespace GARVEZA.NavView
         }
         public void pingCmdRespProc()
         {
-            pingCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_pingResponse;
+            pingCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_PING;
 
             mCmdResp.WaitOne();
             pingCmdResp.state = cmdRespState.inProgress;
@@ -2877,7 +2877,7 @@ namespace GARVEZA.NavView
         public void echoCmdRespProc()
         {
             mCmdResp.WaitOne();
-            echoCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_echoResponse;
+            echoCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_ECHO;
 
 
             echoCmdResp.state = cmdRespState.inProgress;
@@ -2909,19 +2909,19 @@ namespace GARVEZA.NavView
                 // out.
                 switch (fieldsCmdResp.userInput.cmdPacketType)
                 {
-                    case garvezaPacketEnum.garvezaPacketType_getFields:
+                    case garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS:
                         txPacket = sendGetFieldsPacket(fieldsCmdResp.userInput);
                         fieldsCmdResp.transmittedPackets.Enqueue(txPacket);
                         break;
-                    case garvezaPacketEnum.garvezaPacketType_setFields:
+                    case garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS:
                         txPacket = sendSetFieldsPacket(fieldsCmdResp.userInput);
                         fieldsCmdResp.transmittedPackets.Enqueue(txPacket);
                         break;
-                    case garvezaPacketEnum.garvezaPacketType_readFields:
+                    case garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS:
                         txPacket = sendReadFieldsPacket(fieldsCmdResp.userInput);
                         fieldsCmdResp.transmittedPackets.Enqueue(txPacket);
                         break;
-                    case garvezaPacketEnum.garvezaPacketType_writeFields:
+                    case garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS:
                         txPacket = sendWriteFieldsPacket(fieldsCmdResp.userInput);
                         fieldsCmdResp.transmittedPackets.Enqueue(txPacket);
                         break;
@@ -2971,7 +2971,7 @@ namespace GARVEZA.NavView
             catch
             { }
 
-            autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_pingResponse;
+            autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_PING;
 
             autoBaudCmdResp.state = cmdRespState.inProgress;
 
@@ -3013,20 +3013,20 @@ namespace GARVEZA.NavView
             if (autoBaudCmdResp.success)
             {
                 // send additional check, should get identification and configuration fields packet if this is nav42x unit
-                autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_id;
+                autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_ID;
 
-                sendGetPacket(garvezaPacketEnum.garvezaPacketType_id);
+                sendGetPacket(garvezaPacketEnum.GARVEZA_PACKET_ID);
                 // success if does not time out
                 autoBaudCmdResp.waitResponsePacket();
 
                 fieldsUserInputData userInput = new fieldsUserInputData();
                 int idx = 0;
-                userInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
-                userInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_packetType;
-                userInput.fields[idx++].type = configFieldsEnum.cfgFieldsType_productConfig;
+                userInput.fields[idx++].type = configFieldsEnum.packetRateDivider;
+                userInput.fields[idx++].type = configFieldsEnum.contPacketType;
+                userInput.fields[idx++].type = configFieldsEnum.productConfiguration;
                 userInput.numFieldsUsed = (byte)idx;
 
-                autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_getFields;
+                autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS;
 
                 sendGetFieldsPacket(userInput);
                 // success if does not time out
@@ -3036,9 +3036,9 @@ namespace GARVEZA.NavView
                 // overwritten, and the version result after it is replaced by this saved value.
                 bool tempSuccess = autoBaudCmdResp.success;
 
-                autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_versionData;
+                autoBaudCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_VERSION;
 
-                sendGetPacket(garvezaPacketEnum.garvezaPacketType_versionData);
+                sendGetPacket(garvezaPacketEnum.GARVEZA_PACKET_VERSION);
                 // success if does not time out
                 autoBaudCmdResp.waitResponsePacket();
 
@@ -3071,20 +3071,20 @@ namespace GARVEZA.NavView
             mCmdResp.WaitOne();
 
             // Before a magnetic alignment, the current type and rate are saved in
-            // bakup_packetTypeAndRate and output is switched to angle1 at packetRate_20. This
+            // bakup_packetTypeAndRate and output is switched to angle1 at divider_20Hz. This
             // method never restores them.
             if (calibCmdResp.userInput.state == MagAlignStateEnum.start || calibCmdResp.userInput.state == MagAlignStateEnum.startWithAutoTerminate)
             {
                 calibCmdResp.bakup_packetTypeAndRate = bakupPacketTypeAndRate();
 
                 fieldsUserInputData userInput = new fieldsUserInputData();
-                userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetType;
-                userInput.fields[0].data = (UInt16)garvezaPacketEnum.garvezaPacketType_angle1;
-                userInput.fields[1].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
-                userInput.fields[1].data = (UInt16)packetRateDividerEnum.packetRate_20;
+                userInput.fields[0].type = configFieldsEnum.contPacketType;
+                userInput.fields[0].data = (UInt16)garvezaPacketEnum.GARVEZA_PACKET_ANGLE1;
+                userInput.fields[1].type = configFieldsEnum.packetRateDivider;
+                userInput.fields[1].data = (UInt16)packetRateDividerEnum.divider_20Hz;
                 userInput.numFieldsUsed = 2;
 
-                calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+                calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
 
                 try
                 {
@@ -3105,10 +3105,10 @@ namespace GARVEZA.NavView
                 case MagAlignStateEnum.start:
                 case MagAlignStateEnum.startWithAutoTerminate:
                 case MagAlignStateEnum.save:
-                    calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_userCalibrationResponse;
+                    calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE;
                     break;
                 case MagAlignStateEnum.stop:
-                    calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_cancelCalibrationResponse;
+                    calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS;
                     break;
             }
 
@@ -3121,31 +3121,31 @@ namespace GARVEZA.NavView
                 {
                     case MagAlignStateEnum.startLeveling:
                         {
-                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.startLevelingCalibrationRequest);
+                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.beginLeveling);
                             calibCmdResp.transmittedPackets.Enqueue(txPacket);
                             break;
                         }
                     case MagAlignStateEnum.start:
                         {
-                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.startUserCalibrationRequest);
+                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.beginMagAlign);
                             calibCmdResp.transmittedPackets.Enqueue(txPacket);
                             break;
                         }
                     case MagAlignStateEnum.startWithAutoTerminate:
                         {
-                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.startUserCalibrationWithAutoTerminateRequest);
+                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.beginMagAlignAutoEnd);
                             calibCmdResp.transmittedPackets.Enqueue(txPacket);
                             break;
                         }
                     case MagAlignStateEnum.save:
                         {
-                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.saveCalibrationRequest);
+                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.writeMagAlign);
                             calibCmdResp.transmittedPackets.Enqueue(txPacket);
                             break;
                         }
                     case MagAlignStateEnum.stop:
                         {
-                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.cancelCalibrationRequest);
+                            packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.endMagAlign);
                             calibCmdResp.transmittedPackets.Enqueue(txPacket);
                             break;
                         }
@@ -3169,7 +3169,7 @@ namespace GARVEZA.NavView
                             // part1Done marks that the unit accepted leveling. The second wait, up
                             // to 42 s, is for the sample-completed packet.
                             calibCmdResp.state = cmdRespState.part1Done;
-                            calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_magCalibSampleCompleted;
+                            calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS1;
                             if (calibCmdResp.arEvent.WaitOne(LEVELING_AUTO_TERMINATE_TIMEOUT_MS, false))
                             {
                                 if (calibCmdResp.rxPacketStatus == cmdRespRxPacketEnum.good)
@@ -3194,7 +3194,7 @@ namespace GARVEZA.NavView
                         case MagAlignStateEnum.startWithAutoTerminate:
                             calibCmdResp.success = true;
                             calibCmdResp.state = cmdRespState.part1Done;
-                            calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_cancelCalibrationResponse;
+                            calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS;
                             // Waits up to 120 s for the unit to end the alignment itself. An error
                             // reply or a timeout sends an explicit cancel and leaves state as
                             // cancel or autoAlignTimeout.
@@ -3208,8 +3208,8 @@ namespace GARVEZA.NavView
                                 {
                                     // send cancel to the unit
                                     calibCmdResp.userInput.state = MagAlignStateEnum.cancel;
-                                    calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_cancelCalibrationResponse;
-                                    packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.cancelCalibrationRequest);
+                                    calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS;
+                                    packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.endMagAlign);
                                     calibCmdResp.transmittedPackets.Enqueue(txPacket);
                                     calibCmdResp.waitResponsePacket();
                                 }
@@ -3218,8 +3218,8 @@ namespace GARVEZA.NavView
                             {
                                 // send cancel to the unit
                                 calibCmdResp.userInput.state = MagAlignStateEnum.autoAlignTimeout;
-                                calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_cancelCalibrationResponse;
-                                packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.cancelCalibrationRequest);
+                                calibCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_CALIBRATE_PARAMS;
+                                packet txPacket = sendCalibRequestPacket(calibrationRequestEnum.endMagAlign);
                                 calibCmdResp.transmittedPackets.Enqueue(txPacket);
                                 calibCmdResp.waitResponsePacket();
                             }
@@ -3257,7 +3257,7 @@ namespace GARVEZA.NavView
             {
                 packet txPacket;
 
-                if (resetCmdResp.userInput.resetPacketType == garvezaPacketEnum.garvezaPacketType_algReset)
+                if (resetCmdResp.userInput.resetPacketType == garvezaPacketEnum.GARVEZA_PACKET_ALG_RESET)
                 {
                     txPacket = sendAlgReset();
                 }
@@ -3315,9 +3315,9 @@ namespace GARVEZA.NavView
             readFactoryCmdResp.state = cmdRespState.inProgress;
 
             #region step 1 Read default packet rate and set packet rate as Quiet
-            SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_getFields);
+            SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS);
             fieldsUserInputData userInput = new fieldsUserInputData();
-            userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+            userInput.fields[0].type = configFieldsEnum.packetRateDivider;
             userInput.numFieldsUsed = 1;
 
             try
@@ -3339,13 +3339,13 @@ namespace GARVEZA.NavView
                 userInput.fields[0].data = readFactoryCmdResp.getPacketRateFromRxPacket();
 
                 fieldsUserInputData tempFieldsInput = new fieldsUserInputData();
-                tempFieldsInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+                tempFieldsInput.fields[0].type = configFieldsEnum.packetRateDivider;
                 // Output stays Quiet for the whole read sequence, until step 8 restores the
                 // divisor read above.
                 tempFieldsInput.fields[0].data = (UInt16)navViewLib.packetRateStringToEnum("Quiet");
                 tempFieldsInput.numFieldsUsed = 1;
 
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_setFields);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS);
                 try
                 {
                     sendSetFieldsPacket(tempFieldsInput);
@@ -3358,18 +3358,18 @@ namespace GARVEZA.NavView
                 }
                 if (readFactoryCmdResp.waitResponsePacket())
                 {
-                    readFactoryCmdResp.readStep = readFactoryStepEnum.GetPacketRate;
+                    readFactoryCmdResp.readStep = readFactoryStepEnum.getID;
                 }
             }
             #endregion
 
             #region step 2 Read SN
-            if (readFactoryCmdResp.readStep == readFactoryStepEnum.GetPacketRate)
+            if (readFactoryCmdResp.readStep == readFactoryStepEnum.getID)
             {
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_id);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_ID);
                 try
                 {
-                    sendGetPacket((garvezaPacketEnum)garvezaPacketEnum.garvezaPacketType_id);
+                    sendGetPacket((garvezaPacketEnum)garvezaPacketEnum.GARVEZA_PACKET_ID);
                 }
                 catch
                 {
@@ -3410,15 +3410,15 @@ namespace GARVEZA.NavView
                     readFactoryCmdResp.myNavCfg.SerialNumber = sn;
                     readFactoryCmdResp.myNavCfg.ModelVersion = idStrings[1];
                     readFactoryCmdResp.myNavCfg.FirmwareVersion = idStrings[2];
-                    readFactoryCmdResp.readStep = readFactoryStepEnum.GetSN;
+                    readFactoryCmdResp.readStep = readFactoryStepEnum.getProductCfgField;
                 }
             }
             #endregion
 
             #region step 3 Read ProductCfgFiled
-            if (readFactoryCmdResp.readStep == readFactoryStepEnum.GetSN)
+            if (readFactoryCmdResp.readStep == readFactoryStepEnum.getProductCfgField)
             {
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_readEeprom);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM);
                 try
                 {
                     // Word 1820 holds the product config word. The calibration table layout is
@@ -3441,15 +3441,15 @@ namespace GARVEZA.NavView
                     readFactoryCmdResp.myNavCfg.MagsPresent = tempProductCfgFields.hasMags;
                     readFactoryCmdResp.myNavCfg.FilterClocksPresent = Garveza.packetLib.fieldFunctions.filterClockPresentPerArch(tempProductCfgFields.architecture);
                     readFactoryCmdResp.myCaliTable = new calTableInfo(readFactoryCmdResp.myNavCfg.productCfgFields);
-                    readFactoryCmdResp.readStep = readFactoryStepEnum.GetProductCfgField;
+                    readFactoryCmdResp.readStep = readFactoryStepEnum.getUnitDefaultCfgFields;
                 }
             }
             #endregion
 
             #region step 4 Read Configuation fields 
-            if (readFactoryCmdResp.readStep == readFactoryStepEnum.GetProductCfgField)
+            if (readFactoryCmdResp.readStep == readFactoryStepEnum.getUnitDefaultCfgFields)
             {
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_readFields);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS);
                 fieldsUserInputData tempFieldsInput = new fieldsUserInputData();
                 readFactoryCmdResp.setReadCfgFieldsData(tempFieldsInput);
                 try
@@ -3465,15 +3465,15 @@ namespace GARVEZA.NavView
                 if (readFactoryCmdResp.waitResponsePacket())
                 {
                     readFactoryCmdResp.getUnitDefaultCfgFields();
-                    readFactoryCmdResp.readStep = readFactoryStepEnum.GetConfigFields;
+                    readFactoryCmdResp.readStep = readFactoryStepEnum.getCaliTableIndex;
                 }
             }
             #endregion
 
             #region step 5 Read Table data
-            if (readFactoryCmdResp.readStep == readFactoryStepEnum.GetConfigFields)
+            if (readFactoryCmdResp.readStep == readFactoryStepEnum.getCaliTableIndex)
             {
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_readEeprom);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM);
                 try
                 {
                     // The table index words are 16 at address 322 for group A and 8 at 2048 for
@@ -3507,15 +3507,15 @@ namespace GARVEZA.NavView
                 if (readFactoryCmdResp.waitResponsePacket())
                 {
                     readFactoryCmdResp.myCaliTable.setTableBInfo(readFactoryCmdResp.getEepromData(2048, 8));
-                    readFactoryCmdResp.readStep = readFactoryStepEnum.GetTable;
+                    readFactoryCmdResp.readStep = readFactoryStepEnum.getCaliTable;
                 }
             }
             #endregion
 
             #region step 6 Read all cali data
-            if (readFactoryCmdResp.readStep == readFactoryStepEnum.GetTable)
+            if (readFactoryCmdResp.readStep == readFactoryStepEnum.getCaliTable)
             {
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_readEeprom);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM);
 
                 for (Int32 i = 0; i < readFactoryCmdResp.myCaliTable.allCalTableAInfo.Length; i++)
                 {
@@ -3619,15 +3619,15 @@ namespace GARVEZA.NavView
 
                 readFactoryCmdResp.convertCaliTable();
 
-                readFactoryCmdResp.readStep = readFactoryStepEnum.GetData;
+                readFactoryCmdResp.readStep = readFactoryStepEnum.getMisalign;
             }
             #endregion
 
             #region step 7 Read installation matrix
 
-            if (readFactoryCmdResp.readStep == readFactoryStepEnum.GetData)
+            if (readFactoryCmdResp.readStep == readFactoryStepEnum.getMisalign)
             {
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_readEeprom);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM);
 
                 try
                 {
@@ -3647,20 +3647,20 @@ namespace GARVEZA.NavView
                     readFactoryCmdResp.myNavCfg.Misalginment = new misalign();
                     readFactoryCmdResp.myNavCfg.Misalginment.setMisalignData(misalignData);
 
-                    readFactoryCmdResp.readStep = readFactoryStepEnum.GetMisalignData;
+                    readFactoryCmdResp.readStep = readFactoryStepEnum.end;
                 }
             }
             #endregion
             
             #region step 8 Restore packet rate
-            if (readFactoryCmdResp.readStep == readFactoryStepEnum.GetMisalignData)
+            if (readFactoryCmdResp.readStep == readFactoryStepEnum.end)
             {
                 fieldsUserInputData tempFieldsInput = new fieldsUserInputData();
-                tempFieldsInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+                tempFieldsInput.fields[0].type = configFieldsEnum.packetRateDivider;
                 tempFieldsInput.fields[0].data = userInput.fields[0].data; ;
                 tempFieldsInput.numFieldsUsed = 1;
 
-                SetReadFactoryCmdExpectedType(garvezaPacketEnum.garvezaPacketType_setFields);
+                SetReadFactoryCmdExpectedType(garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS);
                 try
                 {
                     sendSetFieldsPacket(tempFieldsInput);
@@ -3710,9 +3710,9 @@ namespace GARVEZA.NavView
                     {
 
 
-                        loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadStep2ClearEeprom;
+                        loadFactoryCmdResp.loadStep = loadFactoryStepEnum.clearEeprom;
 
-                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.loadStep2ClearEeprom)
+                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.clearEeprom)
                         {
                             // With setSerialNumAndClearEeprom, the whole memory is cleared (the
                             // clear unlocks first) and serial and model are both written from 256.
@@ -3730,14 +3730,14 @@ namespace GARVEZA.NavView
                                 }
 
                                 eepromClearCmdResp.Reset();
-                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadStep3SnModelCfg;
+                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.writeSNandModel;
                             }
                             else
-                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadStep1UnlockEeprom;
+                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.unlockEeprom;
                         }
 
 
-                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.loadStep1UnlockEeprom)
+                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.unlockEeprom)
                         {
                             eepromLockOrUnlockCmdResp.lockOrUnlock = eepromLockOrUnlockEnum.eepromUnlock;
                             eepromLockOrUnlockCmdRespProcWrapper();
@@ -3750,10 +3750,10 @@ namespace GARVEZA.NavView
                             }
 
                             eepromLockOrUnlockCmdResp.Reset();
-                            loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadStep3SnModelCfg;
+                            loadFactoryCmdResp.loadStep = loadFactoryStepEnum.writeSNandModel;
                         }
 
-                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.loadStep3SnModelCfg)
+                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.writeSNandModel)
                         {
                             UInt16[] writeWords;
                             UInt16 snModelWordsStartAddress;
@@ -3781,7 +3781,7 @@ namespace GARVEZA.NavView
                                 }
 
 
-                                loadFactoryCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeEeprom;
+                                loadFactoryCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
                             }
                             catch
                             {
@@ -3806,14 +3806,14 @@ namespace GARVEZA.NavView
 
                             if (loadFactoryCmdResp.waitResponsePacket(navViewApp.CMD_RESP_TIMOUT_MS))
                             {
-                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadStep4PCfg;
+                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.writeProductCfg;
                             }
                         }
 
-                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.loadStep4PCfg)
+                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.writeProductCfg)
                         {
                             UInt16 newPRootCfg = loadFactoryCmdResp.userInput.configs.productCfgFields.getProductConfigWord();
-                            loadFactoryCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeEeprom;
+                            loadFactoryCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
 
                             try
                             {
@@ -3829,11 +3829,11 @@ namespace GARVEZA.NavView
                             }
                             if (loadFactoryCmdResp.waitResponsePacket())
                             {
-                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadStep5FieldCfg;
+                                loadFactoryCmdResp.loadStep = loadFactoryStepEnum.writeConfigFields;
                             }
                         }
 
-                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.loadStep5FieldCfg)
+                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.writeConfigFields)
                         {
                             Boolean hasAirData = fieldFunctions.airDataSupported(unitInfo.prodConfig);
 
@@ -3844,7 +3844,7 @@ namespace GARVEZA.NavView
                             // field.
                             fieldsUserInputData cfgFields = loadFactoryCmdResp.getCfgFieldsFromUserInput();
 
-                            loadFactoryCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeFields;
+                            loadFactoryCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS;
                             try
                             {
                                 sendWriteFieldsPacket(cfgFields);
@@ -3878,17 +3878,17 @@ namespace GARVEZA.NavView
                                 }
                             }
 
-                            loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadStep6Lock;
+                            loadFactoryCmdResp.loadStep = loadFactoryStepEnum.lockEeprom;
                         }
 
-                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.loadStep6Lock)
+                        if (loadFactoryCmdResp.loadStep == loadFactoryStepEnum.lockEeprom)
                         {
                             eepromLockOrUnlockCmdResp.lockOrUnlock = eepromLockOrUnlockEnum.eepromLock;
                             // success is set once this step has run, after the lock.
                             eepromLockOrUnlockCmdRespProcWrapper();
                             eepromLockOrUnlockCmdResp.Reset();
                             loadFactoryCmdResp.success = true;
-                            loadFactoryCmdResp.loadStep = loadFactoryStepEnum.loadComplete;
+                            loadFactoryCmdResp.loadStep = loadFactoryStepEnum.end;
                         }
                     }
                     break;
@@ -3906,7 +3906,7 @@ namespace GARVEZA.NavView
 
         #region load Cali Data cmd procs
         /// <summary>
-        /// Only the LoadCaliTriggerFromSpecifySn source does any work. Any other source just marks
+        /// Only the btnLoadOnCaliSynthesisForm source does any work. Any other source just marks
         /// the command done without changing success.
         /// </summary>
         public void loadCaliDataCmdRespProc()
@@ -3914,27 +3914,27 @@ namespace GARVEZA.NavView
             mCmdResp.WaitOne();
 
             loadCaliDataCmdResp.state = cmdRespState.inProgress;
-            loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.loadStep1UnlockEeprom;
+            loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.unlockEeprom;
 
-            if (loadCaliDataCmdResp.userInput.cmdSource == loadCaliDataTrigger.LoadCaliTriggerFromSpecifySn)
+            if (loadCaliDataCmdResp.userInput.cmdSource == loadCaliDataTrigger.btnLoadOnCaliSynthesisForm)
             {
-                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.loadStep1UnlockEeprom)
+                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.unlockEeprom)
                 {
                     eepromLockOrUnlockCmdResp.lockOrUnlock = eepromLockOrUnlockEnum.eepromUnlock;
                     eepromLockOrUnlockCmdRespProcWrapper();
 
                     eepromLockOrUnlockCmdResp.Reset();
-                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.loadStep0SetPacket;
+                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.pre_start;
                 }
 
-                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.loadStep0SetPacket)
+                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.pre_start)
                 {
                     fieldsUserInputData userInput = new fieldsUserInputData();
-                    userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+                    userInput.fields[0].type = configFieldsEnum.packetRateDivider;
                     userInput.fields[0].data = (UInt16)navViewLib.packetRateStringToEnum("Quiet");
                     userInput.numFieldsUsed = 1;
 
-                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
                     try
                     {
                         sendSetFieldsPacket(userInput);
@@ -3947,11 +3947,11 @@ namespace GARVEZA.NavView
                     }
                     if (loadCaliDataCmdResp.waitResponsePacket())
                     {
-                        loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.loadStep2CoefficientTable;
+                        loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.writeCaliTableIndex;
                     }
                 }
 
-                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.loadStep2CoefficientTable)
+                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.writeCaliTableIndex)
                 {
                     UInt16[] indexAWords;
                     // The index arrays go to 322 (group A) and 2048 (group B), the addresses
@@ -3961,7 +3961,7 @@ namespace GARVEZA.NavView
                     UInt16[] indexBWords;
                     loadCaliDataCmdResp.userInput.myCalTable.getCalIndexBArray(out indexBWords);
 
-                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeEeprom;
+                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
                     try
                     {
                         sendWriteEepromPacket((UInt16)322, (Byte)indexAWords.Length, indexAWords);
@@ -3985,13 +3985,13 @@ namespace GARVEZA.NavView
                     }
                     if (loadCaliDataCmdResp.waitResponsePacket())
                     {
-                        loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.loadStep3Data;
+                        loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.writeCaliTable;
                     }
                 }
 
-                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.loadStep3Data)
+                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.writeCaliTable)
                 {
-                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeEeprom;
+                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
 
 
                     #region write group A
@@ -4089,12 +4089,12 @@ namespace GARVEZA.NavView
                     }
                     #endregion
 
-                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.loadStep4CaliMisalignData;
+                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.writeMisalign;
                 }
 
-                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.loadStep4CaliMisalignData)
+                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.writeMisalign)
                 {
-                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeEeprom;
+                    loadCaliDataCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
 
 
                     //Write packages
@@ -4123,10 +4123,10 @@ namespace GARVEZA.NavView
                         }
                     }
                     
-                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.loadStep5Lock;
+                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.lockEeprom;
                 }
 
-                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.loadStep5Lock)
+                if (loadCaliDataCmdResp.loadStep == loadCaliDataStepEnum.lockEeprom)
                 {
                     //lock
                     eepromLockOrUnlockCmdResp.lockOrUnlock = eepromLockOrUnlockEnum.eepromLock;
@@ -4134,7 +4134,7 @@ namespace GARVEZA.NavView
                     eepromLockOrUnlockCmdResp.Reset();
 
                     loadCaliDataCmdResp.success = true;
-                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.loadComplete;
+                    loadCaliDataCmdResp.loadStep = loadCaliDataStepEnum.end;
                 }
             }
 
@@ -4150,7 +4150,7 @@ namespace GARVEZA.NavView
         /// <summary>
         /// Only AutoBiasStateEnum.start does anything. The current type and rate are saved from
         /// unitInfo before the mutex is taken. Output is then switched to the auto-bias reply type
-        /// at packetRate_5, and the saved settings are sent back afterwards.
+        /// at divider_5Hz, and the saved settings are sent back afterwards.
         /// </summary>
         public void autoBiasCmdRespProc()
         {
@@ -4164,21 +4164,21 @@ namespace GARVEZA.NavView
 
 
                 fieldsUserInputData userInput = new fieldsUserInputData();
-                userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetType;
-                // B-, C- and D-indexed architectures use the second auto-bias packet type.
-                if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureBIndexed || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureCIndexed || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureDIndexed)
+                userInput.fields[0].type = configFieldsEnum.contPacketType;
+                // The KFD840, KFD840_2 and AHC525 architectures use the second auto-bias packet type.
+                if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.KFD840 || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.KFD840_2 || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.AHC525)
                 {
-                    userInput.fields[0].data = (UInt16)garvezaPacketEnum.garvezaPacketType_autobiasResponse2;
+                    userInput.fields[0].data = (UInt16)garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7;
                 }
                 else
                 {
-                    userInput.fields[0].data = (UInt16)garvezaPacketEnum.garvezaPacketType_autobiasResponse;
+                    userInput.fields[0].data = (UInt16)garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1;
                 }
 
-                userInput.fields[1].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
-                userInput.fields[1].data = (UInt16)packetRateDividerEnum.packetRate_5;
+                userInput.fields[1].type = configFieldsEnum.packetRateDivider;
+                userInput.fields[1].data = (UInt16)packetRateDividerEnum.divider_5Hz;
                 userInput.numFieldsUsed = 2;
-                autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+                autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
                 try
                 {
                     sendSetFieldsPacket(userInput);
@@ -4199,13 +4199,13 @@ namespace GARVEZA.NavView
                     return;
                 }
 
-                if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureBIndexed || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureCIndexed || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureDIndexed)
+                if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.KFD840 || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.KFD840_2 || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.AHC525)
                 {
-                    autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_autobiasResponse2;
+                    autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7;
                 }
                 else
                 {
-                    autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_autobiasResponse;
+                    autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1;
                 }
 
 
@@ -4215,7 +4215,7 @@ namespace GARVEZA.NavView
 
 
 
-                autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+                autoBiasCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
                 try
                 {
                     sendSetFieldsPacket(reqPacketTypeAndRate);
@@ -4251,12 +4251,12 @@ namespace GARVEZA.NavView
             {
                 switch (eepromCmdResp.userInput.eepromCmdType)
                 {
-                    case garvezaPacketEnum.garvezaPacketType_readEeprom:
+                    case garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM:
                         // readEepromRange sets state and releases mCmdResp itself, so this path
                         // returns without touching either.
                         readEepromRange(eepromCmdResp.userInput.eepromStartAddr, eepromCmdResp.userInput.numReadlength);
                         return;
-                    case garvezaPacketEnum.garvezaPacketType_writeEeprom:
+                    case garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM:
 
                         packet txPacket = sendWriteEepromPacket(eepromCmdResp.userInput);
                         eepromCmdResp.transmittedPackets.Enqueue(txPacket);
@@ -4365,11 +4365,11 @@ namespace GARVEZA.NavView
             eepromLockOrUnlockCmdResp.Reset();
 
             fieldsUserInputData userInput = new fieldsUserInputData();
-            userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+            userInput.fields[0].type = configFieldsEnum.packetRateDivider;
             userInput.fields[0].data = (UInt16)navViewLib.packetRateStringToEnum("Quiet");
             userInput.numFieldsUsed = 1;
 
-            eepromClearCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+            eepromClearCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
             try
             {
                 sendSetFieldsPacket(userInput);
@@ -4391,7 +4391,7 @@ namespace GARVEZA.NavView
             {
                 eepromClearCmdResp.step++;
 
-                eepromClearCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeEeprom;
+                eepromClearCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
 
                 if (minEepromAcess + numWordsPerPacket > mncEepromAcess) // while eeprom address under limit for this pass
                 {
@@ -4433,11 +4433,11 @@ namespace GARVEZA.NavView
 
             //restore packet rate
             fieldsUserInputData tempFieldsInput = new fieldsUserInputData();
-            tempFieldsInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+            tempFieldsInput.fields[0].type = configFieldsEnum.packetRateDivider;
             tempFieldsInput.fields[0].data = tempID;
             tempFieldsInput.numFieldsUsed = 1;
 
-            eepromClearCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+            eepromClearCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
             try
             {
                 sendSetFieldsPacket(tempFieldsInput);
@@ -4497,10 +4497,10 @@ namespace GARVEZA.NavView
 
             // set packet rate first to reduce time. Directly set so it doesn't get restored to old value
 
-            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
 
             fieldsUserInputData userInput = new fieldsUserInputData();
-            userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+            userInput.fields[0].type = configFieldsEnum.packetRateDivider;
             userInput.fields[0].data = (UInt16)navViewLib.packetRateStringToEnum("Quiet");
             userInput.numFieldsUsed = 1;
 
@@ -4522,7 +4522,7 @@ namespace GARVEZA.NavView
             }
 
             // read packets
-            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_readEeprom;
+            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM;
 
             rightBoundary = 1820;
 
@@ -4574,7 +4574,7 @@ namespace GARVEZA.NavView
                         tempCRC ^= 0xFFFF;
                     }
 
-                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_writeEeprom;
+                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM;
 
                     UInt16[] temp = new UInt16[] { (UInt16)tempCRC };
 
@@ -4628,8 +4628,8 @@ namespace GARVEZA.NavView
             if (eepromLockOrUnlockCmdResp.lockOrUnlock != eepromLockOrUnlockEnum.eepromLock)
             {
                 // set packet rate
-                eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
-                userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+                eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
+                userInput.fields[0].type = configFieldsEnum.packetRateDivider;
                 userInput.fields[0].data = (UInt16)tempID;
                 userInput.numFieldsUsed = 1;
                 try
@@ -4647,7 +4647,7 @@ namespace GARVEZA.NavView
             }
             else
             {
-                eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_swReset;
+                eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SW_RESET;
                 try
                 {
                     sendSwReset();
@@ -4695,14 +4695,14 @@ namespace GARVEZA.NavView
                             byte updateLength = eepromAccessPara.eepromReadWordNum;
                             uint tempCRC, readSteps;
                             uint rightBoundary = 1820;
-                            // The protected range ends at 1820 by default, at 2991 for B- and
-                            // C-indexed architectures and at 3075 for D-indexed. The CRC written
+                            // The protected range ends at 1820 by default, at 2991 for KFD840 and
+                            // KFD840_2 and at 3075 for AHC525. The CRC written
                             // as the lock key covers word 256 through this address.
-                            if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureBIndexed || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureCIndexed)
+                            if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.KFD840 || unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.KFD840_2)
                             {
                                 rightBoundary = 2991;
                             }
-                            else if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.architectureDIndexed)
+                            else if (unitInfo.prodConfig.architecture == productConfigFields.architectureEnum.AHC525)
                             {
                                 rightBoundary = 3075;
                             }
@@ -4714,9 +4714,9 @@ namespace GARVEZA.NavView
                             bakupPacketTypeAndRate();
 
                             // set packet rate quiet before reading the protected area
-                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
                             fieldsUserInputData userInput = new fieldsUserInputData();
-                            userInput.fields[0].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+                            userInput.fields[0].type = configFieldsEnum.packetRateDivider;
                             userInput.fields[0].data = (UInt16)navViewLib.packetRateStringToEnum("Quiet");
                             userInput.numFieldsUsed = 1;
                             try
@@ -4737,7 +4737,7 @@ namespace GARVEZA.NavView
                             }
 
                             // read packets
-                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_readEeprom;
+                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM;
                             while (beginEepromAcess < rightBoundary)
                             {
                                 // The last packet is shortened so it ends exactly on
@@ -4795,7 +4795,7 @@ namespace GARVEZA.NavView
 
                             // A software reset follows the key write; the lock state is checked
                             // only after the restart.
-                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_swReset;
+                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SW_RESET;
                             try
                             {
                                 sendSwReset();
@@ -4828,7 +4828,7 @@ namespace GARVEZA.NavView
 
                     case eepromLockOrUnlockEnum.eepromUnlock:
                         {
-                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_readEeprom;
+                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM;
 
                             try
                             {
@@ -4849,7 +4849,7 @@ namespace GARVEZA.NavView
                             // The unlock packet carries the 16-bit CRC of the four serial-number
                             // bytes. The reply to that packet sets success.
                             UInt16 unlockCrcValue = eepromLockOrUnlockCmdResp.calCRCOnSN(snBytes);
-                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_unlockEepromResponse;
+                            eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_UNLOCK_EEPROM;
 
                             try
                             {
@@ -4878,7 +4878,7 @@ namespace GARVEZA.NavView
                 {
                     hwStatus currHWStatus = new hwStatus();
                     //send ping
-                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_pingResponse;
+                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_PING;
                     try
                     {
                         sendPing();
@@ -4887,12 +4887,12 @@ namespace GARVEZA.NavView
                     {
                     }
                     eepromLockOrUnlockCmdResp.waitResponsePacket();
-                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_setFields;
+                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
 
 
                     // turn on watchdog by setting a bit i HWstatus
                     fieldsUserInputData userInput = new fieldsUserInputData();
-                    userInput.fields[0].type = configFieldsEnum.cfgFieldsType_hwStatusEnableMask;
+                    userInput.fields[0].type = configFieldsEnum.hwStatusEnable;
                     // Math.Pow(2, 3) is 8: only bit 3 of the mask is set, and every other enable
                     // bit is written as 0.
                     userInput.fields[0].data = (UInt16)Math.Pow(2, 3); ;
@@ -4913,13 +4913,13 @@ namespace GARVEZA.NavView
                         mCmdResp.ReleaseMutex();
                         return;
                     }
-                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.garvezaPacketType_Test0;
+                    eepromLockOrUnlockCmdResp.nextPacketExpectedType = garvezaPacketEnum.GARVEZA_PACKET_TEST0;
 
                     garvezaPacket_getPacket invalidPacketReq = new garvezaPacket_getPacket();
 
                     try
                     {
-                        sendGetPacket(garvezaPacketEnum.garvezaPacketType_Test0);
+                        sendGetPacket(garvezaPacketEnum.GARVEZA_PACKET_TEST0);
                     }
                     catch
                     {
@@ -4978,9 +4978,9 @@ namespace GARVEZA.NavView
         public fieldsUserInputData bakupPacketTypeAndRate()
         {
             fieldsUserInputData packetTypeAndRate = new fieldsUserInputData();
-            packetTypeAndRate.fields[0].type = configFieldsEnum.cfgFieldsType_packetType;
+            packetTypeAndRate.fields[0].type = configFieldsEnum.contPacketType;
             packetTypeAndRate.fields[0].data = (UInt16)unitInfo.contPacketType;
-            packetTypeAndRate.fields[1].type = configFieldsEnum.cfgFieldsType_packetRate_divisor;
+            packetTypeAndRate.fields[1].type = configFieldsEnum.packetRateDivider;
             packetTypeAndRate.fields[1].data = (UInt16)(unitInfo.packetRatePeriod / 10);
             packetTypeAndRate.numFieldsUsed = 2;
 
