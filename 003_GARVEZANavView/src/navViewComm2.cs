@@ -42,7 +42,7 @@ namespace GARVEZA.NavView
 
         packet responsePacket;
         object responseSignal;
-        garvezaPacketEnum expectedResponseType = garvezaPacketEnum.GARVEZA_FACTORY_DATA_7;
+        garvezaPacketEnum expectedResponseType = garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7;
 
         public bool connected {
             get { return ucbSerial != null && ucbSerial.IsOpen; }

@@ -1,5 +1,0 @@
-// PLACEHOLDER (phase 1): to be written.
-namespace SettingsManager
-{
-    public class AppSettingsManager { }
-}
