@@ -1842,13 +1842,13 @@ namespace GARVEZA.NavView
             }
 
             /// <summary>
-            /// Appends every read response in the queue, in order, up to 4095 words. A response
-            /// that would pass 4095 stops the copy before it, and numWordsRead reports how many
+            /// Appends every read response in the queue, in order, up to 4096 words. A response
+            /// that would pass 4096 stops the copy before it, and numWordsRead reports how many
             /// words were copied.
             /// </summary>
             public UInt16[] getAllEepromData(UInt16 startAddr, Int32 wordsNum, out Int32 numWordsRead)
             {
-                UInt16[] allResult = new UInt16[4095];
+                UInt16[] allResult = new UInt16[4096];
 
                 Int32 currentWordIdx = 0;
 
@@ -1863,7 +1863,7 @@ namespace GARVEZA.NavView
                         {
                             garvezaPacket_ReadEepromResponse ret = new garvezaPacket_ReadEepromResponse(p);
 
-                            if (currentWordIdx + ret.numWords > 4095)
+                            if (currentWordIdx + ret.numWords > 4096)
                             {
                                 numWordsRead = currentWordIdx;
                                 return allResult;
@@ -2572,6 +2572,8 @@ namespace GARVEZA.NavView
             {
                 firmwarePara.errorMessage = "Connect Bootloader Fail";
                 firmwarePara.m_bIsUpgrading = false;
+                mCmdResp.ReleaseMutex();
+                return;
             }
 
 
@@ -2717,6 +2719,8 @@ namespace GARVEZA.NavView
             {
                 firmwarePara.errorMessage = "Connect Bootloader Fail";
                 firmwarePara.m_bIsUpgrading = false;
+                mCmdResp.ReleaseMutex();
+                return;
             }
 
 

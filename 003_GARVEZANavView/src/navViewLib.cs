@@ -1118,7 +1118,7 @@ namespace GARVEZA.NavView
                     dataSize = 38;
                     break;
                 case garvezaPacketEnum.GARVEZA_PACKET_ANGLE5:
-                    dataSize = 52;
+                    dataSize = 62;
                     break;
                 case garvezaPacketEnum.GARVEZA_PACKET_ANGLE6:
                     dataSize = 10;
