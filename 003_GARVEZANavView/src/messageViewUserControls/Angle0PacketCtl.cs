@@ -195,30 +195,30 @@ namespace GARVEZA.NavView.messageViewUserControls
 				// temperature, four for acceleration, five for magnetic field. For example,
 				// 12.34567 shows here as "12.346". The decimal separator follows the current
 				// culture.
-				angleMagDataControl1.    textBox_roll.Text  = thePacket.getFieldValue( dataFieldEnum.roll ).ToString("f3");
-                angleMagDataControl1.   textBox_pitch.Text  = thePacket.getFieldValue( dataFieldEnum.pitch ).ToString("f3");
-                angleMagDataControl1.     textBox_yaw.Text = thePacket.getFieldValue( dataFieldEnum.yaw ).ToString("f3");
+				angleMagDataControl1.    textBox_roll.Text  = thePacket.getFieldValue( dataFieldEnum.GARVEZA_ROLL ).ToString("f3");
+                angleMagDataControl1.   textBox_pitch.Text  = thePacket.getFieldValue( dataFieldEnum.GARVEZA_PITCH ).ToString("f3");
+                angleMagDataControl1.     textBox_yaw.Text = thePacket.getFieldValue( dataFieldEnum.GARVEZA_YAW ).ToString("f3");
 
-                angRateDataControl1.         textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.rollRate).ToString("f3");
-                angRateDataControl1.         textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.pitchRate).ToString("f3");
-                angRateDataControl1.         textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.yawRate).ToString("f3");
+                angRateDataControl1.         textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+                angRateDataControl1.         textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+                angRateDataControl1.         textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
-                accelDataControl1.           textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.accelX).ToString("f4");
-                accelDataControl1.           textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.accelY).ToString("f4");
-                accelDataControl1.           textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.accelZ).ToString("f4");
+                accelDataControl1.           textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+                accelDataControl1.           textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+                accelDataControl1.           textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                magDataControl1.             textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.magX).ToString("f5");
-                magDataControl1.             textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.magY).ToString("f5");
-                magDataControl1.             textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.magZ).ToString("f5");
+                magDataControl1.             textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+                magDataControl1.             textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+                magDataControl1.             textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
-                boardTempDataControl1.       textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.temp).ToString("f3");
+                boardTempDataControl1.       textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
                 // "g" uses no fixed decimals, so a whole-number time stamp shows without a
                 // trailing ".000".
-                gpsItowDataControl1.         textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.itow).ToString("g");
+                gpsItowDataControl1.         textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_GPS_ITOW).ToString("g");
 
                 // The cast keeps 16 bits, one for each of the positions labelled in the
                 // constructor.
-                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.ahrsStatus));
+                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 			}
 			catch(InvalidBasePacketException)
 			{
@@ -236,26 +236,26 @@ namespace GARVEZA.NavView.messageViewUserControls
             {
                 garvezaPacket_angle0 thePacket = new garvezaPacket_angle0(rxPacket);
 
-                angleMagDataControl1.textBox_roll.Text  = thePacket.getFieldValue(dataFieldEnum.roll).ToString ("f3");
-                angleMagDataControl1.textBox_pitch.Text = thePacket.getFieldValue(dataFieldEnum.pitch).ToString ("f3");
-                angleMagDataControl1.textBox_yaw.Text   = thePacket.getFieldValue(dataFieldEnum.yaw).ToString ("f3");
+                angleMagDataControl1.textBox_roll.Text  = thePacket.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString ("f3");
+                angleMagDataControl1.textBox_pitch.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString ("f3");
+                angleMagDataControl1.textBox_yaw.Text   = thePacket.getFieldValue(dataFieldEnum.GARVEZA_YAW).ToString ("f3");
 
-                angRateDataControl1.textBox_x.Text      = thePacket.getFieldValue(dataFieldEnum.rollRate).ToString ("f3");
-                angRateDataControl1.textBox_y.Text      = thePacket.getFieldValue(dataFieldEnum.pitchRate).ToString ("f3");
-                angRateDataControl1.textBox_z.Text      = thePacket.getFieldValue(dataFieldEnum.yawRate).ToString ("f3");
+                angRateDataControl1.textBox_x.Text      = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString ("f3");
+                angRateDataControl1.textBox_y.Text      = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString ("f3");
+                angRateDataControl1.textBox_z.Text      = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString ("f3");
 
-                accelDataControl1.textBox_x.Text        = thePacket.getFieldValue(dataFieldEnum.accelX).ToString ("f4");
-                accelDataControl1.textBox_y.Text        = thePacket.getFieldValue(dataFieldEnum.accelY).ToString ("f4");
-                accelDataControl1.textBox_z.Text        = thePacket.getFieldValue(dataFieldEnum.accelZ).ToString("f4");
+                accelDataControl1.textBox_x.Text        = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString ("f4");
+                accelDataControl1.textBox_y.Text        = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString ("f4");
+                accelDataControl1.textBox_z.Text        = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                magDataControl1.textBox_x.Text          = thePacket.getFieldValue(dataFieldEnum.magX).ToString("f5");
-                magDataControl1.textBox_y.Text          = thePacket.getFieldValue(dataFieldEnum.magY).ToString("f5");
-                magDataControl1.textBox_z.Text          = thePacket.getFieldValue(dataFieldEnum.magZ).ToString("f5");
+                magDataControl1.textBox_x.Text          = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+                magDataControl1.textBox_y.Text          = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+                magDataControl1.textBox_z.Text          = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
-                boardTempDataControl1.textBox_x.Text    = thePacket.getFieldValue(dataFieldEnum.temp).ToString("f3");
-                gpsItowDataControl1.textBox_x.Text      = thePacket.getFieldValue(dataFieldEnum.itow).ToString("g");
+                boardTempDataControl1.textBox_x.Text    = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
+                gpsItowDataControl1.textBox_x.Text      = thePacket.getFieldValue(dataFieldEnum.GARVEZA_GPS_ITOW).ToString("g");
 
-                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.ahrsStatus));
+                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
             }
             catch (InvalidBasePacketException)
             {

@@ -190,30 +190,30 @@ namespace GARVEZA.NavView.messageViewUserControls
 				// Decimals per quantity are three for angles, rates and temperature, four for
 				// acceleration and five for magnetic field. For example, 0.123456 becomes
 				// "0.12346" in the magnetic boxes. The separator follows the current culture.
-				angleMagDataControl1.    textBox_roll.Text  = thePacket.getFieldValue(dataFieldEnum.roll).ToString("f3");
-                angleMagDataControl1.   textBox_pitch.Text  = thePacket.getFieldValue(dataFieldEnum.pitch).ToString("f3");
-                angleMagDataControl1.     textBox_yaw.Text  = thePacket.getFieldValue(dataFieldEnum.yaw).ToString("f3");
+				angleMagDataControl1.    textBox_roll.Text  = thePacket.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
+                angleMagDataControl1.   textBox_pitch.Text  = thePacket.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
+                angleMagDataControl1.     textBox_yaw.Text  = thePacket.getFieldValue(dataFieldEnum.GARVEZA_YAW).ToString("f3");
 
-                angRateDataControl1.         textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.rollRate).ToString("f3");
-                angRateDataControl1.         textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.pitchRate).ToString("f3");
-                angRateDataControl1.         textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.yawRate).ToString("f3");
+                angRateDataControl1.         textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+                angRateDataControl1.         textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+                angRateDataControl1.         textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
-                accelDataControl1.           textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.accelX).ToString("f4");
-                accelDataControl1.           textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.accelY).ToString("f4");
-                accelDataControl1.           textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.accelZ).ToString("f4");
+                accelDataControl1.           textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+                accelDataControl1.           textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+                accelDataControl1.           textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                magDataControl1.             textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.magX).ToString("f5");
-                magDataControl1.             textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.magY).ToString("f5");
-                magDataControl1.             textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.magZ).ToString("f5");
+                magDataControl1.             textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+                magDataControl1.             textBox_y.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+                magDataControl1.             textBox_z.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
                 // "g" has no fixed decimal count, so the value shows only the digits it needs.
-                timeDataControl1.            textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.upSecs).ToString("g");
+                timeDataControl1.            textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_TIME_ITOW).ToString("g");
 
-                boardTempDataControl1.       textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.temp).ToString("f3");
+                boardTempDataControl1.       textBox_x.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
 
                 // The 16 bits kept by the cast line up with the 16 positions walked in the
                 // constructor.
-                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.ahrsStatus));
+                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 			}
 			catch (InvalidBasePacketException)
 			{
@@ -231,27 +231,27 @@ namespace GARVEZA.NavView.messageViewUserControls
             {
                 garvezaPacket_angle1 thePacket = new garvezaPacket_angle1(rxPacket, "");
 
-                angleMagDataControl1.textBox_roll.Text  = thePacket.getFieldValue(dataFieldEnum.roll).ToString ("f3");
-                angleMagDataControl1.textBox_pitch.Text = thePacket.getFieldValue(dataFieldEnum.pitch).ToString ("f3");
-                angleMagDataControl1.textBox_yaw.Text   = thePacket.getFieldValue(dataFieldEnum.yaw).ToString ("f3");
+                angleMagDataControl1.textBox_roll.Text  = thePacket.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString ("f3");
+                angleMagDataControl1.textBox_pitch.Text = thePacket.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString ("f3");
+                angleMagDataControl1.textBox_yaw.Text   = thePacket.getFieldValue(dataFieldEnum.GARVEZA_YAW).ToString ("f3");
 
-                angRateDataControl1.textBox_x.Text      = thePacket.getFieldValue(dataFieldEnum.rollRate).ToString ("f3");
-                angRateDataControl1.textBox_y.Text      = thePacket.getFieldValue(dataFieldEnum.pitchRate).ToString ("f3");
-                angRateDataControl1.textBox_z.Text      = thePacket.getFieldValue(dataFieldEnum.yawRate).ToString ("f3");
+                angRateDataControl1.textBox_x.Text      = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString ("f3");
+                angRateDataControl1.textBox_y.Text      = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString ("f3");
+                angRateDataControl1.textBox_z.Text      = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString ("f3");
 
-                accelDataControl1.textBox_x.Text        = thePacket.getFieldValue(dataFieldEnum.accelX).ToString ("f4");
-                accelDataControl1.textBox_y.Text        = thePacket.getFieldValue(dataFieldEnum.accelY).ToString ("f4");
-                accelDataControl1.textBox_z.Text        = thePacket.getFieldValue(dataFieldEnum.accelZ).ToString("f4");
+                accelDataControl1.textBox_x.Text        = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString ("f4");
+                accelDataControl1.textBox_y.Text        = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString ("f4");
+                accelDataControl1.textBox_z.Text        = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                magDataControl1.textBox_x.Text          = thePacket.getFieldValue(dataFieldEnum.magX).ToString("f5");
-                magDataControl1.textBox_y.Text          = thePacket.getFieldValue(dataFieldEnum.magY).ToString("f5");
-                magDataControl1.textBox_z.Text          = thePacket.getFieldValue(dataFieldEnum.magZ).ToString("f5");
+                magDataControl1.textBox_x.Text          = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+                magDataControl1.textBox_y.Text          = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+                magDataControl1.textBox_z.Text          = thePacket.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
-                timeDataControl1.textBox_x.Text         = thePacket.getFieldValue(dataFieldEnum.upSecs).ToString("g");
+                timeDataControl1.textBox_x.Text         = thePacket.getFieldValue(dataFieldEnum.GARVEZA_TIME_ITOW).ToString("g");
 
-                boardTempDataControl1.textBox_x.Text    = thePacket.getFieldValue(dataFieldEnum.temp).ToString("f3");
+                boardTempDataControl1.textBox_x.Text    = thePacket.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
 
-                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.ahrsStatus));
+                bitDataControl1.setBITS((ushort)thePacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
             }
             catch (InvalidBasePacketException)
             {

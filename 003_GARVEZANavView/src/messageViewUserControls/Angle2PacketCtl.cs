@@ -158,24 +158,24 @@ namespace GARVEZA.NavView.messageViewUserControls {
             try {
                 garvezaPacket_angle2 aUnitPacket = new garvezaPacket_angle2(rxPacket);
 
-                angleTrueDataControl1.textBox_roll.Text = aUnitPacket.getFieldValue(dataFieldEnum.roll).ToString("f3");
-                angleTrueDataControl1.textBox_pitch.Text = aUnitPacket.getFieldValue(dataFieldEnum.pitch).ToString("f3");
-                angleTrueDataControl1.textBox_yaw.Text = aUnitPacket.getFieldValue(dataFieldEnum.yaw).ToString("f3");
+                angleTrueDataControl1.textBox_roll.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
+                angleTrueDataControl1.textBox_pitch.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
+                angleTrueDataControl1.textBox_yaw.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_YAW_TRUE).ToString("f3");
 
-                angRateDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.angRateX).ToString("f3");
-                angRateDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.angRateY).ToString("f3");
-                angRateDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.angRateZ).ToString("f3");
+                angRateDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
-                accelDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.accelx).ToString("f4");
-                accelDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.accely).ToString("f4");
-                accelDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.accelz).ToString("f4");
+                accelDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+                accelDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+                accelDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                tempDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.xRateTemp).ToString("f3");
-                tempDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.yRateTemp).ToString("f3");
-                tempDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.zRateTemp).ToString("f3");
+                tempDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
+                tempDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3");
+                tempDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3");
 
-                timeDataControl1.textBox_x.Text=aUnitPacket.getFieldValue(dataFieldEnum.packetTimerMS).ToString("g");
-                bitDataControl1.setBITS((ushort)aUnitPacket.getFieldValue(dataFieldEnum.masterBitStatus));
+                timeDataControl1.textBox_x.Text=aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_TIME_ITOW).ToString("g");
+                bitDataControl1.setBITS((ushort)aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
             } catch (InvalidBasePacketException ) {
                 return; // catch the error here. Should not happen before callback

@@ -198,33 +198,33 @@ namespace GARVEZA.NavView.messageViewUserControls {
             try {
                 garvezaPacket_angle3 aUnitPacket = new garvezaPacket_angle3(rxPacket);
 
-                angleMagDataControl1.textBox_roll.Text = aUnitPacket.getFieldValue(dataFieldEnum.roll).ToString("f3");
-                angleMagDataControl1.textBox_pitch.Text = aUnitPacket.getFieldValue(dataFieldEnum.pitch).ToString("f3");
-                angleMagDataControl1.textBox_yaw.Text = aUnitPacket.getFieldValue(dataFieldEnum.magHeading).ToString("f3");
+                angleMagDataControl1.textBox_roll.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
+                angleMagDataControl1.textBox_pitch.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
+                angleMagDataControl1.textBox_yaw.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_YAW).ToString("f3");
 
-                angRateDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.angRateX).ToString("f3");
-                angRateDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.angRateY).ToString("f3");
-                angRateDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.angRateZ).ToString("f3");
+                angRateDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
-                accelDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.accelx).ToString("f4");
-                accelDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.accely).ToString("f4");
-                accelDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.accelz).ToString("f4");
+                accelDataControl1.textBox_x.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+                accelDataControl1.textBox_y.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+                accelDataControl1.textBox_z.Text = aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                airspeedDataControl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.TrueAirspeed).ToString("f3"),
-                aUnitPacket.getFieldValue(dataFieldEnum.ADCoutput).ToString("f3"),
-                aUnitPacket.getFieldValue(dataFieldEnum.AirspeedRate).ToString("f3"));
+                airspeedDataControl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_AIRSPEED_TRUE).ToString("f3"),
+                aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED).ToString("f3"),
+                aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_AIRSPEED_RATE).ToString("f3"));
 
-                AltitudeDataControl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.correctedAlt).ToString("f3"),
-                                            aUnitPacket.getFieldValue(dataFieldEnum.pressureAlt).ToString("f3"),
-                                            aUnitPacket.getFieldValue(dataFieldEnum.densityAlt).ToString("f3"),
-                                            aUnitPacket.getFieldValue(dataFieldEnum.AltitudeRate).ToString("f3"));
+                AltitudeDataControl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_CORRECTED).ToString("f3"),
+                                            aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE).ToString("f3"),
+                                            aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_DENSITY).ToString("f3"),
+                                            aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_RATE).ToString("f3"));
 
-                MiscDataControl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.slipSkid).ToString("f3"),
-                    aUnitPacket.getFieldValue(dataFieldEnum.outsideAirTemp).ToString("f2"),
-                    aUnitPacket.getFieldValue(dataFieldEnum.packetTimerMS).ToString("g"));
-                baroDataCtl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.baroCorrected).ToString("f3"));
+                MiscDataControl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_SLIP_SKID).ToString("f3"),
+                    aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_OAT).ToString("f2"),
+                    aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_TIMER).ToString("g"));
+                baroDataCtl.setValues(aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_BARO_CORR).ToString("f3"));
 
-                bitDataControl1.setBITS((ushort)aUnitPacket.getFieldValue(dataFieldEnum.masterBitStatusTop));
+                bitDataControl1.setBITS((ushort)aUnitPacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS_TOP));
 
             } catch (InvalidBasePacketException ) {
                 return; // catch the error here. Should not happen before callback

@@ -68,31 +68,31 @@ namespace GARVEZA.NavView.messageViewUserControls
                 garvezaPacket_angle4 packet = new garvezaPacket_angle4(rxPacket, dmuModel);
                 // Angles and rates show 3 decimals, so 12.34567 is shown as "12.346". Acceleration
                 // shows 4 decimals and the magnetic field shows 5.
-                angleTrueDataControl1.textBox_roll.Text = packet.getFieldValue(dataFieldEnum.angleTrueRoll).ToString("f3");
-                angleTrueDataControl1.textBox_pitch.Text = packet.getFieldValue(dataFieldEnum.angleTruePitch).ToString("f3");
-                angleTrueDataControl1.textBox_yaw.Text = packet.getFieldValue(dataFieldEnum.angleTrueYaw).ToString("f3");
+                angleTrueDataControl1.textBox_roll.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
+                angleTrueDataControl1.textBox_pitch.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
+                angleTrueDataControl1.textBox_yaw.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_YAW_TRUE).ToString("f3");
 
-                angRateDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.calRateX).ToString("f3");
-                angRateDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.calRateY).ToString("f3");
-                angRateDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.calRateZ).ToString("f3");
+                angRateDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
-                accelDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.calAccelX).ToString("f4");
-                accelDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.calAccelY).ToString("f4");
-                accelDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.calAccelZ).ToString("f4");
+                accelDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+                accelDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+                accelDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                magDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.calMagX).ToString("f5");
-                magDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.calMagY).ToString("f5");
-                magDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.calMagZ).ToString("f5");
+                magDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+                magDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+                magDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
                 // "g" prints the time without a fixed number of decimals.
-                timeDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.gpsTime).ToString("g");
+                timeDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_TIME_ITOW).ToString("g");
 
-                this.genericDataControl_temps.setValues(packet.getFieldValue(dataFieldEnum.tempRateX).ToString("f3"),
-                    packet.getFieldValue(dataFieldEnum.tempRateY).ToString("f3"),
-                    packet.getFieldValue(dataFieldEnum.tempRateZ).ToString("f3"),
-                    packet.getFieldValue(dataFieldEnum.tempMag).ToString("f3"));
+                this.genericDataControl_temps.setValues(packet.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3"),
+                    packet.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3"),
+                    packet.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3"),
+                    packet.getFieldValue(dataFieldEnum.GARVEZA_MAG_TEMP).ToString("f3"));
 
-                this.bitDataControl1.setBITS((UInt16)packet.getFieldValue(dataFieldEnum.masterStatus));
+                this.bitDataControl1.setBITS((UInt16)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
                 
             }
             catch (InvalidBasePacketException) { }
@@ -108,30 +108,30 @@ namespace GARVEZA.NavView.messageViewUserControls
                 // Same steps as the overload above; only the model argument differs. Any change to
                 // the fields must be made in both.
                 garvezaPacket_angle4 packet = new garvezaPacket_angle4(rxPacket,"");
-                angleTrueDataControl1.textBox_roll.Text = packet.getFieldValue(dataFieldEnum.angleTrueRoll).ToString("f3");
-                angleTrueDataControl1.textBox_pitch.Text = packet.getFieldValue(dataFieldEnum.angleTruePitch).ToString("f3");
-                angleTrueDataControl1.textBox_yaw.Text = packet.getFieldValue(dataFieldEnum.angleTrueYaw).ToString("f3");
+                angleTrueDataControl1.textBox_roll.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
+                angleTrueDataControl1.textBox_pitch.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
+                angleTrueDataControl1.textBox_yaw.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_YAW_TRUE).ToString("f3");
 
-                angRateDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.calRateX).ToString("f3");
-                angRateDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.calRateY).ToString("f3");
-                angRateDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.calRateZ).ToString("f3");
+                angRateDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
-                accelDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.calAccelX).ToString("f4");
-                accelDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.calAccelY).ToString("f4");
-                accelDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.calAccelZ).ToString("f4");
+                accelDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+                accelDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+                accelDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-                magDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.calMagX).ToString("f5");
-                magDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.calMagY).ToString("f5");
-                magDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.calMagZ).ToString("f5");
+                magDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+                magDataControl1.textBox_y.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+                magDataControl1.textBox_z.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
-                timeDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.gpsTime).ToString("g");
+                timeDataControl1.textBox_x.Text = packet.getFieldValue(dataFieldEnum.GARVEZA_TIME_ITOW).ToString("g");
 
-                this.genericDataControl_temps.setValues(packet.getFieldValue(dataFieldEnum.tempRateX).ToString("f3"),
-                    packet.getFieldValue(dataFieldEnum.tempRateY).ToString("f3"),
-                    packet.getFieldValue(dataFieldEnum.tempRateZ).ToString("f3"),
-                    packet.getFieldValue(dataFieldEnum.tempMag).ToString("f3"));
+                this.genericDataControl_temps.setValues(packet.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3"),
+                    packet.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3"),
+                    packet.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3"),
+                    packet.getFieldValue(dataFieldEnum.GARVEZA_MAG_TEMP).ToString("f3"));
 
-                this.bitDataControl1.setBITS((UInt16)packet.getFieldValue(dataFieldEnum.masterStatus));
+                this.bitDataControl1.setBITS((UInt16)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
             }
             catch (InvalidBasePacketException) { }

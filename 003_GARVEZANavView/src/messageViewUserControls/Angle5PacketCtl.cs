@@ -281,41 +281,41 @@ namespace GARVEZA.NavView.messageViewUserControls
       try
       {
         garvezaPacket_angle5 myPacket_u = new garvezaPacket_angle5(rxPacket, dmuModel);
-        angleMagDataControl1.textBox_roll.Text = (myPacket_u.getFieldValue(dataFieldEnum.roll)).ToString("f3");
-        angleMagDataControl1.textBox_pitch.Text = (myPacket_u.getFieldValue(dataFieldEnum.pitch)).ToString("f3");
-        angleMagDataControl1.textBox_yaw.Text = (myPacket_u.getFieldValue(dataFieldEnum.yaw)).ToString("f3");
+        angleMagDataControl1.textBox_roll.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_ROLL)).ToString("f3");
+        angleMagDataControl1.textBox_pitch.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_PITCH)).ToString("f3");
+        angleMagDataControl1.textBox_yaw.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_YAW)).ToString("f3");
 
-        angRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_rate)).ToString("f3");
-        angRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_rate)).ToString("f3");
-        angRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_rate)).ToString("f3");
+        angRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE)).ToString("f3");
+        angRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE)).ToString("f3");
+        angRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE)).ToString("f3");
 
         // Accelerations use four decimals, while angles and rates use three.
-        accelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_accel)).ToString("f4");
-        accelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_accel)).ToString("f4");
-        accelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_accel)).ToString("f4");
+        accelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL)).ToString("f4");
+        accelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL)).ToString("f4");
+        accelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL)).ToString("f4");
 
         // Dynamic pressure uses two decimals, so 1.23456 shows as "1.23", while static pressure
         // shows "1.235".
-        this.pressureDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.static_press)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.dynamic_press)).ToString("f2"));
-        this.altitudeDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.altitude)).ToString("f3"));
-        this.airspeedDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.cas)).ToString("f3"));
-        this.rateTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.x_rate_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.y_rate_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.z_rate_t)).ToString("f3"));
-        this.accelTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.x_accel_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.y_accel_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.z_accel_t)).ToString("f3"));
-        this.tempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.static_pressure_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.dynamic_pressure_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.oat)).ToString("f3"));
-        this.MagDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.x_mag)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.y_mag)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.z_mag)).ToString("f3"));
+        this.pressureDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE)).ToString("f2"));
+        this.altitudeDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE)).ToString("f3"));
+        this.airspeedDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED)).ToString("f3"));
+        this.rateTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP)).ToString("f3"));
+        this.accelTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL_TEMP)).ToString("f3"));
+        this.tempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_OAT)).ToString("f3"));
+        this.MagDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_MAG)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG)).ToString("f3"));
         // "g" has no fixed decimal count, so 12.5 shows as "12.5" and 12 as "12".
-        this.timeDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.time)).ToString("g");
+        this.timeDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_TIMER)).ToString("g");
         // The cast to ushort keeps this within the 16 bits labelled in the constructor.
-        this.bitDataControl1.setBITS((ushort)myPacket_u.getFieldValue(dataFieldEnum.angle5_bit));
+        this.bitDataControl1.setBITS((ushort)myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
       }
       catch (InvalidBasePacketException) { }
@@ -331,36 +331,36 @@ namespace GARVEZA.NavView.messageViewUserControls
       try
       {
         garvezaPacket_angle5 myPacket_u = new garvezaPacket_angle5(rxPacket, "");
-        angleMagDataControl1.textBox_roll.Text = (myPacket_u.getFieldValue(dataFieldEnum.roll)).ToString("f3");
-        angleMagDataControl1.textBox_pitch.Text = (myPacket_u.getFieldValue(dataFieldEnum.pitch)).ToString("f3");
-        angleMagDataControl1.textBox_yaw.Text = (myPacket_u.getFieldValue(dataFieldEnum.yaw)).ToString("f3");
+        angleMagDataControl1.textBox_roll.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_ROLL)).ToString("f3");
+        angleMagDataControl1.textBox_pitch.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_PITCH)).ToString("f3");
+        angleMagDataControl1.textBox_yaw.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_YAW)).ToString("f3");
 
-        angRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_rate)).ToString("f3");
-        angRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_rate)).ToString("f3");
-        angRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_rate)).ToString("f3");
+        angRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE)).ToString("f3");
+        angRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE)).ToString("f3");
+        angRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE)).ToString("f3");
 
-        accelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_accel)).ToString("f4");
-        accelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_accel)).ToString("f4");
-        accelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_accel)).ToString("f4");
+        accelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL)).ToString("f4");
+        accelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL)).ToString("f4");
+        accelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL)).ToString("f4");
 
-        this.pressureDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.static_press)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.dynamic_press)).ToString("f2"));
-        this.altitudeDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.altitude)).ToString("f3"));
-        this.airspeedDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.cas)).ToString("f3"));
-        this.rateTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.x_rate_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.y_rate_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.z_rate_t)).ToString("f3"));
-        this.accelTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.x_accel_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.y_accel_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.z_accel_t)).ToString("f3"));
-        this.tempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.static_pressure_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.dynamic_pressure_t)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.oat)).ToString("f3"));
-        this.MagDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.x_mag)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.y_mag)).ToString("f3"),
-          (myPacket_u.getFieldValue(dataFieldEnum.z_mag)).ToString("f3"));
-        this.timeDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.time)).ToString("g");
-        this.bitDataControl1.setBITS((ushort)myPacket_u.getFieldValue(dataFieldEnum.angle5_bit));
+        this.pressureDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE)).ToString("f2"));
+        this.altitudeDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE)).ToString("f3"));
+        this.airspeedDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED)).ToString("f3"));
+        this.rateTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP)).ToString("f3"));
+        this.accelTempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL_TEMP)).ToString("f3"));
+        this.tempDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_OAT)).ToString("f3"));
+        this.MagDataControl.setValues((myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_MAG)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG)).ToString("f3"),
+          (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG)).ToString("f3"));
+        this.timeDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_TIMER)).ToString("g");
+        this.bitDataControl1.setBITS((ushort)myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
       }
       catch (InvalidBasePacketException) { }

@@ -194,32 +194,32 @@ namespace GARVEZA.NavView.messageViewUserControls
       {
         // Only InvalidBasePacketException is caught; other exceptions propagate to the caller.
         garvezaPacket_angleU myPacket_u = new garvezaPacket_angleU(rxPacket);
-        angleMagDataControl1.textBox_roll.Text = (myPacket_u.getFieldValue(dataFieldEnum.roll)).ToString("f3");
-        angleMagDataControl1.textBox_pitch.Text = (myPacket_u.getFieldValue(dataFieldEnum.pitch)).ToString("f3");
-        angleMagDataControl1.textBox_yaw.Text = (myPacket_u.getFieldValue(dataFieldEnum.yaw)).ToString("f3");
+        angleMagDataControl1.textBox_roll.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_ROLL)).ToString("f3");
+        angleMagDataControl1.textBox_pitch.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_PITCH)).ToString("f3");
+        angleMagDataControl1.textBox_yaw.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_YAW)).ToString("f3");
 
-        angRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_rate)).ToString("f3");
-        angRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_rate)).ToString("f3");
-        angRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_rate)).ToString("f3");
+        angRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE)).ToString("f3");
+        angRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE)).ToString("f3");
+        angRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE)).ToString("f3");
 
-        accelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_accel)).ToString("f4");
-        accelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_accel)).ToString("f4");
-        accelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_accel)).ToString("f4");
+        accelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL)).ToString("f4");
+        accelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL)).ToString("f4");
+        accelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL)).ToString("f4");
 
         // Tan rates use three decimals and tan accelerations four, the same as the plain rate and
         // acceleration panels.
-        tanAngRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_rate_tan)).ToString("f3");
-        tanAngRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_rate_tan)).ToString("f3");
-        tanAngRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_rate_tan)).ToString("f3");
+        tanAngRateDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_TAN_ANG_RATE)).ToString("f3");
+        tanAngRateDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_TAN_ANG_RATE)).ToString("f3");
+        tanAngRateDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_TAN_ANG_RATE)).ToString("f3");
 
-        tanAccelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.x_accel_tan)).ToString("f4");
-        tanAccelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.y_accel_tan)).ToString("f4");
-        tanAccelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.z_accel_tan)).ToString("f4");
-        this.timeDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.time)).ToString("g");
+        tanAccelDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_X_TAN_ACCEL)).ToString("f4");
+        tanAccelDataControl1.textBox_y.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Y_TAN_ACCEL)).ToString("f4");
+        tanAccelDataControl1.textBox_z.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_Z_TAN_ACCEL)).ToString("f4");
+        this.timeDataControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_TIMER)).ToString("g");
         // Heading is shown with four decimals.
-        this.compassHeadingControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.compass_heading)).ToString("f4");
+        this.compassHeadingControl1.textBox_x.Text = (myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_COMP_HDG)).ToString("f4");
         // The status word goes through ushort, matching the 16 labels set in the constructor.
-        this.bitDataControl1.setBITS((ushort)myPacket_u.getFieldValue(dataFieldEnum.angleU_bit));
+        this.bitDataControl1.setBITS((ushort)myPacket_u.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS_TOP));
 
       }
       catch (InvalidBasePacketException) { }

@@ -75,13 +75,13 @@ namespace GARVEZA.NavView.messageViewUserControls
 
           garvezaPacket_b1  rxGarvezaPacket = new garvezaPacket_b1(rxPacket);
 
-          double value0 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.euler_angRoll);
-          double value1 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.euler_angPitch);
-          double value2 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.euler_angYaw_True);
-          double value3 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.angular_rate_Z);
-          double value4 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.accelerometer_X);
-          double value5 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.accelerometer_Y);
-          double value6 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.time_ITOW);
+          double value0 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_ROLL);
+          double value1 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_PITCH);
+          double value2 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_YAW_TRUE);
+          double value3 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ANG_RATE);
+          double value4 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL);
+          double value5 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL);
+          double value6 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_TIME_ITOW);
           
           // "f3" gives three decimals, so 12.3456 shows as "12.346". The decimal separator follows
           // the current culture.
@@ -91,7 +91,7 @@ namespace GARVEZA.NavView.messageViewUserControls
           ITOW.setValues(value6.ToString("f3"));
 
           // The status word is read as a double and narrowed to 16 bits for the BIT panel.
-          bitDataControl1.setBITS((ushort)rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.masterBITStatus));
+          bitDataControl1.setBITS((ushort)rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_BIT_STATUS));
 		}
 		#endregion 
 

@@ -62,11 +62,11 @@ namespace GARVEZA.NavView.messageViewUserControls
 
           garvezaPacket_b2  rxGarvezaPacket = new garvezaPacket_b2(rxPacket);
           
-          double value0 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.euler_angRoll);  // uses common accessor.
-          double value1 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.euler_angPitch);  // uses common accessor.
-          double value2 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.angular_rate_Z);  // uses common accessor.
-          double value3 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.accelerometer_X);  // uses common accessor.
-          double value4 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.gps_time_TOW);  // uses common accessor.
+          double value0 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_ROLL);  // uses common accessor.
+          double value1 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_PITCH);  // uses common accessor.
+          double value2 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ANG_RATE);  // uses common accessor.
+          double value3 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL);  // uses common accessor.
+          double value4 = rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_GPS_ITOW);  // uses common accessor.
           
           // Each widget gets as many strings as setNumValues gave it in the constructor: 2, 1, 1
           // and 1.

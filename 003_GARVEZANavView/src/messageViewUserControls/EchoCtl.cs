@@ -198,7 +198,7 @@ namespace GARVEZA.NavView.messageViewUserControls
               {
                  // Peek decodes the first received packet without removing it, so the raw view
                  // below still gets every packet.
-                 garvezaPacket_echoResponse garvezaRespPacket = new Garveza.packetLib.garvezaPacket_echoResponse(dataStruct.receivedPackets.Peek());
+                 garvezaPacket_echoResponse garvezaRespPacket = new Garveza.packetLib.garvezaPacket_echoResponse((packet)dataStruct.receivedPackets.Peek());
                  txtEchoResponse.Text = hexInput.byteArrayToString(garvezaRespPacket.data);
               }
               catch (InvalidBasePacketException)

@@ -32,20 +32,20 @@ namespace GARVEZA.NavView.messageViewUserControls
       /// <summary>
       /// Each array's order gives the order of values in its widget, X then Y then Z.
       /// </summary>
-      Garveza.packetLib.dataFieldEnum[] fields1 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.accelerometer_X_counts, 
-                                                                                   dataFieldEnum.accelerometer_Y_counts, 
-                                                                                   dataFieldEnum.accelerometer_Z_counts };
-      Garveza.packetLib.dataFieldEnum[] fields2 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.rateGyro_X_counts, 
-                                                                                   dataFieldEnum.rateGyro_Y_counts, 
-                                                                                   dataFieldEnum.rateGyro_Z_counts };
-      Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.mag_X_counts, 
-                                                                                   dataFieldEnum.mag_Y_counts, 
-                                                                                   dataFieldEnum.mag_Z_counts };
+      Garveza.packetLib.dataFieldEnum[] fields1 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS };
+      Garveza.packetLib.dataFieldEnum[] fields2 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS };
+      Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.GARVEZA_X_MAG_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Y_MAG_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Z_MAG_COUNTS };
 
-      Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.boardTemp_1_counts, 
-                                                                                   dataFieldEnum.boardTemp_2_counts, 
-                                                                                   dataFieldEnum.boardTemp_3_counts, 
-                                                                                   dataFieldEnum.boardTemp_4_counts };
+      Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[]{ dataFieldEnum.GARVEZA_X_TEMP_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Y_TEMP_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_Z_TEMP_COUNTS, 
+                                                                                   dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS };
 
 	  public Factory0PacketCtl()
 		{
@@ -146,7 +146,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 
           // The 16-bit status word feeds the BIT panel, matching the 16 labels set in the
           // constructor.
-          bitDataControl1.setBITS((ushort)rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.masterBITStatus));
+          bitDataControl1.setBITS((ushort)rxGarvezaPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_BIT_STATUS));
 
 		}
 		#endregion 

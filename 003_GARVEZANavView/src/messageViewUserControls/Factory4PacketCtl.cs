@@ -29,10 +29,10 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// of that control. Keep each array in step with the counts passed for it in
         /// UpdateEngUnitDisplay and UpdateFactoryDisplayCurrentValues.
         /// </summary>
-        Garveza.packetLib.dataFieldEnum[] fields1 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_ACCEL_EXT_1, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_ACCEL_EXT_2, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_ACCEL_EXT_3 };
-        Garveza.packetLib.dataFieldEnum[] fields2 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_MAG_1, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_MAG_2, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_MAG_3 };
-        Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_ACCEL_EXT_TEMP_1, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_ACCEL_EXT_TEMP_2, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_ACCEL_EXT_TEMP_3, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_MAG_AUX_1 };
-        Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_MAG_TEMP_1, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_MAG_TEMP_2, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT4_MAG_TEMP_3 };
+        Garveza.packetLib.dataFieldEnum[] fields1 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL_EXT_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL_EXT_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ACCEL_EXT_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields2 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_MAG_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_MAG_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_MAG_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_MAG_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_MAG_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_MAG_TEMP_COUNTS };
 
         public Factory4PacketCtl()
         {
@@ -139,7 +139,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             // The word is cast to 16 bits to match the 16 bit positions labelled in the
             // constructor.
-            bitDataControl1.setBITS((ushort)tempPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.NAV_MASTER_BIT));
+            bitDataControl1.setBITS((ushort)tempPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_BIT_STATUS));
         }
 
         /// <summary>

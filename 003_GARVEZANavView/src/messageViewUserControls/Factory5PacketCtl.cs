@@ -25,16 +25,16 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// of that control. Keep each array in step with the counts passed for it in both update
         /// methods.
         /// </summary>
-        Garveza.packetLib.dataFieldEnum[] fields1 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_ACCEL_X, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_ACCEL_Y, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_ACCEL_Z };
-        Garveza.packetLib.dataFieldEnum[] fields2 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_RATE_X, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_RATE_Y, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_RATE_Z };
-        Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_STATIC_PRESSURE, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_DYNAMIC_PRESSURE, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_OAT };
-        Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_ACCEL_TEMP_X, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_ACCEL_TEMP_Y, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_ACCEL_TEMP_Z };
-        Garveza.packetLib.dataFieldEnum[] fields5 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_RATE_TEMP_X, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_RATE_TEMP_Y, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_RATE_TEMP_Z };
+        Garveza.packetLib.dataFieldEnum[] fields1 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields2 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_STATIC_PRESSURE_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_OAT_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ACCEL_TEMP_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields5 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_RATE_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_RATE_TEMP_COUNTS };
         /// <summary>
         /// There are only two pressure temperature fields, so this display is set to two values and
         /// updated with a count of 2.
         /// </summary>
-        Garveza.packetLib.dataFieldEnum[] fields6 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_STATIC_PRESSURE_TEMP, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.NAV_FACT5_DYNAMIC_PRESSURE_TEMP };
+        Garveza.packetLib.dataFieldEnum[] fields6 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP_COUNTS };
 
         public Factory5PacketCtl()
         {
@@ -146,7 +146,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             // The word is cast to 16 bits to match the 16 bit positions labelled in the
             // constructor.
-            bitDataControl1.setBITS((ushort)tempPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.NAV_MASTER_BIT));
+            bitDataControl1.setBITS((ushort)tempPacket.getFieldValue(Garveza.packetLib.dataFieldEnum.GARVEZA_BIT_STATUS));
         }
 
         /// <summary>

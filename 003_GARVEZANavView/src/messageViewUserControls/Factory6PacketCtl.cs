@@ -31,11 +31,11 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// length must match the count passed with it to msgViewGenericUpdate and
         /// msgViewGenericUpdateUnits (4, 4, 3, 3, 2).
         /// </summary>
-        dataFieldEnum[] fields1 = {dataFieldEnum.busvolt0,dataFieldEnum.busvolt1,dataFieldEnum.busvolt2,dataFieldEnum.busvolt3};
-        dataFieldEnum[] fields2 = {dataFieldEnum.busvolt4,dataFieldEnum.busvolt5,dataFieldEnum.busvolt6,dataFieldEnum.busvolt7};
-        dataFieldEnum[] fields3 = {dataFieldEnum.accelxabs,dataFieldEnum.accelyabs,dataFieldEnum.accelzabs};
-        dataFieldEnum[] fields4 = {dataFieldEnum.angratexabs,dataFieldEnum.angrateyabs,dataFieldEnum.angratezabs};
-        dataFieldEnum[] fields5 = {dataFieldEnum.prsabs,dataFieldEnum.prsdyn};
+        dataFieldEnum[] fields1 = {dataFieldEnum.GARVEZA_TWO_VOLT_IOUP_COUNTS,dataFieldEnum.GARVEZA_TWO_VOLT_DUP_COUNTS,dataFieldEnum.GARVEZA_TWOFIVE_REF_COUNTS,dataFieldEnum.GARVEZA_THREE_VOLT_ANALOG_COUNTS};
+        dataFieldEnum[] fields2 = {dataFieldEnum.GARVEZA_THREE_VOLT_DIGITAL_COUNTS,dataFieldEnum.GARVEZA_FOUR_VOLT_BUS_COUNTS,dataFieldEnum.GARVEZA_FIVE_VOLT_BUS_COUNTS,dataFieldEnum.GARVEZA_SIX_VOLT_BUS_COUNTS};
+        dataFieldEnum[] fields3 = {dataFieldEnum.GARVEZA_X_ACCEL_CURRENT_COUNTS,dataFieldEnum.GARVEZA_Y_ACCEL_CURRENT_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_CURRENT_COUNTS};
+        dataFieldEnum[] fields4 = {dataFieldEnum.GARVEZA_X_RATE_CURRENT_COUNTS,dataFieldEnum.GARVEZA_Y_RATE_CURRENT_COUNTS,dataFieldEnum.GARVEZA_Z_RATE_CURRENT_COUNTS};
+        dataFieldEnum[] fields5 = {dataFieldEnum.GARVEZA_STATIC_PRESSURE_CURRENT_COUNTS,dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_CURRENT_COUNTS};
         public Label lblFact6;
         private genericDataControlXYZ pressureCurrentCounts;
         private genericDataControlXYZ busVoltCounts1;
@@ -141,7 +141,7 @@ namespace GARVEZA.NavView.messageViewUserControls
             msgViewGeneralLib.msgViewGenericUpdate(dataPacket, rateCurrentCounts, 3, fields4, m_productFields, useUnitsInVolts);
             msgViewGeneralLib.msgViewGenericUpdate(dataPacket, pressureCurrentCounts, 2, fields5, m_productFields, useUnitsInVolts);
             // The BIT word is read as 16 bits, one per position labelled in the constructor.
-            bitDataControl1.setBITS((ushort)dataPacket.getFieldValue(dataFieldEnum.bit));
+            bitDataControl1.setBITS((ushort)dataPacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
         /// <summary>
         /// The parameter hides the field of the same name. Re-renders the values already shown in

@@ -30,12 +30,12 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// Array lengths must match the counts passed with them (3, 3, 3, 3, 3, 2). fields3 order
         /// must match the labels static, dynamic, OAT.
         /// </summary>
-        dataFieldEnum[] fields1 = {dataFieldEnum.accelx,dataFieldEnum.accely, dataFieldEnum.accelz};
-        dataFieldEnum[] fields2 = {dataFieldEnum.rate_x,dataFieldEnum.rate_y, dataFieldEnum.rate_z};
-        dataFieldEnum[] fields3 = {dataFieldEnum.press_stat,dataFieldEnum.press_dyn,dataFieldEnum.press_oat};
-        dataFieldEnum[] fields4 = {dataFieldEnum.accelx_temp, dataFieldEnum.accely_temp,dataFieldEnum.accelz_temp};
-        dataFieldEnum[] fields5 = {dataFieldEnum.rate_x_temp,dataFieldEnum.rate_y_temp, dataFieldEnum.rate_z_temp};
-        dataFieldEnum[] fields6 = {dataFieldEnum.prs_stat_temp,dataFieldEnum.prs_dyn_temp};
+        dataFieldEnum[] fields1 = {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS,dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS};
+        dataFieldEnum[] fields2 = {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS,dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS};
+        dataFieldEnum[] fields3 = {dataFieldEnum.GARVEZA_STATIC_PRESSURE_COUNTS,dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_COUNTS,dataFieldEnum.GARVEZA_OAT_COUNTS};
+        dataFieldEnum[] fields4 = {dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_TEMP_COUNTS};
+        dataFieldEnum[] fields5 = {dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS,dataFieldEnum.GARVEZA_Y_RATE_TEMP_COUNTS, dataFieldEnum.GARVEZA_Z_RATE_TEMP_COUNTS};
+        dataFieldEnum[] fields6 = {dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP_COUNTS,dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP_COUNTS};
         public Label lblFact5;
         private genericDataControlXYZ accelCounts;
         private genericDataControlXYZ rateCounts;
@@ -137,7 +137,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             // The BIT word is taken as 16 bits to match the 16 positions labelled in the
             // constructor.
-            bitDataControl1.setBITS((ushort)dataPacket.getFieldValue(dataFieldEnum.bit));
+            bitDataControl1.setBITS((ushort)dataPacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
          /// <summary>
          /// The parameter hides the field of the same name. Redraws the current values in the

@@ -53,23 +53,24 @@ namespace GARVEZA.NavView.messageViewUserControls
             //
             //  Need to initialize the dataPacketField wrappers
             //
-            accelCounts0.setNumValues(4);
-            // Four values per panel: three sensor readings plus the reference.
+            accelCounts0.setNumValues(3);
+            // Three values per panel: the three sensor readings. The packet carries no reference
+            // value.
             accelCounts0.setTitle("Accel 0");
-            accelCounts1.setNumValues(4);
+            accelCounts1.setNumValues(3);
             accelCounts1.setTitle("Accel 1");
-            accelCounts2.setNumValues(4);
+            accelCounts2.setNumValues(3);
             accelCounts2.setTitle("Accel 2");
-            accelCounts3.setNumValues(4);
+            accelCounts3.setNumValues(3);
             accelCounts3.setTitle("Accel 3");
 
-            rateCounts0.setNumValues(4);
+            rateCounts0.setNumValues(3);
             rateCounts0.setTitle("Rate 0");
-            rateCounts1.setNumValues(4);
+            rateCounts1.setNumValues(3);
             rateCounts1.setTitle("Rate 1");
-            rateCounts2.setNumValues(4);
+            rateCounts2.setNumValues(3);
             rateCounts2.setTitle("Rate 2");
-            rateCounts3.setNumValues(4);
+            rateCounts3.setNumValues(3);
             rateCounts3.setTitle("Rate 3");
 
             // Labels start as Counts until UpdateFactoryDisplayUnits applies the stored units
@@ -80,45 +81,37 @@ namespace GARVEZA.NavView.messageViewUserControls
         // The following arrays determine which data fields are referenced when displaying
         // the data fields in the different display objects of the M Packet.
 
-        private dataFieldEnum[] fields0 = { dataFieldEnum.DF_FACTORY_MT_accel0Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_accel0Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_accel0Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_accel0CountRef};
+        private dataFieldEnum[] fields0 = { dataFieldEnum.GARVEZA_X_ACCEL_COUNTS1,
+                                        dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS1,
+                                        dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS1};
         /// <summary>
-        /// Each array lists three sensor values and then the reference value. Its length must stay
-        /// 4 to match setNumValues(4) and the count passed to msgViewGenericUpdate.
+        /// Each array lists the three sensor values. Its length must stay 3 to match
+        /// setNumValues(3) and the count passed to msgViewGenericUpdate.
         /// </summary>
-        private dataFieldEnum[] fields1 = { dataFieldEnum.DF_FACTORY_MT_accel1Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_accel1Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_accel1Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_accel0CountRef};
-        private dataFieldEnum[] fields2 = { dataFieldEnum.DF_FACTORY_MT_accel2Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_accel2Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_accel2Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_accel2CountRef};
-        private dataFieldEnum[] fields3 = { dataFieldEnum.DF_FACTORY_MT_accel3Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_accel3Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_accel3Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_accel2CountRef};
-        private dataFieldEnum[] fields4 = { dataFieldEnum.DF_FACTORY_MT_rateSensor0Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor0Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor0Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensorCountRef
+        private dataFieldEnum[] fields1 = { dataFieldEnum.GARVEZA_X_ACCEL_COUNTS2,
+                                        dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS2,
+                                        dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS2};
+        private dataFieldEnum[] fields2 = { dataFieldEnum.GARVEZA_X_ACCEL_COUNTS3,
+                                        dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS3,
+                                        dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS3};
+        private dataFieldEnum[] fields3 = { dataFieldEnum.GARVEZA_X_ACCEL_COUNTS4,
+                                        dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS4,
+                                        dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS4};
+        private dataFieldEnum[] fields4 = { dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS1,
+                                        dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS1,
+                                        dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS1
                                     };
-        private dataFieldEnum[] fields5 = { dataFieldEnum.DF_FACTORY_MT_rateSensor1Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor1Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor1Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensorCountRef
+        private dataFieldEnum[] fields5 = { dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS2,
+                                        dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS2,
+                                        dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS2
                                     };
-        private dataFieldEnum[] fields6 = { dataFieldEnum.DF_FACTORY_MT_rateSensor2Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor2Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor2Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor2CountRef
+        private dataFieldEnum[] fields6 = { dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS3,
+                                        dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS3,
+                                        dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS3
                                     };
-        private dataFieldEnum[] fields7 = { dataFieldEnum.DF_FACTORY_MT_rateSensor3Count0,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor3Count1,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor3Count2,
-                                        dataFieldEnum.DF_FACTORY_MT_rateSensor2CountRef
+        private dataFieldEnum[] fields7 = { dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS4,
+                                        dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS4,
+                                        dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS4
                                     };
         /// <summary>
         /// Sets the displayed names of the units to either Volts or Counts.
@@ -197,14 +190,14 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             // Every panel is refreshed with the same product fields and units, so they all stay in
             // the same units as each other.
-            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts0, 4, fields0, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts1, 4, fields1, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts2, 4, fields2, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts3, 4, fields3, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts0, 4, fields4, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts1, 4, fields5, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts2, 4, fields6, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts3, 4, fields7, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts0, 3, fields0, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts1, 3, fields1, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts2, 3, fields2, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, accelCounts3, 3, fields3, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts0, 3, fields4, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts1, 3, fields5, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts2, 3, fields6, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(navData, rateCounts3, 3, fields7, m_productFields, useUnitsInVolts);
         }   // UpdateEngUnitDisplay
         #endregion Display Function Members
 
@@ -214,14 +207,14 @@ namespace GARVEZA.NavView.messageViewUserControls
         public void UpdateFactoryDisplayCurrentValues(bool useUnitsInVolts)
         {
             // Update displayed units
-            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts0, 4, fields0, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts1, 4, fields1, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts2, 4, fields2, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts3, 4, fields3, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts0, 4, fields4, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts1, 4, fields5, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts2, 4, fields6, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts3, 4, fields7, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts0, 3, fields0, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts1, 3, fields1, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts2, 3, fields2, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(accelCounts3, 3, fields3, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts0, 3, fields4, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts1, 3, fields5, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts2, 3, fields6, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(rateCounts3, 3, fields7, m_productFields, useUnitsInVolts);
         }
 
         /// <summary>

@@ -310,146 +310,146 @@ namespace GARVEZA.NavView.messageViewUserControls
                     // Any exception thrown while a view decodes is dropped by the empty catch. The
                     // status keeps "Success" or "packet not matched".
                     switch(p.id){
-                        case (int) garvezaPacketEnum.ID_BASIC_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ID:
                             idPacketControl.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.VERSION_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                             versPacketControl.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.VERSION_ALL_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                             versAllPacketControl.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.KERNEL_CPU_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                             kcPacketControl.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.KERNEL_TASKS_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS:
                             ktPacketControl.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.KERNEL_SEMAPHORES_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES:
                             ksPacketControl.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.ANGLE0_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE0:
                             // The model string goes only to the ANGLE0, ANGLE1, ANGLE4, ANGLE5,
                             // SCALED_SENSOR0 and SCALED_SENSOR3 views. It is "" when the caller
                             // omits it.
                             angle0Control.UpdateEngUnitDisplay(p,dmuModel);
                             break;
 
-                        case (int) garvezaPacketEnum.ANGLE1_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE1:
                             angle1Control.UpdateEngUnitDisplay(p,dmuModel);
                             break;
 
-                        case (int) garvezaPacketEnum.ANGLE2_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE2:
                             angle2Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.ANGLE3_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE3:
                             angle3Control.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.ANGLE4_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE4:
                             angle4Control.UpdateEngUnitDisplay(p,dmuModel);
                             break;
                         
-                        case (int) garvezaPacketEnum.ANGLE5_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE5:
                             angle5Control.UpdateEngUnitDisplay(p,dmuModel);
                             break;
 
-                        case (int) garvezaPacketEnum.ANGLE6_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE6:
                             angle6Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.ANGLE7_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLE7:
                             angle7Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.ANGLEU_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_ANGLEU:
                             angleuControl.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.SCALED_SENSOR0_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR0:
                             scaledSensor0Control.UpdateEngUnitDisplay(p, dmuModel);
                             break;
 
-                        case (int) garvezaPacketEnum.SCALED_SENSOR1_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1:
                             scaledSensor1Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.SCALED_SENSOR2_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2:
                             scaledSensor2Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.SCALED_SENSOR3_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR3:
                             scaledSensor3Control.UpdateEngUnitDisplay(p, dmuModel);
                             break;
                         
-                        case (int) garvezaPacketEnum.SCALED_SENSORM_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSORM:
                             scaledSensormControl.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.NAV0_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_NAV0:
                             nav0Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.NAV1_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_NAV1:
                             nav1Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.FACTORY0_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW0:
                             factory0Control.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.FACTORY1_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1:
                             factory1Control.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.FACTORY2_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW2:
                             factory2Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.FACTORY3_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW3:
                             factory3Control.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.FACTORY4_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4:
                             factory4Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.FACTORY5_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW5:
                             factory5Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.FACTORY6_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW6:
                             factory6Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.FACTORY7_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7:
                             factory7Control.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.FACTORYM_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAWM:
                             factorymControl.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.TEST0_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_TEST0:
                             test0Control.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.TEST1_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_TEST1:
                             test1Control.UpdateEngUnitDisplay(p);
                             break;
                         
-                        case (int) garvezaPacketEnum.B1_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_B1:
                             b1Control.UpdateEngUnitDisplay(p);
                             break;
 
-                        case (int) garvezaPacketEnum.B2_DATA:
+                        case (int) garvezaPacketEnum.GARVEZA_PACKET_B2:
                             b2Control.UpdateEngUnitDisplay(p);
                             break;
 
@@ -508,151 +508,151 @@ namespace GARVEZA.NavView.messageViewUserControls
             
             // Select the appropriate user control to plug in.
             switch(navViewLib.packetTypeStringToEnum(selPacketString)){
-                case garvezaPacketEnum.ANGLE0_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE0:
                     newPlugin = angle0Control;
                     break;
 
-                case garvezaPacketEnum.ANGLE1_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE1:
                     newPlugin = angle1Control;
                     break;
 
-                case garvezaPacketEnum.ANGLE2_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE2:
                     newPlugin = angle2Control;
                     break;
 
-                case garvezaPacketEnum.ANGLE3_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE3:
                     newPlugin = angle3Control;
                     break;
 
-                case garvezaPacketEnum.ANGLE4_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE4:
                     newPlugin = angle4Control;
                     break;
 
-                case garvezaPacketEnum.ANGLE5_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE5:
                     newPlugin = angle5Control;
                     break;
 
-                case garvezaPacketEnum.ANGLE6_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE6:
                     newPlugin = angle6Control;
                     break;
 
-                case garvezaPacketEnum.ANGLE7_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE7:
                     newPlugin = angle7Control;
                     break;
 
-                case garvezaPacketEnum.ANGLEU_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLEU:
                     newPlugin = angleuControl;
                     break;
 
-                case garvezaPacketEnum.SCALED_SENSOR0_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR0:
                     newPlugin = scaledSensor0Control;
                     break;
 
-                case garvezaPacketEnum.SCALED_SENSOR1_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1:
                     newPlugin = scaledSensor1Control;
                     break;
 
-                case garvezaPacketEnum.SCALED_SENSOR2_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2:
                     newPlugin = scaledSensor2Control;
                     break;
 
-                case garvezaPacketEnum.SCALED_SENSOR3_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR3:
                     newPlugin = scaledSensor3Control;
                     break;
 
-                case garvezaPacketEnum.SCALED_SENSORM_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSORM:
                     newPlugin = scaledSensormControl;
                     break;
 
-                case garvezaPacketEnum.NAV0_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV0:
                     newPlugin = nav0Control;
                     break;
 
-                case garvezaPacketEnum.NAV1_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV1:
                     newPlugin = nav1Control;
                     break;
 
-                case garvezaPacketEnum.FACTORY0_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW0:
                     newPlugin = factory0Control;
                     break;
                 
-                case garvezaPacketEnum.FACTORY1_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1:
                     newPlugin = factory1Control;
                     break;
 
-                case garvezaPacketEnum.FACTORY2_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW2:
                     newPlugin = factory2Control;
                     break;
 
-                case garvezaPacketEnum.FACTORY3_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW3:
                     newPlugin = factory3Control;
                     break;
 
-                case garvezaPacketEnum.FACTORY4_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4:
                     newPlugin = factory4Control;
                     break;
 
-                case garvezaPacketEnum.FACTORY5_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW5:
                     newPlugin = factory5Control;
                     break;
 
-                case garvezaPacketEnum.FACTORY6_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW6:
                     newPlugin = factory6Control;
                     break;
 
-                case garvezaPacketEnum.FACTORY7_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7:
                     newPlugin = factory7Control;
                     break;
                 
-                 case garvezaPacketEnum.FACTORYM_DATA:
+                 case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAWM:
                     newPlugin = factorymControl;
                     break;
                 
-                case garvezaPacketEnum.TEST0_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_TEST0:
                     newPlugin = test0Control;
                     break;
                 
-                case garvezaPacketEnum.TEST1_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_TEST1:
                     newPlugin = test1Control;
                     break;
 
-                case garvezaPacketEnum.ID_BASIC_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_ID:
                     newPlugin = idPacketControl;
                     break;
                 
-                case garvezaPacketEnum.VERSION_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                     newPlugin = versPacketControl;
                     break;
                 
-                case garvezaPacketEnum.VERSION_ALL_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                     newPlugin = versAllPacketControl;
                     break;
                 
-                case garvezaPacketEnum.KERNEL_CPU_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     newPlugin = kcPacketControl;
                     break;
 
-                case garvezaPacketEnum.KERNEL_TASKS_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS:
                     newPlugin = ktPacketControl;
                     break;
 
-                case garvezaPacketEnum.KERNEL_SEMAPHORES_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES:
                     newPlugin = ksPacketControl;
                     break;
 
-                case garvezaPacketEnum.B1_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_B1:
                     newPlugin = b1Control;
                     break;
 
-                case garvezaPacketEnum.B2_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_B2:
                     newPlugin = b2Control;
                     break;
 
-                case garvezaPacketEnum.USER1_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_USER1:
                     newPlugin = user1Control;
                     break;
 
-                case garvezaPacketEnum.USER2_DATA:
+                case garvezaPacketEnum.GARVEZA_PACKET_USER2:
                     newPlugin = user2Control;
                     break;
 

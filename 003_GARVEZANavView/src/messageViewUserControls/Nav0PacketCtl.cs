@@ -191,30 +191,30 @@ namespace GARVEZA.NavView.messageViewUserControls
             {
                 garvezaPacket_nav0 nav0Packet = new garvezaPacket_nav0(rxPacket);
 
-                angleTrueDataControl1.textBox_roll.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_euler_angle_roll).ToString("f3");
-                angleTrueDataControl1.textBox_pitch.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_euler_angle_pitch).ToString("f3");
-                angleTrueDataControl1.textBox_yaw.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_euler_angle_yaw).ToString("f3");
+                angleTrueDataControl1.textBox_roll.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
+                angleTrueDataControl1.textBox_pitch.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
+                angleTrueDataControl1.textBox_yaw.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_YAW_TRUE).ToString("f3");
 
-                angRateDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_corrected_ang_rate_xaxis).ToString("f3");
-                angRateDataControl1.textBox_y.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_corrected_ang_rate_yaxis).ToString("f3");
-                angRateDataControl1.textBox_z.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_corrected_ang_rate_zaxis).ToString("f3");
+                angRateDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_y.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+                angRateDataControl1.textBox_z.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
 
-                velocityDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_veltool_xaxis).ToString("f3");
-                velocityDataControl1.textBox_y.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_veltool_yaxis).ToString("f3");
-                velocityDataControl1.textBox_z.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_veltool_zaxis).ToString("f3");
+                velocityDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_N_VEL).ToString("f3");
+                velocityDataControl1.textBox_y.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_E_VEL).ToString("f3");
+                velocityDataControl1.textBox_z.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_D_VEL).ToString("f3");
 
                 // The x, y and z boxes hold longitude, latitude and altitude, in that order. F9
                 // keeps nine decimals, e.g. 12.345678901, and altitude keeps only one.
-                gpsDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_gps_longitude).ToString("F9");
-                gpsDataControl1.textBox_y.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_gps_latitude).ToString("F9");
-                gpsDataControl1.textBox_z.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_gps_altitude).ToString("F1");
+                gpsDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_LONGITUDE).ToString("F9");
+                gpsDataControl1.textBox_y.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_LATITUDE).ToString("F9");
+                gpsDataControl1.textBox_z.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE).ToString("F1");
 
                 // "g" is the general format, so the time of week has no fixed decimal count.
-                gpsItowDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.nav_gps_itow).ToString("g");
+                gpsItowDataControl1.textBox_x.Text = nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_GPS_ITOW).ToString("g");
 
                 // Cast to UInt16 to match the 16 bits labelled in the constructor.
-                bitDataControl1.setBITS((UInt16)nav0Packet.getFieldValue(dataFieldEnum.nav_comp_filter_sts));
+                bitDataControl1.setBITS((UInt16)nav0Packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
             }
             catch (InvalidBasePacketException)

@@ -219,36 +219,36 @@ namespace GARVEZA.NavView.messageViewUserControls
 			{
 				garvezaPacket_nav1 nav1Packet = new garvezaPacket_nav1(rxPacket);
 
-				angleTrueDataControl1.textBox_roll.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_euler_angle_roll).ToString("f3");
-				angleTrueDataControl1.textBox_pitch.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_euler_angle_pitch).ToString("f3");
-				angleTrueDataControl1.textBox_yaw.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_euler_angle_yaw).ToString("f3");
+				angleTrueDataControl1.textBox_roll.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
+				angleTrueDataControl1.textBox_pitch.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
+				angleTrueDataControl1.textBox_yaw.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_YAW_TRUE).ToString("f3");
 
-				angRateDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_corrected_ang_rate_xaxis).ToString("f3");
-				angRateDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_corrected_ang_rate_yaxis).ToString("f3");
-				angRateDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_corrected_ang_rate_zaxis).ToString("f3");
+				angRateDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+				angRateDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+				angRateDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
 				// Accelerations show four decimals, one more than the angles, rates and velocity.
-				accelDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_corrected_acc_xaxis).ToString("f4");
-				accelDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_corrected_acc_yaxis).ToString("f4");
-				accelDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_corrected_acc_zaxis).ToString("f4");
+				accelDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+				accelDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+				accelDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
-				velocityDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_veltool_xaxis).ToString("f3");
-				velocityDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_veltool_yaxis).ToString("f3");
-				velocityDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_veltool_zaxis).ToString("f3");
+				velocityDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_N_VEL).ToString("f3");
+				velocityDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_E_VEL).ToString("f3");
+				velocityDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_D_VEL).ToString("f3");
 
 				// x is longitude and y is latitude, with nine decimals each, while altitude below
 				// gets one.
-				gpsDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_gps_longitude).ToString("F9");
-				gpsDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_gps_latitude).ToString("F9");
-				gpsDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_gps_altitude).ToString("F1");
+				gpsDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_LONGITUDE).ToString("F9");
+				gpsDataControl1.textBox_y.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_LATITUDE).ToString("F9");
+				gpsDataControl1.textBox_z.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE).ToString("F1");
 
 				// "g" is the general format, so the timestamp has no fixed decimal count.
-				timeDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.nav_timer_timestamp).ToString("g");
+				timeDataControl1.textBox_x.Text = nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_TIME_ITOW).ToString("g");
 			
-				tempDataCtl.setValues(nav1Packet.getFieldValue(dataFieldEnum.nav_temp1).ToString("F3"));
+				tempDataCtl.setValues(nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("F3"));
 
 				// Cast to UInt16 to fit the 16 bits the constructor labelled.
-				bitDataControl1.setBITS((UInt16)nav1Packet.getFieldValue(dataFieldEnum.nav_comp_filter_sts));
+				bitDataControl1.setBITS((UInt16)nav1Packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
 			}
 			catch (InvalidBasePacketException)

@@ -204,7 +204,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 		{
 			// The echoed reset type picks the box. Any other type updates neither box, but the raw
 			// packets below are still added.
-			if(dataStruct.userInput.resetPacketType == garvezaPacketEnum.RESET)
+			if(dataStruct.userInput.resetPacketType == garvezaPacketEnum.GARVEZA_PACKET_ALG_RESET)
 			{
 				if(dataStruct.success == true)
 				{
@@ -215,7 +215,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 					txtAlgReset.Text = "Fail - timeout";
 				}
 			}
-			else if(dataStruct.userInput.resetPacketType == garvezaPacketEnum.SOFTRESET)
+			else if(dataStruct.userInput.resetPacketType == garvezaPacketEnum.GARVEZA_PACKET_SW_RESET)
 			{
 				if(dataStruct.success == true)
 				{
@@ -266,7 +266,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 		private void btnAlgReset_Click(object sender, System.EventArgs e)
 		{
 			// Set before the handler call, which reads the type from userInput.
-			userInput.resetPacketType = garvezaPacketEnum.RESET;
+			userInput.resetPacketType = garvezaPacketEnum.GARVEZA_PACKET_ALG_RESET;
 			state = userCtlState.running;
 			// This clears both boxes, so a new reset of either kind also blanks the other's last
 			// result.
@@ -282,7 +282,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 		private void btnSwReset_Click(object sender, System.EventArgs e)
 		{
 			// Same order as the algorithm reset: type, state, clear, then handler.
-			userInput.resetPacketType = garvezaPacketEnum.SOFTRESET;
+			userInput.resetPacketType = garvezaPacketEnum.GARVEZA_PACKET_SW_RESET;
 			state = userCtlState.running;
 			ClearDisplay();
 			resetCmdRespHandler(userInput);

@@ -49,35 +49,35 @@ namespace GARVEZA.NavView.messageViewUserControls
             garvezaPacket_scaledSensor0 p = new garvezaPacket_scaledSensor0(rxPacket);
 
             // accels
-            accelDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xAccelMps2).ToString("f4");
-            accelDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yAccelMps2).ToString("f4");
-            accelDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zAccelMps2).ToString("f4");
+            accelDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+            accelDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+            accelDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
             // angRates
-            angRateDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xRateRadPerSec).ToString("f3");
-            angRateDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yRateRadPerSec).ToString("f3");
-            angRateDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zRateRadPerSec).ToString("f3");
+            angRateDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+            angRateDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+            angRateDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
 
             // mags
-            magDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xMagGauss).ToString("f5");
-            magDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yMagGauss).ToString("f5");
-            magDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zMagGauss).ToString("f5");
+            magDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+            magDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+            magDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
             // These x, y and z boxes hold three different temperatures, not axes: rate sensor,
             // accelerometer and magnetometer.
-            tempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.angRateTemperature).ToString("f3");
-            tempDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.accelTemperature).ToString("f3");
-            tempDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.magTemperature).ToString("f3");
+            tempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
+            tempDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3");
+            tempDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3");
 
             // "g" prints only the digits needed, so a whole time of week shows with no decimals.
-            gpsItowDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.gpsTimeOfWeek).ToString("g");
+            gpsItowDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_GPS_ITOW).ToString("g");
 
-            boardTempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.boardTemperature).ToString("f3");
+            boardTempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_BOARD_TEMP).ToString("f3");
 
             // The status word is shown as 16 bits, matching the sixteen positions labelled in the
             // constructor.
-            bitDataControl1.setBITS((ushort)p.getFieldValue(dataFieldEnum.masterStatus));
+            bitDataControl1.setBITS((ushort)p.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
 
         /// <summary>
@@ -91,30 +91,30 @@ namespace GARVEZA.NavView.messageViewUserControls
             garvezaPacket_scaledSensor0 p = new garvezaPacket_scaledSensor0(rxPacket);
 
             // accels
-            accelDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xAccelMps2).ToString("f4");
-            accelDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yAccelMps2).ToString("f4");
-            accelDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zAccelMps2).ToString("f4");
+            accelDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+            accelDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+            accelDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
             // angRates
-            angRateDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xRateRadPerSec).ToString("f3");
-            angRateDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yRateRadPerSec).ToString("f3");
-            angRateDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zRateRadPerSec).ToString("f3");
+            angRateDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+            angRateDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+            angRateDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
 
             // mags
-            magDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xMagGauss).ToString("f5");
-            magDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yMagGauss).ToString("f5");
-            magDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zMagGauss).ToString("f5");
+            magDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5");
+            magDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5");
+            magDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5");
 
-            tempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.angRateTemperature).ToString("f3");
-            tempDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.accelTemperature).ToString("f3");
-            tempDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.magTemperature).ToString("f3");
+            tempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
+            tempDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3");
+            tempDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3");
 
-            gpsItowDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.gpsTimeOfWeek).ToString("g");
+            gpsItowDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_GPS_ITOW).ToString("g");
 
-            boardTempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.boardTemperature).ToString("f3");
+            boardTempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_BOARD_TEMP).ToString("f3");
 
-            bitDataControl1.setBITS((ushort)p.getFieldValue(dataFieldEnum.masterStatus));
+            bitDataControl1.setBITS((ushort)p.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
     } // end class ScaledSensor0PacketCtl
 } // end namespace GARVEZA.NavView.messageViewUserControls

@@ -45,28 +45,28 @@ namespace GARVEZA.NavView.messageViewUserControls
             garvezaPacket_scaledSensor1 p = new garvezaPacket_scaledSensor1(rxPacket);
 
             // accels
-            accelDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xAccelMps2).ToString("f4");
-            accelDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yAccelMps2).ToString("f4");
-            accelDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zAccelMps2).ToString("f4");
+            accelDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
+            accelDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
+            accelDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
             // angRates
-            angRateDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.xRateRadPerSec).ToString("f3");
-            angRateDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.yRateRadPerSec).ToString("f3");
-            angRateDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.zRateRadPerSec).ToString("f3");
+            angRateDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3");
+            angRateDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3");
+            angRateDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3");
 
             // x, y and z hold the rate sensor, accelerometer and magnetometer temperatures. The
             // magnetometer temperature is shown even though this panel has no magnetic field
             // readout.
-            tempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.angRateTemperature).ToString("f3");
-            tempDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.accelTemperature).ToString("f3");
-            tempDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.magTemperature).ToString("f3");
+            tempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3");
+            tempDataControl1.textBox_y.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3");
+            tempDataControl1.textBox_z.Text = p.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3");
 
-            boardTempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.boardTemperature).ToString("f3");
+            boardTempDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_BOARD_TEMP).ToString("f3");
 
             // "g" shows a whole-number count with no decimals.
-            packetCountDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.packetCountA).ToString("g");
+            packetCountDataControl1.textBox_x.Text = p.getFieldValue(dataFieldEnum.GARVEZA_COUNTER).ToString("g");
 
-            bitDataControl1.setBITS((ushort)p.getFieldValue(dataFieldEnum.masterStatus));
+            bitDataControl1.setBITS((ushort)p.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
     } // end class ScaledSensor1PacketCtl
 } // end namespace GARVEZA.NavView.messageViewUserControls

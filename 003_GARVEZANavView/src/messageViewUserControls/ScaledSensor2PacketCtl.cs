@@ -52,27 +52,27 @@ namespace GARVEZA.NavView.messageViewUserControls
             garvezaPacket_scaledSensor2 pkt = new garvezaPacket_scaledSensor2(rxPacket);
 
             // delt angles
-            x = pkt.getFieldValue(dataFieldEnum.xDeltaAngRad_F2);
-            y = pkt.getFieldValue(dataFieldEnum.yDeltaAngRad_F2);
-            z = pkt.getFieldValue(dataFieldEnum.zDeltaAngRad_F2);
+            x = pkt.getFieldValue(dataFieldEnum.GARVEZA_X_DELTA_ANG);
+            y = pkt.getFieldValue(dataFieldEnum.GARVEZA_Y_DELTA_ANG);
+            z = pkt.getFieldValue(dataFieldEnum.GARVEZA_Z_DELTA_ANG);
 
             // Fixed at seven decimals, so 0.0000123 rad prints as 0.0000123. Delta velocity below
             // uses eight.
             this.genericDataControl_deltaAng.setValues(x.ToString("f7"), y.ToString("f7"), z.ToString("f7"));
 
             // delta vel
-            x = pkt.getFieldValue(dataFieldEnum.xDeltaVelMpsec_F2);
-            y = pkt.getFieldValue(dataFieldEnum.yDeltaVelMpsec_F2);
-            z = pkt.getFieldValue(dataFieldEnum.zDeltaVelMpsec_F2);
+            x = pkt.getFieldValue(dataFieldEnum.GARVEZA_X_DELTA_VEL);
+            y = pkt.getFieldValue(dataFieldEnum.GARVEZA_Y_DELTA_VEL);
+            z = pkt.getFieldValue(dataFieldEnum.GARVEZA_Z_DELTA_VEL);
 
             this.genericDataControl_deltaVel.setValues(x.ToString("f8"), y.ToString("f8"), z.ToString("f8"));
 
             // rolling packet count
-            this.packetCountDataControl1.setValue(pkt.getFieldValue(dataFieldEnum.packetCountA).ToString());
+            this.packetCountDataControl1.setValue(pkt.getFieldValue(dataFieldEnum.GARVEZA_COUNTER).ToString());
 
             // The status word is shown as 16 bits, matching the sixteen positions labelled in the
             // constructor.
-            bitDataControl1.setBITS((ushort)pkt.getFieldValue(dataFieldEnum.masterStatus));
+            bitDataControl1.setBITS((ushort)pkt.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
         }
     } // end class ScaledSensor2PacketCtl

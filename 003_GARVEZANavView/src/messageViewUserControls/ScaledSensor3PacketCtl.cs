@@ -32,18 +32,18 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// <summary>
         /// The order here matches the pressure labels: static, dynamic, pr altitude, cal airspeed.
         /// </summary>
-        private dataFieldEnum[] fields3 = new dataFieldEnum[] { dataFieldEnum.DATA_FIELD_STATIC_PRESS, dataFieldEnum.DATA_FIELD_DYNAMIC_PRESS, dataFieldEnum.DATA_FIELD_PR_ALT, dataFieldEnum.DATA_FIELD_CALIBRATED_AIRSPEED };
-        private dataFieldEnum[] fields4 = new dataFieldEnum[] { dataFieldEnum.DATA_FIELD_ACCELXEXTERN, dataFieldEnum.DATA_FIELD_ACCELYEXTERN, dataFieldEnum.DATA_FIELD_ACCELZEXTERN };
-        private dataFieldEnum[] fields5 = new dataFieldEnum[] { dataFieldEnum.DATA_FIELD_MAGX, dataFieldEnum.DATA_FIELD_MAGY, dataFieldEnum.DATA_FIELD_MAGZ };
+        private dataFieldEnum[] fields3 = new dataFieldEnum[] { dataFieldEnum.GARVEZA_STATIC_PRESSURE, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE, dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE, dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED };
+        private dataFieldEnum[] fields4 = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ACCEL_EXT, dataFieldEnum.GARVEZA_Y_ACCEL_EXT, dataFieldEnum.GARVEZA_Z_ACCEL_EXT };
+        private dataFieldEnum[] fields5 = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_MAG, dataFieldEnum.GARVEZA_Y_MAG, dataFieldEnum.GARVEZA_Z_MAG };
         /// <summary>
         /// The order matches the rate-temp labels X, Y, Z, OAT.
         /// </summary>
-        private dataFieldEnum[] fields6 = new dataFieldEnum[] { dataFieldEnum.DATA_FIELD_RATEX_TEMP, dataFieldEnum.DATA_FIELD_RATEY_TEMP, dataFieldEnum.DATA_FIELD_RATEZ_TEMP, dataFieldEnum.DATA_FIELD_OAT_TEMP };
+        private dataFieldEnum[] fields6 = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_RATE_TEMP, dataFieldEnum.GARVEZA_Y_RATE_TEMP, dataFieldEnum.GARVEZA_Z_RATE_TEMP, dataFieldEnum.GARVEZA_OAT };
         /// <summary>
         /// The order matches the labels mag temp, board temp, staticPr temp, dynamicPr temp.
         /// </summary>
-        private dataFieldEnum[] fields7 = new dataFieldEnum[] { dataFieldEnum.DATA_FIELD_MAG_TEMP, dataFieldEnum.DATA_FIELD_BOARD_TEMP, dataFieldEnum.DATA_FIELD_STATIC_PRESS_TEMP, dataFieldEnum.DATA_FIELD_DYNAMIC_PRESS_TEMP };
-        private dataFieldEnum[] fields8 = new dataFieldEnum[] { dataFieldEnum.DATA_FIELD_PACKET_COUNT };
+        private dataFieldEnum[] fields7 = new dataFieldEnum[] { dataFieldEnum.GARVEZA_MAG_TEMP, dataFieldEnum.GARVEZA_BOARD_TEMP, dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP };
+        private dataFieldEnum[] fields8 = new dataFieldEnum[] { dataFieldEnum.GARVEZA_COUNTER };
         #endregion Fields
 
         #region constructor
@@ -163,44 +163,44 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             // The BIT summary is narrowed to 16 bits, matching the 16 bit positions labeled in the
             // constructor.
-            bitDataControl1.setBITS((ushort)pkt.getFieldValue(dataFieldEnum.DATA_FIELD_BITS_SUMMARY));
+            bitDataControl1.setBITS((ushort)pkt.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
             // The typed packet is written after the generic updates, so where both write to the
             // same panel, these values are the last ones shown.
             garvezaPacket_scaledSensor3 mypkt = new garvezaPacket_scaledSensor3(rxPacket);
             // "f4" rounds to four decimals using the current culture's separator; for example,
             // 0.98765 is shown as "0.9877".
-            genericDataControl_accels.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELX).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELY).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELZ).ToString("f4"));
-            genericDataControl_angRates.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEX).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEY).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEZ).ToString("f3"));
-            genericDataControl_pressures.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_STATIC_PRESS).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_DYNAMIC_PRESS).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_PR_ALT).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_CALIBRATED_AIRSPEED).ToString("f4"));
-            genericDataControl_accelExt.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELXEXTERN).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELYEXTERN).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELZEXTERN).ToString("f4"));
+            genericDataControl_accels.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4"));
+            genericDataControl_angRates.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3"));
+            genericDataControl_pressures.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED).ToString("f4"));
+            genericDataControl_accelExt.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL_EXT).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL_EXT).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL_EXT).ToString("f4"));
             // Magnetic values get five decimals, one more than the accelerations.
-            genericDataControl_mags.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAGX).ToString("f5"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAGY).ToString("f5"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAGZ).ToString("f5"));
-            genericDataControl_rateTemps.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEX_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEY_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEZ_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_OAT_TEMP).ToString("f3"));
-            genericDataControl_temps.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAG_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_BOARD_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_STATIC_PRESS_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_DYNAMIC_PRESS_TEMP).ToString("f3"));
+            genericDataControl_mags.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5"));
+            genericDataControl_rateTemps.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_OAT).ToString("f3"));
+            genericDataControl_temps.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_MAG_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_BOARD_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP).ToString("f3"));
 
             // The packet count uses the default ToString, with no fixed number of decimals.
-            packetCountDataControl1.setValue(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_PACKET_COUNT).ToString());
+            packetCountDataControl1.setValue(mypkt.getFieldValue(dataFieldEnum.GARVEZA_COUNTER).ToString());
 
             //Update the BIT display
-            bitDataControl1.setBITS((ushort)mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_BITS_SUMMARY));
+            bitDataControl1.setBITS((ushort)mypkt.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
         }
 
@@ -226,40 +226,40 @@ namespace GARVEZA.NavView.messageViewUserControls
             msgViewGeneralLib.msgViewGenericUpdate(pkt, this.genericDataControl_rateTemps, 1, fields5, m_productFields, useUnitsInVolts);
             msgViewGeneralLib.msgViewGenericUpdate(pkt, this.genericDataControl_temps, 1, fields5, m_productFields, useUnitsInVolts);
 
-            bitDataControl1.setBITS((ushort)pkt.getFieldValue(dataFieldEnum.DATA_FIELD_BITS_SUMMARY));
+            bitDataControl1.setBITS((ushort)pkt.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
             // As in the other overload, this runs after the generic updates, so these values are
             // written last.
             garvezaPacket_scaledSensor3 mypkt = new garvezaPacket_scaledSensor3(rxPacket);
-            genericDataControl_accels.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELX).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELY).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELZ).ToString("f4"));
-            genericDataControl_angRates.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEX).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEY).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEZ).ToString("f3"));
-            genericDataControl_pressures.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_STATIC_PRESS).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_DYNAMIC_PRESS).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_PR_ALT).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_CALIBRATED_AIRSPEED).ToString("f4"));
-            genericDataControl_accelExt.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELXEXTERN).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELYEXTERN).ToString("f4"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_ACCELZEXTERN).ToString("f4"));
-            genericDataControl_mags.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAGX).ToString("f5"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAGY).ToString("f5"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAGZ).ToString("f5"));
-            genericDataControl_rateTemps.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEX_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEY_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_RATEZ_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_OAT_TEMP).ToString("f3"));
-            genericDataControl_temps.setValues(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_MAG_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_BOARD_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_STATIC_PRESS_TEMP).ToString("f3"),
-                                                mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_DYNAMIC_PRESS_TEMP).ToString("f3"));
+            genericDataControl_accels.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4"));
+            genericDataControl_angRates.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_ANG_RATE).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_ANG_RATE).ToString("f3"));
+            genericDataControl_pressures.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED).ToString("f4"));
+            genericDataControl_accelExt.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL_EXT).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL_EXT).ToString("f4"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL_EXT).ToString("f4"));
+            genericDataControl_mags.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_MAG).ToString("f5"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_MAG).ToString("f5"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_MAG).ToString("f5"));
+            genericDataControl_rateTemps.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_X_RATE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Y_RATE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_Z_RATE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_OAT).ToString("f3"));
+            genericDataControl_temps.setValues(mypkt.getFieldValue(dataFieldEnum.GARVEZA_MAG_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_BOARD_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP).ToString("f3"),
+                                                mypkt.getFieldValue(dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP).ToString("f3"));
 
-            packetCountDataControl1.setValue(mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_PACKET_COUNT).ToString());
+            packetCountDataControl1.setValue(mypkt.getFieldValue(dataFieldEnum.GARVEZA_COUNTER).ToString());
 
             //Update the BIT display
-            bitDataControl1.setBITS((ushort)mypkt.getFieldValue(dataFieldEnum.DATA_FIELD_BITS_SUMMARY));
+            bitDataControl1.setBITS((ushort)mypkt.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
 
         /// <summary>

@@ -58,20 +58,20 @@ namespace GARVEZA.NavView.messageViewUserControls
 			this.bitDataControl_sensorStatus.setBitsInvisible();
 
 			// set titles
-			this.bitDataControl_master.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.masterBitStatus));
-			this.bitDataControl_hwBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwBit));
-			this.bitDataControl_hwPower.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwPowerBit));
-			this.bitDataControl_hwEnv.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwEnvBit));
-			this.bitDataControl_hwStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwStatus));
-			this.bitDataControl_swBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swBit));
-			this.bitDataControl_swAlg.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swAlgBit));
-			this.bitDataControl_swData.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swDataBit));
-			this.bitDataControl_swStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swStatus));
-			this.bitDataControl_commBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comBit));
-			this.bitDataControl_commSerialA.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comSerialABit));
-			this.bitDataControl_commSerialB.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comSerialBBit));
-			this.bitDataControl_commStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comStatus));
-			this.bitDataControl_sensorStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.sensorStatus));
+			this.bitDataControl_master.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_STATUS));
+			this.bitDataControl_hwBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_HW));
+			this.bitDataControl_hwPower.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_HW_POWER));
+			this.bitDataControl_hwEnv.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_HW_ENV));
+			this.bitDataControl_hwStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_HW));
+			this.bitDataControl_swBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_SW));
+			this.bitDataControl_swAlg.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_SW_ALG));
+			this.bitDataControl_swData.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_SW_DATA));
+			this.bitDataControl_swStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_SW));
+			this.bitDataControl_commBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_COM));
+			this.bitDataControl_commSerialA.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_A));
+			this.bitDataControl_commSerialB.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_B));
+			this.bitDataControl_commStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_COM));
+			this.bitDataControl_sensorStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_SENSOR));
 
 			// One counter per group holds the next free display row, so kept labels pack together
 			// with no gaps.
@@ -419,20 +419,20 @@ namespace GARVEZA.NavView.messageViewUserControls
 				// Each field is cast to 16 bits to fit the 16 positions labelled in the
 				// constructor. If an exception occurs partway through this list, the groups
 				// already set keep their new values while the rest keep the old ones.
-				this.bitDataControl_master.setBITS((ushort)packet.getFieldValue(dataFieldEnum.masterBitStatus));
-				this.bitDataControl_hwBit.setBITS((ushort)packet.getFieldValue(dataFieldEnum.hwBit));
-				this.bitDataControl_hwPower.setBITS((ushort)packet.getFieldValue(dataFieldEnum.hwPowerBit));
-				this.bitDataControl_hwEnv.setBITS((ushort)packet.getFieldValue(dataFieldEnum.hwEnvBit));
-				this.bitDataControl_hwStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.hwStatus));
-				this.bitDataControl_swBit.setBITS((ushort)packet.getFieldValue(dataFieldEnum.swBit));
-				this.bitDataControl_swAlg.setBITS((ushort)packet.getFieldValue(dataFieldEnum.swAlgBit));
-				this.bitDataControl_swData.setBITS((ushort)packet.getFieldValue(dataFieldEnum.swDataBit));
-				this.bitDataControl_swStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.swStatus));
-				this.bitDataControl_commBit.setBITS((ushort)packet.getFieldValue(dataFieldEnum.comBit));
-				this.bitDataControl_commSerialA.setBITS((ushort)packet.getFieldValue(dataFieldEnum.comSerialABit));
-				this.bitDataControl_commSerialB.setBITS((ushort)packet.getFieldValue(dataFieldEnum.comSerialBBit));
-				this.bitDataControl_commStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.comStatus));
-				this.bitDataControl_sensorStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.sensorStatus));
+				this.bitDataControl_master.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
+				this.bitDataControl_hwBit.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_HW));
+				this.bitDataControl_hwPower.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_HW_POWER));
+				this.bitDataControl_hwEnv.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_HW_ENV));
+				this.bitDataControl_hwStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_STATUS_HW));
+				this.bitDataControl_swBit.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_SW));
+				this.bitDataControl_swAlg.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_SW_ALG));
+				this.bitDataControl_swData.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_SW_DATA));
+				this.bitDataControl_swStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_STATUS_SW));
+				this.bitDataControl_commBit.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_COM));
+				this.bitDataControl_commSerialA.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_A));
+				this.bitDataControl_commSerialB.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_B));
+				this.bitDataControl_commStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_STATUS_COM));
+				this.bitDataControl_sensorStatus.setBITS((ushort)packet.getFieldValue(dataFieldEnum.GARVEZA_STATUS_SENSOR));
 			}
 			catch(InvalidBasePacketException)
 			{

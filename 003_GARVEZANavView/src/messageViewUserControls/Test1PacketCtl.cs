@@ -64,25 +64,25 @@ namespace GARVEZA.NavView.messageViewUserControls
 			bitDataControl_commStatus.setBitsInvisible();
 			bitDataControl_sensorStatus.setBitsInvisible();
 
-			bitDataControl_master.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.masterBitStatus));	
-			bitDataControl_hwBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwBit));
-			bitDataControl_hwPower.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwPowerBit));			
-			bitDataControl_hwEnv.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwEnvBit));
-			bitDataControl_hwSensor.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwSensorBit));
-			bitDataControl_hwInterComm.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwInternalCommBit));
-			bitDataControl_hwStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.hwStatus));
+			bitDataControl_master.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_STATUS));	
+			bitDataControl_hwBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_HW));
+			bitDataControl_hwPower.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_HW_POWER));			
+			bitDataControl_hwEnv.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_HW_ENV));
+			bitDataControl_hwSensor.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_HW_SENSOR));
+			bitDataControl_hwInterComm.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_INTERNAL_COMM));
+			bitDataControl_hwStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_HW));
 									
-			bitDataControl_swBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swBit));
-			bitDataControl_swAlg.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swAlgBit));
-			bitDataControl_swData.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swDataBit));
-			bitDataControl_swStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.swStatus));
+			bitDataControl_swBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_SW));
+			bitDataControl_swAlg.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_SW_ALG));
+			bitDataControl_swData.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_SW_DATA));
+			bitDataControl_swStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_SW));
 
-			bitDataControl_commBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comBit));
-			bitDataControl_commSerialA.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comSerialBit_portA));
-			bitDataControl_commSerialB.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comSerialBit_portB));
-			bitDataControl_commStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.comStatus));
+			bitDataControl_commBit.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_COM));
+			bitDataControl_commSerialA.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_A));
+			bitDataControl_commSerialB.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_B));
+			bitDataControl_commStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_COM));
 
-			bitDataControl_sensorStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.sensorStatus));
+			bitDataControl_sensorStatus.setTitle(dataField.dataFieldEnumToString(dataFieldEnum.GARVEZA_STATUS_SENSOR));
 	
 			// Each group keeps its own count of labels placed so far, used as the next label's
 			// slot. It advances only for named bits.
@@ -452,22 +452,22 @@ namespace GARVEZA.NavView.messageViewUserControls
 			
 				// Each field is cast to ushort to match the 16 bit positions labelled in the
 				// constructor.
-				bitDataControl_master.setBITS((ushort)test1.getFieldValue(dataFieldEnum.masterBitStatus));
-				bitDataControl_hwBit.setBITS((ushort)test1.getFieldValue(dataFieldEnum.hwBit));
-				bitDataControl_hwPower.setBITS((ushort)test1.getFieldValue(dataFieldEnum.hwPowerBit));
-				bitDataControl_hwEnv.setBITS((ushort)test1.getFieldValue(dataFieldEnum.hwEnvBit));
-				bitDataControl_hwSensor.setBITS((ushort)test1.getFieldValue(dataFieldEnum.hwSensorBit));
-				bitDataControl_hwStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.hwStatus));
-				bitDataControl_swBit.setBITS((ushort)test1.getFieldValue(dataFieldEnum.swBit));
-				bitDataControl_swAlg.setBITS((ushort)test1.getFieldValue(dataFieldEnum.swAlgBit));
-				bitDataControl_swData.setBITS((ushort)test1.getFieldValue(dataFieldEnum.swDataBit));
-				bitDataControl_swStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.swStatus));
-				bitDataControl_commBit.setBITS((ushort)test1.getFieldValue(dataFieldEnum.comBit));
-				bitDataControl_commSerialA.setBITS((ushort)test1.getFieldValue(dataFieldEnum.comSerialBit_portA));
-				bitDataControl_commSerialB.setBITS((ushort)test1.getFieldValue(dataFieldEnum.comSerialBit_portB));
-				bitDataControl_commStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.comStatus));
-				bitDataControl_sensorStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.sensorStatus));
-				bitDataControl_hwInterComm.setBITS((ushort)test1.getFieldValue(dataFieldEnum.hwInternalCommBit));
+				bitDataControl_master.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
+				bitDataControl_hwBit.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_HW));
+				bitDataControl_hwPower.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_HW_POWER));
+				bitDataControl_hwEnv.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_HW_ENV));
+				bitDataControl_hwSensor.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_HW_SENSOR));
+				bitDataControl_hwStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_STATUS_HW));
+				bitDataControl_swBit.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_SW));
+				bitDataControl_swAlg.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_SW_ALG));
+				bitDataControl_swData.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_SW_DATA));
+				bitDataControl_swStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_STATUS_SW));
+				bitDataControl_commBit.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_COM));
+				bitDataControl_commSerialA.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_A));
+				bitDataControl_commSerialB.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_COM_SERIAL_B));
+				bitDataControl_commStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_STATUS_COM));
+				bitDataControl_sensorStatus.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_STATUS_SENSOR));
+				bitDataControl_hwInterComm.setBITS((ushort)test1.getFieldValue(dataFieldEnum.GARVEZA_BIT_INTERNAL_COMM));
 			}
 			catch(InvalidBasePacketException)
 			{

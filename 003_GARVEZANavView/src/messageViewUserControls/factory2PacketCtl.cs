@@ -36,12 +36,12 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// magnetometer, so the temperature and board arrays are fields4 to fields6 here. Each
         /// length must equal the count passed with it.
         /// </summary>
-        private dataFieldEnum[] fields1 = { dataFieldEnum.accelRaw_X, dataFieldEnum.accelRaw_Y, dataFieldEnum.accelRaw_Z };
-        private dataFieldEnum[] fields2 = { dataFieldEnum.angRateRaw_X, dataFieldEnum.angRateRaw_Y, dataFieldEnum.angRateRaw_Z };
-        private dataFieldEnum[] fields3 = { dataFieldEnum.magRaw_X, dataFieldEnum.magRaw_Y, dataFieldEnum.magRaw_Z };
-        private dataFieldEnum[] fields4 = { dataFieldEnum.accelTemp_X, dataFieldEnum.accelTemp_Y, dataFieldEnum.accelTemp_Z };
-        private dataFieldEnum[] fields5 = { dataFieldEnum.angleTemp_X, dataFieldEnum.angleTemp_Y, dataFieldEnum.angleTemp_Z };
-        private dataFieldEnum[] fields6 = { dataFieldEnum.boardTemp };
+        private dataFieldEnum[] fields1 = { dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS };
+        private dataFieldEnum[] fields2 = { dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS };
+        private dataFieldEnum[] fields3 = { dataFieldEnum.GARVEZA_X_MAG_COUNTS, dataFieldEnum.GARVEZA_Y_MAG_COUNTS, dataFieldEnum.GARVEZA_Z_MAG_COUNTS };
+        private dataFieldEnum[] fields4 = { dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_TEMP_COUNTS };
+        private dataFieldEnum[] fields5 = { dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_RATE_TEMP_COUNTS, dataFieldEnum.GARVEZA_Z_RATE_TEMP_COUNTS };
+        private dataFieldEnum[] fields6 = { dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS };
 
         public Factory2PacketCtl()
         {
@@ -137,7 +137,7 @@ namespace GARVEZA.NavView.messageViewUserControls
             msgViewGeneralLib.msgViewGenericUpdate(navData, boardTempCounts, 1, fields6, m_productFields, useUnitsInVolts);
             // The status word is cut to 16 bits, matching the 16 positions labelled in the
             // constructor.
-            bitDataControl1.setBITS((ushort)navData.getFieldValue(dataFieldEnum.bitStatus));
+            bitDataControl1.setBITS((ushort)navData.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
 
         /// <summary>

@@ -32,9 +32,9 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// Each array's order must match the row labels set in the constructor, and its length must
         /// match the count passed with it: 3, 4 and 2.
         /// </summary>
-        private dataFieldEnum[] fields1 = { dataFieldEnum.boardTemp, dataFieldEnum.inputCurrent, dataFieldEnum.inputVoltage  };
-        private dataFieldEnum[] fields2 = { dataFieldEnum.plus5Volts, dataFieldEnum.plus3Volts, dataFieldEnum.plus2p5Volts, dataFieldEnum.plus6Volts };
-        private dataFieldEnum[] fields3 = { dataFieldEnum.plus2p5Ref, dataFieldEnum.groundRef };
+        private dataFieldEnum[] fields1 = { dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS, dataFieldEnum.GARVEZA_INPUT_CURRENT_COUNTS, dataFieldEnum.GARVEZA_INPUT_VOLT_COUNTS  };
+        private dataFieldEnum[] fields2 = { dataFieldEnum.GARVEZA_FIVE_VOLT_BUS_COUNTS, dataFieldEnum.GARVEZA_THREE_VOLT_BUS_COUNTS, dataFieldEnum.GARVEZA_TWO_VOLT_BUS_COUNTS, dataFieldEnum.GARVEZA_SIX_VOLT_BUS_COUNTS };
+        private dataFieldEnum[] fields3 = { dataFieldEnum.GARVEZA_TWOFIVE_REF_COUNTS, dataFieldEnum.GARVEZA_GROUND_REF_COUNTS };
 
         public Factory3PacketCtl()
         {
@@ -113,7 +113,7 @@ namespace GARVEZA.NavView.messageViewUserControls
             msgViewGeneralLib.msgViewGenericUpdate(navData, generalCounts, 3, fields1, m_productFields, useUnitsInVolts);
             msgViewGeneralLib.msgViewGenericUpdate(navData, busVoltCounts, 4, fields2, m_productFields, useUnitsInVolts);
             msgViewGeneralLib.msgViewGenericUpdate(navData, refCounts, 2, fields3, m_productFields, useUnitsInVolts);
-            bitDataControl1.setBITS((ushort)navData.getFieldValue(dataFieldEnum.bitStatus));
+            bitDataControl1.setBITS((ushort)navData.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
         }
 
         /// <summary>

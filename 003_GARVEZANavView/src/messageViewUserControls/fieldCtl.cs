@@ -1641,11 +1641,11 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             if (chkWriteEeprom.Checked)
             {
-                userInput.cmdPacketType = garvezaPacketEnum.ID_GET_FIELD_FROM_EEPROM;
+                userInput.cmdPacketType = garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS;
             }
             else
             {
-                userInput.cmdPacketType = garvezaPacketEnum.ID_GET_FIELD;
+                userInput.cmdPacketType = garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS;
             }
 
             // fieldsSource is assigned only on Get. Set leaves whatever value userInput already
@@ -1679,11 +1679,11 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             if (chkWriteEeprom.Checked)
             {
-                userInput.cmdPacketType = garvezaPacketEnum.ID_SET_FIELD_TO_EEPROM;
+                userInput.cmdPacketType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS;
             }
             else
             {
-                userInput.cmdPacketType = garvezaPacketEnum.ID_SET_FIELD;
+                userInput.cmdPacketType = garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS;
             }
 
             // Same ordering as Get: the state is set first, and the handler must already be
@@ -1829,8 +1829,8 @@ namespace GARVEZA.NavView.messageViewUserControls
                 foreach (packet tmpPacket in dataStruct.receivedPackets)
                 {
                     // check for valid responses
-                    if ((tmpPacket.id == (int)garvezaPacketEnum.ID_SET_FIELD) ||
-                        (tmpPacket.id == (int)garvezaPacketEnum.ID_SET_FIELD_TO_EEPROM))
+                    if ((tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS) ||
+                        (tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS))
                     {
                         try
                         {
@@ -1877,8 +1877,8 @@ namespace GARVEZA.NavView.messageViewUserControls
                              //do nothing
                         }
                     }
-                    if ((tmpPacket.id == (int)garvezaPacketEnum.ID_GET_FIELD_FROM_EEPROM) ||
-                        (tmpPacket.id == (int)garvezaPacketEnum.ID_GET_FIELD))
+                    if ((tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS) ||
+                        (tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS))
                     {
                         // check for valid responses and return values from the DMU into the appropriate textbox
                         try
@@ -1976,8 +1976,8 @@ namespace GARVEZA.NavView.messageViewUserControls
                 // count from the last Set echo parsed above. It stays 0 when none was parsed, so a
                 // single reply that is not a Set echo also marks every field. Example: three
                 // fields sent and one echoed gives three FAIL labels, not just two.
-                if (((userInput.cmdPacketType == garvezaPacketEnum.ID_SET_FIELD) ||
-                        (userInput.cmdPacketType == garvezaPacketEnum.ID_SET_FIELD_TO_EEPROM))
+                if (((userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS) ||
+                        (userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS))
                     && (dataStruct.receivedPackets.Count == 1)
                     && (numFields < dataStruct.userInput.numFieldsUsed))
                 {
@@ -2031,8 +2031,8 @@ namespace GARVEZA.NavView.messageViewUserControls
                 foreach (packet tmpPacket in dataStruct.receivedPackets)
                 {
                     // check for valid responses
-                    if ((tmpPacket.id == (int)garvezaPacketEnum.ID_SET_FIELD) ||
-                        (tmpPacket.id == (int)garvezaPacketEnum.ID_SET_FIELD_TO_EEPROM))
+                    if ((tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS) ||
+                        (tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS))
                     {
                         try
                         {
@@ -2069,8 +2069,8 @@ namespace GARVEZA.NavView.messageViewUserControls
                             // do nothing
                         }
                     }
-                    if ((tmpPacket.id == (int)garvezaPacketEnum.ID_GET_FIELD_FROM_EEPROM) ||
-                        (tmpPacket.id == (int)garvezaPacketEnum.ID_GET_FIELD))
+                    if ((tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS) ||
+                        (tmpPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS))
                     {
                         // check for valid responses and return values from the DMU into the appropriate textbox
                         try
@@ -2159,8 +2159,8 @@ namespace GARVEZA.NavView.messageViewUserControls
                 }
                 // Same whole-request failure rule as in the first overload: numFields stays 0
                 // unless a Set echo was parsed.
-                if (((userInput.cmdPacketType == garvezaPacketEnum.ID_SET_FIELD) ||
-                        (userInput.cmdPacketType == garvezaPacketEnum.ID_SET_FIELD_TO_EEPROM))
+                if (((userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS) ||
+                        (userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS))
                     && (dataStruct.receivedPackets.Count == 1)
                     && (numFields < dataStruct.userInput.numFieldsUsed))
                 {

@@ -691,15 +691,15 @@ namespace GARVEZA.NavView.messageViewUserControls
 
                 // show data
 
-                this.angleTrueDataControl1.textBox_roll.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_ATT_ROLL).ToString("f3");
+                this.angleTrueDataControl1.textBox_roll.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
 
-                this.angleTrueDataControl1.textBox_pitch.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_ATT_PITCH).ToString("f3");
+                this.angleTrueDataControl1.textBox_pitch.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
 
                 // Hidden on every update, and nothing in this control shows it again.
                 this.angleTrueDataControl1.textBox_yaw.Visible = false;
 
                 // Narrowed to UInt16 to match the 16 rows labelled in the constructor.
-                this.bitDataControl1.setBITS((UInt16)myPacket.getFieldValue(dataFieldEnum.NAV_ANG6_PKT_BITS));
+                this.bitDataControl1.setBITS((UInt16)myPacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
             }
 
@@ -969,23 +969,23 @@ namespace GARVEZA.NavView.messageViewUserControls
 
                 // show data
 
-                this.angleTrueDataControl1.textBox_roll.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_ATT_ROLL).ToString("f3");
+                this.angleTrueDataControl1.textBox_roll.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_ROLL).ToString("f3");
 
-                this.angleTrueDataControl1.textBox_pitch.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_ATT_PITCH).ToString("f3");
+                this.angleTrueDataControl1.textBox_pitch.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_PITCH).ToString("f3");
 
                 this.angleTrueDataControl1.textBox_yaw.Visible = false;
 
                 // Acceleration is shown with four decimals, one more than the angles.
-                this.accelDataControl1.textBox_x.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_ACCEL_X).ToString("f4");
+                this.accelDataControl1.textBox_x.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_X_ACCEL).ToString("f4");
 
-                this.accelDataControl1.textBox_y.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_ACCEL_Y).ToString("f4");
+                this.accelDataControl1.textBox_y.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_Y_ACCEL).ToString("f4");
 
-                this.accelDataControl1.textBox_z.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_ACCEL_Z).ToString("f4");
+                this.accelDataControl1.textBox_z.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_Z_ACCEL).ToString("f4");
 
                 // "g" drops trailing zeros, so 12.50 shows as "12.5".
-                this.timeDataControl1.textBox_x.Text = myPacket.getFieldValue(dataFieldEnum.ANG7_TIMER).ToString("g");
+                this.timeDataControl1.textBox_x.Text = myPacket.getFieldValue(dataFieldEnum.GARVEZA_TIMER).ToString("g");
 
-                this.bitDataControl1.setBITS((UInt16)myPacket.getFieldValue(dataFieldEnum.NAV_ANG7_PKT_BITS));
+                this.bitDataControl1.setBITS((UInt16)myPacket.getFieldValue(dataFieldEnum.GARVEZA_BIT_STATUS));
 
             }
 

@@ -10,7 +10,6 @@ namespace navView.dataPacketUserControls
         {
             showTitle("");
             showRows(3);
-            showCaptions(new string[] { "", "", "" });
         }
 
         /// <summary>
