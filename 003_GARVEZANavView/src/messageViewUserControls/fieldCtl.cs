@@ -153,10 +153,9 @@ namespace GARVEZA.NavView.messageViewUserControls
             comboBox_setFieldTypes(cmbField8);
 
             // Each assignment fires cmbField_SelectedIndexChanged, which moves that row's value
-            // control into its panel. At this point the list holds only the 26 base entries (no
-            // GPS, filter-clock or port entries), so indices 0 to 7 all exist. Rows 1 to 4 start
-            // on eConfigFields_baud through eConfigFields_cpuLoad, and rows 5 to 8 on
-            // eConfigFields_scaleSF through eConfigFields_scaleTemp.
+            // control into its panel. At this point the list holds only the 7 base entries (no
+            // GPS, filter-clock or port entries), so indices 0 to 6 exist. Rows 1 to 7 start on
+            // baudRate through yHardIronBias, and row 8 starts on baudRate again.
             cmbField1.SelectedIndex = 0;
             cmbField2.SelectedIndex = 1;
             cmbField3.SelectedIndex = 2;
@@ -164,7 +163,7 @@ namespace GARVEZA.NavView.messageViewUserControls
             cmbField5.SelectedIndex = 4;
             cmbField6.SelectedIndex = 5;
             cmbField7.SelectedIndex = 6;
-            cmbField8.SelectedIndex = 7;
+            cmbField8.SelectedIndex = 0;
             
             // Runs after the selections so that every row starts consistent. The designer leaves
             // all use boxes unchecked, so every row starts disabled.
@@ -1035,21 +1034,16 @@ namespace GARVEZA.NavView.messageViewUserControls
                 // selection and the text with it.
                 string tmpCmbBoxStr = tmpCmbBox.Text;
                 tmpCmbBox.Items.Clear();
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_baud));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_magAlignment));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_packetRate));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_cpuLoad));
+                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.baudRate));
+                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.contPacketType));
+                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.packetRateDivider));
                 // GPS port entries are offered only while useExternalGPS is set. Because they are
                 // inserted early, they shift the index of every entry after them.
                 if (useExternalGPS)
                 {
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gpsPortBaudRate));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gpsPortProtocol));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.gpsBaud));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.gpsProtocol));
                 }
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleSF));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleBias));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleNonlBias));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleTemp));
                 // "N/A" marks an unused filter-clock slot and is left out of the list. With the
                 // initial array, none of the three slots appear.
                 if (filterClockNames[0] != "N/A")
@@ -1058,38 +1052,22 @@ namespace GARVEZA.NavView.messageViewUserControls
                     tmpCmbBox.Items.Insert(count++, filterClockNames[1]);
                 if (filterClockNames[2] != "N/A")
                     tmpCmbBox.Items.Insert(count++, filterClockNames[2]);
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_heading));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_spinRate));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_hdctSensorX));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_hdctSensorY));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_hdctSensorZ));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_imuOri));
+                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.headingTrackOffset));
+                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.orientation));
 
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_orientation_offset));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_declination_angle));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_inclination_angle));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_earths_mag_strength));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_sensitivity));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_earths_mag_method));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_temperature_curve_data));
-
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_magBias1));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_magBias2));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_magBiasConfidence));
-
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gait_step_detect_box_size));
-                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gait_step_detect_n_steps_confidence));
+                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.xHardIronBias));
+                tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.yHardIronBias));
                 // Port mode and port baud entries appear only for the six-port RS232 architecture.
                 if (isAHC525)
                 {
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port4Mode));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port3Mode));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port2Mode));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port1Mode));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port4Baud));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port3Baud));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port2Baud));
-                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port1Baud));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portFourUsage));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portThreeUsage));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portTwoUsage));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portOneUsage));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portFourBaudRate));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portThreeBaudRate));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portTwoBaudRate));
+                    tmpCmbBox.Items.Insert(count++, navViewLib.configFieldsEnumToString(configFieldsEnum.portOneBaudRate));
                 }
 
                 // reset the index to the previous value if it is still in the list
@@ -1191,22 +1169,22 @@ namespace GARVEZA.NavView.messageViewUserControls
                 return;
             }
 
-            if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_packetRate))
+            if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.packetRateDivider))
             {
                 tmpDataBox.Items.Clear();
                 count = 0;
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDividerDefault));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider50));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider20));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider10));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider5));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider4));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider2));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider1));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider200));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider500));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider1000));
-                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.ePacketRateDivider2000));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.quiet));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_2Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_20Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_25Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_50Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_100Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_200Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_500Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_1000Hz));
+                tmpDataBox.Items.Insert(count++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_2000Hz));
 
                 tmpDataBox.SelectedIndex = 0;
 
@@ -1215,29 +1193,22 @@ namespace GARVEZA.NavView.messageViewUserControls
             }
 
             // -------------------------------
-            if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_baud))
+            if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.baudRate))
             {
                 tmpDataBox.Items.Clear();
                 count = 0;
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnumDefault));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum38400));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum57600));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum115200));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum12500));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum25000));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum50000));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum625000));
+                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.baud_38400));
+                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.baud_57600));
+                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.baud_115200));
 
-                // Index 4 is the fifth entry inserted above, eBaudRateEnum12500, not the default
-                // entry at index 0.
-                tmpDataBox.SelectedIndex = 4;
+                tmpDataBox.SelectedIndex = 0;
 
                 DisplayFieldDataControl(tmpPanel, tmpDataBox);
                 return;
             }
 
             // ------------------------------
-            if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_magAlignment))
+            if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.contPacketType))
             {
                 tmpDataBox.Items.Clear();
                 // Lists the packet types last stored by updateAvailPackets. Before that call the
@@ -1265,13 +1236,7 @@ namespace GARVEZA.NavView.messageViewUserControls
                 return;
             }
             // --------------------------
-            if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_cpuLoad)) ||
-                (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gait_step_detect_n_steps_confidence)) ||
-                (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleSF)) ||
-                (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_hdctSensorX)) ||
-                (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_hdctSensorY)) ||
-                (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_hdctSensorZ)) ||
-                (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_imuOri)))
+            if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.orientation)))
             {
                 // 0 to 65535 is the UInt16 range that read-back values arrive in.
                 tmpNumeric.Minimum = 0;
@@ -1281,10 +1246,7 @@ namespace GARVEZA.NavView.messageViewUserControls
                 return;
             }
             // --------------------------
-            else if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleBias)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleNonlBias)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_temperature_curve_data)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_magBias1)))
+            else if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.xHardIronBias)))
             {
                 // A value left over from another field is clamped, not cleared. Example: 100
                 // entered for heading becomes 1 when the row switches to a field limited to -1 to
@@ -1296,8 +1258,7 @@ namespace GARVEZA.NavView.messageViewUserControls
                 return;
             }
             // -------------------                                
-            if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_scaleTemp)) ||
-               (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_magBias2)))
+            if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.yHardIronBias)))
             {
                 tmpNumeric.Minimum = 0;
                 tmpNumeric.Maximum = 2;
@@ -1305,46 +1266,32 @@ namespace GARVEZA.NavView.messageViewUserControls
                 DisplayFieldDataControl(tmpPanel, tmpNumeric);
                 return;
             }
-            // ---------------------------                    
-            else if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_magBiasConfidence)) ||
-                     (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gait_step_detect_box_size)))
-            {
-                tmpNumeric.Minimum = -180;
-                tmpNumeric.Maximum = 180;
-                tmpNumeric.DecimalPlaces = 5;
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
             // -----------------
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gpsPortBaudRate))
+            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.gpsBaud))
             {
                 tmpDataBox.Items.Clear();
                 count = 0;
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.eGPSPortBaudRate_Forced));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.eGPSPortBaudRate_9600));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.eGPSPortBaudRate_38400));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.eGPSPortBaudRate_57600));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.eGPSPortBaudRate_115200));
+                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.autoBaud));
+                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.baud_9600));
+                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.baud_38400));
+                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.baud_57600));
                 tmpDataBox.SelectedIndex = 0;
                 DisplayFieldDataControl(tmpPanel, tmpDataBox);
                 return;
             }
             // -------------------------
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_gpsPortProtocol))
+            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.gpsProtocol))
             {
                 tmpDataBox.Items.Clear();
                 count = 0;
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.eGPSProtocol_NMEA_0183_4_00));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.eGPSProtocol_GGA));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.eGPSProtocol_NovatelBinary));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.eGPSProtocol_NovAtel_and_NMEA));
-                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.eGPSProtocol_Crossbow));
+                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.NMEA));
+                tmpDataBox.Items.Insert(count++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.NovatelBinary));
                 tmpDataBox.SelectedIndex = 0;
                 DisplayFieldDataControl(tmpPanel, tmpDataBox);
                 return;
             }
             // ------------------
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_heading))
+            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.headingTrackOffset))
             {
                 tmpNumeric.Minimum = (decimal)(-180.0);
                 tmpNumeric.Maximum = (decimal)(180.0);
@@ -1352,88 +1299,29 @@ namespace GARVEZA.NavView.messageViewUserControls
                 DisplayFieldDataControl(tmpPanel, tmpNumeric);
                 return;
             }
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_spinRate))
-            {
-                tmpNumeric.DecimalPlaces = 2;
-                tmpNumeric.Minimum = (decimal)(0.4);
-                tmpNumeric.Maximum = (decimal)(360.0);
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_orientation_offset))
-            {
-                tmpNumeric.Minimum = (decimal)(25.0);
-                tmpNumeric.Maximum = (decimal)(35.0);
-                tmpNumeric.DecimalPlaces = 3;
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_declination_angle))
-            {
-                tmpNumeric.Minimum = (decimal)(-180.0);
-                tmpNumeric.Maximum = (decimal)(180.0);
-                tmpNumeric.DecimalPlaces = 2;
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_inclination_angle))
-            {
-                tmpNumeric.Minimum = (decimal)(-90.0);
-                tmpNumeric.Maximum = (decimal)(90.0);
-                tmpNumeric.DecimalPlaces = 2;
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_earths_mag_strength))
-            {
-                tmpNumeric.Minimum = (decimal)(-180.0);
-                tmpNumeric.Maximum = (decimal)(180.0);
-                tmpNumeric.DecimalPlaces = 2;
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_sensitivity))
-            {
-                tmpNumeric.Minimum = (decimal)(-180.0);
-                tmpNumeric.Maximum = (decimal)(180.0);
-                tmpNumeric.DecimalPlaces = 2;
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
-            else if (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_ecomp_earths_mag_method))
-            {
-                tmpNumeric.Minimum = (decimal)(-90.0);
-                tmpNumeric.Maximum = (decimal)(90.0);
-                tmpNumeric.DecimalPlaces = 2;
-                DisplayFieldDataControl(tmpPanel, tmpNumeric);
-                return;
-            }
-            else if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port4Mode)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port3Mode)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port2Mode)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port1Mode)))
+            else if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portFourUsage)) ||
+                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portThreeUsage)) ||
+                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portTwoUsage)) ||
+                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portOneUsage)))
             {
                 tmpDataBox.Items.Clear();
                 count = 0;
-                tmpDataBox.Items.Insert(count++, navViewLib.portUsageEnumtoString(portUsageEnum.ePortUsage_garvezaPacket));
-                tmpDataBox.Items.Insert(count++, navViewLib.portUsageEnumtoString(portUsageEnum.ePortUsage_nmea));
-                tmpDataBox.Items.Insert(count++, navViewLib.portUsageEnumtoString(portUsageEnum.ePortUsage_tss));
-                tmpDataBox.Items.Insert(count++, navViewLib.portUsageEnumtoString(portUsageEnum.ePortUsage_none));
+                tmpDataBox.Items.Insert(count++, navViewLib.portUsageEnumtoString(portUsageEnum.PRIMARY_UCB_PORT));
+                tmpDataBox.Items.Insert(count++, navViewLib.portUsageEnumtoString(portUsageEnum.PORT_OFF));
                 tmpDataBox.SelectedIndex = 0;
                 DisplayFieldDataControl(tmpPanel, tmpDataBox);
                 return;
             }
-            else if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port4Baud)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port3Baud)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port2Baud)) ||
-                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_port1Baud)))
+            else if ((tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portFourBaudRate)) ||
+                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portThreeBaudRate)) ||
+                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portTwoBaudRate)) ||
+                    (tmpDevBox.Text == navViewLib.configFieldsEnumToString(configFieldsEnum.portOneBaudRate)))
             {
                 tmpDataBox.Items.Clear();
                 count = 0;
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnumDefault));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum38400));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum57600));
-                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.eBaudRateEnum115200));
+                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.baud_38400));
+                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.baud_57600));
+                tmpDataBox.Items.Insert(count++, navViewLib.baudRateEnumToString(baudRateEnum.baud_115200));
                 tmpDataBox.SelectedIndex = 0;
                 DisplayFieldDataControl(tmpPanel, tmpDataBox);
                 return;
@@ -2277,7 +2165,7 @@ namespace GARVEZA.NavView.messageViewUserControls
             string fieldString = "unknown";
             try
             {
-                fieldString = navViewLib.configFieldsEnumToString(configFieldsEnum.eConfigFields_magAlignment);
+                fieldString = navViewLib.configFieldsEnumToString(configFieldsEnum.contPacketType);
             }
             catch { }
 
@@ -2331,7 +2219,7 @@ namespace GARVEZA.NavView.messageViewUserControls
             this.filterClockNames = fieldFunctions.getFilterClockNameFromArch(prodValue.architecture);
             // GPS port fields are offered when the product reports no GPS of its own.
             this.useExternalGPS = !prodValue.hasGps;
-            this.isAHC525 = (prodValue.architecture == productConfigFields.architectureEnum.ePSC_SIX_PORT_RS232_UNIT);
+            this.isAHC525 = (prodValue.architecture == productConfigFields.architectureEnum.AHC525);
             comboBox_setFieldTypes(this.cmbField1);
             comboBox_setFieldTypes(this.cmbField2);
             comboBox_setFieldTypes(this.cmbField3);
