@@ -39,11 +39,10 @@ namespace GARVEZA.NavView
         /// </summary>
         private navViewApp.unitInfoClass bakupUnitInfo = new navViewApp.unitInfoClass();
         /// <summary>
-        /// This placeholder is not in the tree. It lets highlightNode and
-        /// updateTreeViewAvailPackets use the current node without a null check before a real node
-        /// has been found.
+        /// null until getNodeOfCurPacketType finds the node of the streaming type; while it is
+        /// null, setSelectedRxNodeToCurPacketType selects the first receive leaf.
         /// </summary>
-        private TreeNode currentPacketTypeNode = new TreeNode();
+        private TreeNode currentPacketTypeNode = null;
         private System.Windows.Forms.TreeView tvwSelector;
         private System.ComponentModel.IContainer components;
         public GARVEZA.NavView.messageViewUserControls.PingCtl PingControl;
@@ -651,7 +650,7 @@ namespace GARVEZA.NavView
             // rebuilt node with the same text is then linked again as the current packet-type
             // node. If no rebuilt node matches, currentPacketTypeNode still points at a node that
             // is no longer in the tree, so highlighting it has no visible effect.
-            string oldSelection = currentPacketTypeNode.Text;
+            string oldSelection = (currentPacketTypeNode == null) ? "" : currentPacketTypeNode.Text;
 
             // Nodes[0] is the "Receive Data Packets" root only because the constructor adds it
             // first. The "Command/Response" branch at Nodes[1] is never rebuilt here.
@@ -955,6 +954,9 @@ namespace GARVEZA.NavView
         /// </summary>
         private void highlightNode()
         {
+            if (currentPacketTypeNode == null)
+                return;
+
             //no point in highlighting if not connected
             if (bakupUnitInfo.connected)
             {
