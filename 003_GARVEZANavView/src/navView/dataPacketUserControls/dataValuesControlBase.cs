@@ -189,6 +189,7 @@ namespace navView.dataPacketUserControls
             this.textBox_1.ReadOnly = true;
             this.textBox_1.Size = new System.Drawing.Size(96, 20);
             this.textBox_1.TabIndex = 2;
+            this.textBox_1.TabStop = false;
             this.textBox_1.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_units1
@@ -218,6 +219,7 @@ namespace navView.dataPacketUserControls
             this.textBox_2.ReadOnly = true;
             this.textBox_2.Size = new System.Drawing.Size(96, 20);
             this.textBox_2.TabIndex = 5;
+            this.textBox_2.TabStop = false;
             this.textBox_2.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_units2
@@ -247,6 +249,7 @@ namespace navView.dataPacketUserControls
             this.textBox_3.ReadOnly = true;
             this.textBox_3.Size = new System.Drawing.Size(96, 20);
             this.textBox_3.TabIndex = 8;
+            this.textBox_3.TabStop = false;
             this.textBox_3.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // label_units3
@@ -276,6 +279,7 @@ namespace navView.dataPacketUserControls
             this.textBox_4.ReadOnly = true;
             this.textBox_4.Size = new System.Drawing.Size(96, 20);
             this.textBox_4.TabIndex = 11;
+            this.textBox_4.TabStop = false;
             this.textBox_4.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.textBox_4.Visible = false;
             // 
