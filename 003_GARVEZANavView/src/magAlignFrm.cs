@@ -669,82 +669,50 @@ namespace GARVEZA.NavView
                             {
                                 Garveza.packetLib.configFieldsEnum fieldType = packet2.getFieldType(i);
                                 ushort fieldValue = packet2.getFieldValue(i);
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magHardIronX)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.xHardIronBias)
                                 {
                                     // Hard-iron values are formatted with the model string. Ratio,
                                     // angle and offset fields are formatted without it.
-                                    this.txtHardIronX.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magHardIronX, fieldValue, DMUMODEL);
+                                    this.txtHardIronX.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.xHardIronBias, fieldValue, DMUMODEL);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magHardIronY)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.yHardIronBias)
                                 {
-                                    this.txtHardIronY.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magHardIronY, fieldValue, DMUMODEL);
+                                    this.txtHardIronY.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.yHardIronBias, fieldValue, DMUMODEL);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronRatio)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.softIronScaleRatio)
                                 {
-                                    this.txtSoftIron.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronRatio, fieldValue);
+                                    this.txtSoftIron.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.softIronScaleRatio, fieldValue);
                                 }
                                 // External-mag values are formatted using the primary field types,
                                 // so they use the same conversion and units as the internal-mag
                                 // boxes.
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignHardIronX)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.xHardIronBiasExt)
                                 {
-                                    this.txtHardIronXExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magHardIronX, fieldValue, m_dmuModel);
+                                    this.txtHardIronXExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.xHardIronBias, fieldValue, m_dmuModel);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignHardIronY)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.yHardIronBiasExt)
                                 {
-                                    this.txtHardIronYExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magHardIronY, fieldValue, m_dmuModel);
+                                    this.txtHardIronYExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.yHardIronBias, fieldValue, m_dmuModel);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignSoftIronRatio)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.softIronScaleRatioExt)
                                 {
-                                    this.txtSoftIronExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronRatio, fieldValue);
+                                    this.txtSoftIronExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.softIronScaleRatio, fieldValue);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magLvlRollOffset)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.rollOffsetExtMag)
                                 {
-                                    this.txtRollOffset.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magLvlRollOffset, fieldValue);
+                                    this.txtRollOffset.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.rollOffsetExtMag, fieldValue);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magLvlPitchOffset)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.pitchOffsetExtMag)
                                 {
-                                    this.txtPitchOffset.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magLvlPitchOffset, fieldValue);
+                                    this.txtPitchOffset.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.pitchOffsetExtMag, fieldValue);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronAngle)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.softIronAngle)
                                 {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronAngle, fieldValue);
+                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.softIronAngle, fieldValue);
                                 }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignSoftIronAngle)
+                                if (fieldType == Garveza.packetLib.configFieldsEnum.softIronAngleExt)
                                 {
-                                    this.txtSoftIronAngleExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignSoftIronAngle, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff00)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff00, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff01)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff01, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff02)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff02, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff10)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff10, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff11)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff11, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff12)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff12, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff20)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff20, fieldValue);
-                                }
-                                if (fieldType == Garveza.packetLib.configFieldsEnum.Xpk_magCoeff21)
-                                {
-                                    this.txtSoftIronAngle.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.Xpk_magCoeff21, fieldValue);
+                                    this.txtSoftIronAngleExt.Text = navViewLib.fieldValueToString(Garveza.packetLib.configFieldsEnum.softIronAngleExt, fieldValue);
                                 }
                             }
                         }
@@ -1097,24 +1065,24 @@ namespace GARVEZA.NavView
         {
             magAlignFields.cmdPacketType = (Garveza.packetLib.garvezaPacketEnum) 0x5246;
             magAlignFields.numFieldsUsed = 3;
-            magAlignFields.fields[0].type = Garveza.packetLib.configFieldsEnum.Xpk_magHardIronX;
-            magAlignFields.fields[1].type = Garveza.packetLib.configFieldsEnum.Xpk_magHardIronY;
-            magAlignFields.fields[2].type = Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronRatio;
+            magAlignFields.fields[0].type = Garveza.packetLib.configFieldsEnum.xHardIronBias;
+            magAlignFields.fields[1].type = Garveza.packetLib.configFieldsEnum.yHardIronBias;
+            magAlignFields.fields[2].type = Garveza.packetLib.configFieldsEnum.softIronScaleRatio;
 
             if(extMagSupported)
             {
                 magAlignFields.numFieldsUsed = 10;
-                magAlignFields.fields[0].type = Garveza.packetLib.configFieldsEnum.Xpk_magHardIronX;
-                magAlignFields.fields[1].type = Garveza.packetLib.configFieldsEnum.Xpk_magHardIronY;
-                magAlignFields.fields[2].type = Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronRatio;
-                magAlignFields.fields[3].type = Garveza.packetLib.configFieldsEnum.Xpk_magSoftIronAngle;
+                magAlignFields.fields[0].type = Garveza.packetLib.configFieldsEnum.xHardIronBias;
+                magAlignFields.fields[1].type = Garveza.packetLib.configFieldsEnum.yHardIronBias;
+                magAlignFields.fields[2].type = Garveza.packetLib.configFieldsEnum.softIronScaleRatio;
+                magAlignFields.fields[3].type = Garveza.packetLib.configFieldsEnum.softIronAngle;
                
-                magAlignFields.fields[4].type = Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignHardIronX;
-                magAlignFields.fields[5].type = Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignHardIronY;
-                magAlignFields.fields[6].type = Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignSoftIronRatio;
-                magAlignFields.fields[7].type = Garveza.packetLib.configFieldsEnum.Xpk_magLvlRollOffset;
-                magAlignFields.fields[8].type = Garveza.packetLib.configFieldsEnum.Xpk_magLvlPitchOffset;
-                magAlignFields.fields[9].type = Garveza.packetLib.configFieldsEnum.Xpk_SecondaryMagAlignSoftIronAngle;
+                magAlignFields.fields[4].type = Garveza.packetLib.configFieldsEnum.xHardIronBiasExt;
+                magAlignFields.fields[5].type = Garveza.packetLib.configFieldsEnum.yHardIronBiasExt;
+                magAlignFields.fields[6].type = Garveza.packetLib.configFieldsEnum.softIronScaleRatioExt;
+                magAlignFields.fields[7].type = Garveza.packetLib.configFieldsEnum.rollOffsetExtMag;
+                magAlignFields.fields[8].type = Garveza.packetLib.configFieldsEnum.pitchOffsetExtMag;
+                magAlignFields.fields[9].type = Garveza.packetLib.configFieldsEnum.softIronAngleExt;
             }
             magAlignFields.fieldsSource = navViewApp.fieldsSourceEnum.eFieldsSource_magAlignCmdResp;
 

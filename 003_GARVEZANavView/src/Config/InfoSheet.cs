@@ -141,15 +141,15 @@ namespace GARVEZA.NavView.Config
             m_printMode = printMode;
             m_testStatus = testStatus;
 
-            // PackRates.Error and BaudRates.UNKNOWN print as "Invalid" instead of being passed to
-            // the string converters.
-            if (configuration.PacketRateE != PackRates.Error)
-                m_packetRate = navViewLib.packetRateEnumToString((PackRates)configuration.PacketRateE);
+            // Rates that packetRateDividerEnum and baudRateEnum do not define print as "Invalid"
+            // instead of being passed to the string converters.
+            if (Enum.IsDefined(typeof(packetRateDividerEnum), configuration.PacketRateE))
+                m_packetRate = navViewLib.packetRateEnumToString(configuration.PacketRateE);
             else
                 m_packetRate = "Invalid";
 
-            if(configuration.BaudRateE != BaudRates.UNKNOWN)
-                m_baudRate = navViewLib.baudRateEnumToString((BaudRates)configuration.BaudRateE);
+            if(Enum.IsDefined(typeof(baudRateEnum), configuration.BaudRateE))
+                m_baudRate = navViewLib.baudRateEnumToString(configuration.BaudRateE);
             else
                 m_baudRate = "Invalid";
 
@@ -544,7 +544,7 @@ namespace GARVEZA.NavView.Config
             e.Graphics.DrawString(range, mediumFont, Brushes.Black, m_pointF1.X + tableTab2 + horizontalOffset, m_pointF1.Y + verticalOffset);
 
             // scaleFactor 
-            if (m_printMode == PrintModeEnum.production)
+            if (m_printMode == PrintModeEnum.customer)
                 scaleFactor = Math.Abs(scaleFactor);
             e.Graphics.DrawString(scaleFactor.ToString("F3"), mediumFont, Brushes.Black, m_pointF1.X + tableTab3 + horizontalOffset, m_pointF1.Y + verticalOffset);
 

@@ -379,9 +379,8 @@ namespace IMU_View
                     seg_length = frf.segLength;
                     // The file is named SN<serial>_yyyy-MM-dd HH.mm.ss.bin inside the chosen
                     // folder. Dots replace colons because Windows file names cannot contain
-                    // colons. With an empty folder the path starts at the root of the current
-                    // drive.
-                    outFileName =  frf.filePath + @"\SN" + serialNum.ToString() + DateTime.Now.ToString("_yyyy-MM-dd HH.mm.ss") + ".bin";                  
+                    // colons. With an empty folder the file lands in the current directory.
+                    outFileName =  System.IO.Path.Combine(frf.filePath, "SN" + serialNum.ToString() + DateTime.Now.ToString("_yyyy-MM-dd HH.mm.ss") + ".bin");                  
                 }
                 else if (result == DialogResult.Cancel)
                 {
