@@ -308,9 +308,9 @@ namespace GARVEZA.NavView
                         }
                     }
                 }
-                catch (InvalidBasePacketException)
+                catch
                 {
-                    // do nothing
+                    // a malformed reply shows nothing; the status below still reports the result
                 }
             }
 
