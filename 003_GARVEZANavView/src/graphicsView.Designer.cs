@@ -690,7 +690,7 @@ namespace GARVEZA.NavView
             this.checkBox1.Size = new System.Drawing.Size(116, 16);
             this.checkBox1.TabIndex = 36;
             this.checkBox1.Text = "checkBox1";
-            this.checkBox1.CheckStateChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
+            this.checkBox1.CheckedChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
             // 
             // checkBox2
             // 
@@ -699,7 +699,7 @@ namespace GARVEZA.NavView
             this.checkBox2.Size = new System.Drawing.Size(116, 16);
             this.checkBox2.TabIndex = 37;
             this.checkBox2.Text = "checkBox2";
-            this.checkBox2.CheckStateChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
+            this.checkBox2.CheckedChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
             // 
             // checkBox3
             // 
@@ -708,7 +708,7 @@ namespace GARVEZA.NavView
             this.checkBox3.Size = new System.Drawing.Size(116, 16);
             this.checkBox3.TabIndex = 38;
             this.checkBox3.Text = "checkBox3";
-            this.checkBox3.CheckStateChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
+            this.checkBox3.CheckedChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
             // 
             // checkBox4
             // 
@@ -717,7 +717,7 @@ namespace GARVEZA.NavView
             this.checkBox4.Size = new System.Drawing.Size(116, 16);
             this.checkBox4.TabIndex = 39;
             this.checkBox4.Text = "checkBox4";
-            this.checkBox4.CheckStateChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
+            this.checkBox4.CheckedChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
             // 
             // checkBox5
             // 
@@ -726,7 +726,7 @@ namespace GARVEZA.NavView
             this.checkBox5.Size = new System.Drawing.Size(116, 16);
             this.checkBox5.TabIndex = 40;
             this.checkBox5.Text = "checkBox5";
-            this.checkBox5.CheckStateChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
+            this.checkBox5.CheckedChanged += new System.EventHandler(this.checkBox_graphEnabled_CheckStateChanged);
             // 
             // graphicsView
             // 
@@ -902,6 +902,7 @@ namespace GARVEZA.NavView
             }
         }
         int m_numGraphs = 0;
+        // Wired to CheckedChanged: Mono raises only CheckedChanged when setGraphs sets Checked in code.
         private void checkBox_graphEnabled_CheckStateChanged(object sender, EventArgs e)
         {
             bool enableGraph = false;
@@ -1129,11 +1130,11 @@ namespace GARVEZA.NavView
         // ------------------- angle0 --------------
         public void updateAngle0Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawMag};
-            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch6calMagX, dataFieldEnum.ch7calMagY,dataFieldEnum.ch8calMagZ};            
-            dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.temperatureAxis0};            
+            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW};
+            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG, dataFieldEnum.GARVEZA_Y_MAG,dataFieldEnum.GARVEZA_Z_MAG};            
+            dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP};            
 
 
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1148,11 +1149,11 @@ namespace GARVEZA.NavView
         public void updateAngle1Graph(Queue queue, double packetRatePeriodInSeconds)
         {
 
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawMag};
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch6calMagX, dataFieldEnum.ch7calMagY,dataFieldEnum.ch8calMagZ};            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.temperatureAxis0};
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW};
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG, dataFieldEnum.GARVEZA_Y_MAG,dataFieldEnum.GARVEZA_Z_MAG};            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP};
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1167,10 +1168,10 @@ namespace GARVEZA.NavView
         public void updateAngle2Graph(Queue queue, double packetRatePeriodInSeconds)
         {
 
-            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawTrue};
-            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.temperatureAxis0,dataFieldEnum.temperatureAxis1,dataFieldEnum.temperatureAxis2  };            
+            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW_TRUE};
+            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP,dataFieldEnum.GARVEZA_Y_RATE_TEMP,dataFieldEnum.GARVEZA_Z_RATE_TEMP  };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1183,11 +1184,11 @@ namespace GARVEZA.NavView
         // ------------------- angle3 --------------
         public void updateAngle3Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawMag};
-            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate, dataFieldEnum.ch3calDownRate};            
-            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.trueAirspeedEst,dataFieldEnum.calibratedAirspeedEst,dataFieldEnum.altitudeRate             };            
-            dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.baroCorAltitude,dataFieldEnum.pressureAltitude,dataFieldEnum.densityAltitude };            
+            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW};
+            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE, dataFieldEnum.GARVEZA_DOWN_RATE};            
+            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_AIRSPEED_TRUE,dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED,dataFieldEnum.GARVEZA_ALTITUDE_RATE             };            
+            dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ALTITUDE_CORRECTED,dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE,dataFieldEnum.GARVEZA_ALTITUDE_DENSITY };            
 
 
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1200,11 +1201,11 @@ namespace GARVEZA.NavView
         // ------------------- angle4 --------------
         public void updateAngle4Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawTrue};
-            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};
-            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};
-            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch6calMagX, dataFieldEnum.ch7calMagY, dataFieldEnum.ch8calMagZ};
-            dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.temperatureAxis0, dataFieldEnum.temperatureAxis1, dataFieldEnum.temperatureAxis2, dataFieldEnum.temperatureMag};            
+            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW_TRUE};
+            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};
+            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};
+            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG, dataFieldEnum.GARVEZA_Y_MAG, dataFieldEnum.GARVEZA_Z_MAG};
+            dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP, dataFieldEnum.GARVEZA_Y_RATE_TEMP, dataFieldEnum.GARVEZA_Z_RATE_TEMP, dataFieldEnum.GARVEZA_MAG_TEMP};            
 
 
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1217,11 +1218,11 @@ namespace GARVEZA.NavView
         // ------------------- angle5 --------------
         public void updateAngle5Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawMag};
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch6pressureStatic, dataFieldEnum.ch7pressureDynamic};
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.ch6calMagX, dataFieldEnum.ch7calMagY, dataFieldEnum.ch8calMagZ};
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW};
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_STATIC_PRESSURE, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE};
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG, dataFieldEnum.GARVEZA_Y_MAG, dataFieldEnum.GARVEZA_Z_MAG};
             
 
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1235,7 +1236,7 @@ namespace GARVEZA.NavView
         public void updateAngle6Graph(Queue queue, double packetRatePeriodInSeconds)
         {
 
-            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch};
+            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH};
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
         } //updateangle6
 
@@ -1243,8 +1244,8 @@ namespace GARVEZA.NavView
         // ------------------- angle7 --------------
         public void updateAngle7Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch};
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH};
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             
@@ -1255,11 +1256,11 @@ namespace GARVEZA.NavView
         public void updateAngleUGraph(Queue queue, double packetRatePeriodInSeconds)
         {
 
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawMag};
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch9attitudeRateRoll, dataFieldEnum.ch10attitudeRatePitch, dataFieldEnum.ch11turnRate};            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.ch6tangentialAccelAlongHeading, dataFieldEnum.ch7tangentialAccelCrossHeading, dataFieldEnum.ch8tangentialAccelVertical};            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW};
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_TAN_ANG_RATE, dataFieldEnum.GARVEZA_Y_TAN_ANG_RATE, dataFieldEnum.GARVEZA_Z_TAN_ANG_RATE};            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_TAN_ACCEL, dataFieldEnum.GARVEZA_Y_TAN_ACCEL, dataFieldEnum.GARVEZA_Z_TAN_ACCEL};            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1272,10 +1273,10 @@ namespace GARVEZA.NavView
         // ------------------- nav0 --------------
         public void updateNav0Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawTrue};
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch8velocityNorth, dataFieldEnum.ch9velocityEast, dataFieldEnum.ch10velocityDown};            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch11latitude, dataFieldEnum.ch12longitude, dataFieldEnum.ch7altitude};            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW_TRUE};
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_N_VEL, dataFieldEnum.GARVEZA_E_VEL, dataFieldEnum.GARVEZA_D_VEL};            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_LATITUDE, dataFieldEnum.GARVEZA_LONGITUDE, dataFieldEnum.GARVEZA_ALTITUDE};            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1286,11 +1287,11 @@ namespace GARVEZA.NavView
         public void updateNav1Graph(Queue queue, double packetRatePeriodInSeconds)
         {
 
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawTrue};
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch8velocityNorth, dataFieldEnum.ch9velocityEast, dataFieldEnum.ch10velocityDown};            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.ch11latitude, dataFieldEnum.ch12longitude, dataFieldEnum.ch7altitude};            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW_TRUE};
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_N_VEL, dataFieldEnum.GARVEZA_E_VEL, dataFieldEnum.GARVEZA_D_VEL};            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_LATITUDE, dataFieldEnum.GARVEZA_LONGITUDE, dataFieldEnum.GARVEZA_ALTITUDE};            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1301,11 +1302,11 @@ namespace GARVEZA.NavView
         // ------------------- Scaled0 --------------
         public void updateScaled0Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch6calMagX, dataFieldEnum.ch7calMagY, dataFieldEnum.ch8calMagZ};            
-            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.temperatureAxis0, dataFieldEnum.temperatureAxis1, dataFieldEnum.temperatureAxis2,
-                                                               dataFieldEnum.temperatureBoard};            
+            dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+            dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+            dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG, dataFieldEnum.GARVEZA_Y_MAG, dataFieldEnum.GARVEZA_Z_MAG};            
+            dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP, dataFieldEnum.GARVEZA_Y_RATE_TEMP, dataFieldEnum.GARVEZA_Z_RATE_TEMP,
+                                                               dataFieldEnum.GARVEZA_BOARD_TEMP};            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1316,9 +1317,9 @@ namespace GARVEZA.NavView
         // ------------------- Scaled1 --------------
         public void updateScaled1Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-                 dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-                 dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};            
-                 dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.temperatureAxis0, dataFieldEnum.temperatureAxis1, dataFieldEnum.temperatureAxis2, dataFieldEnum.temperatureBoard}; 
+                 dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+                 dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+                 dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP, dataFieldEnum.GARVEZA_Y_RATE_TEMP, dataFieldEnum.GARVEZA_Z_RATE_TEMP, dataFieldEnum.GARVEZA_BOARD_TEMP}; 
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1329,13 +1330,13 @@ namespace GARVEZA.NavView
         // ------------------- Scaled2 --------------
         public void updateScaled2Graph(Queue queue, double packetRatePeriodInSeconds, garvezaPacket_scaledSensor2.MultiTypeDef multiTypeIdx = 0)
         {
-            if (multiTypeIdx == garvezaPacket_scaledSensor2.MultiTypeDef.SCALED2_HIGH_RATE)
+            if (multiTypeIdx == garvezaPacket_scaledSensor2.MultiTypeDef.High_Resolution)
             {
 
-                dataFieldEnum[] graph0fields = new dataFieldEnum[] { dataFieldEnum.scale2AccelMulti, dataFieldEnum.scale2AccelMulti1, dataFieldEnum.scale2AccelMulti2 };
-                dataFieldEnum[] ratefields = new dataFieldEnum[] { dataFieldEnum.scale2RateMulti, dataFieldEnum.scale2RateMulti, dataFieldEnum.scale2RateMulti };
+                dataFieldEnum[] graph0fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ACCEL_S2, dataFieldEnum.GARVEZA_Y_ACCEL_S2, dataFieldEnum.GARVEZA_Z_ACCEL_S2 };
+                dataFieldEnum[] ratefields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_RATE_S2, dataFieldEnum.GARVEZA_Y_RATE_S2, dataFieldEnum.GARVEZA_Z_RATE_S2 };
 
-                dataFieldEnum[] graph2fields = new dataFieldEnum[] { dataFieldEnum.scale2TempMulti };
+                dataFieldEnum[] graph2fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_TEMP_S2 };
 
 
                 graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1346,8 +1347,8 @@ namespace GARVEZA.NavView
             }
             else
             {
-                dataFieldEnum[] graph0fields = new dataFieldEnum[] { dataFieldEnum.ch0xVelDeltaV, dataFieldEnum.ch1yVelDeltaV, dataFieldEnum.ch2zVelDeltaV };
-                dataFieldEnum[] graph1fields = new dataFieldEnum[] { dataFieldEnum.ch3xAngleDelta, dataFieldEnum.ch4yAngleDelta, dataFieldEnum.ch5zAngleDelta };
+                dataFieldEnum[] graph0fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_DELTA_VEL, dataFieldEnum.GARVEZA_Y_DELTA_VEL, dataFieldEnum.GARVEZA_Z_DELTA_VEL };
+                dataFieldEnum[] graph1fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_DELTA_ANG, dataFieldEnum.GARVEZA_Y_DELTA_ANG, dataFieldEnum.GARVEZA_Z_DELTA_ANG };
 
                 graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
                 graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1360,11 +1361,11 @@ namespace GARVEZA.NavView
         // ------------------- Scaled3 --------------
         public void updateScaled3Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY, dataFieldEnum.ch5accelZ};            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch0gyroXRate, dataFieldEnum.ch1gyroYRate, dataFieldEnum.ch2gyroZRate};  
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch6pressureStatic, dataFieldEnum.ch7pressureDynamic, dataFieldEnum.pressureAltitude, dataFieldEnum.calibratedAirspeedEst};  
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch10xAccelExt, dataFieldEnum.ch11yAccelExt, dataFieldEnum.ch12zAccelExt};  
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.ch6calMagX, dataFieldEnum.ch7calMagY, dataFieldEnum.ch8calMagZ};  
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL, dataFieldEnum.GARVEZA_Z_ACCEL};            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE, dataFieldEnum.GARVEZA_Y_ANG_RATE, dataFieldEnum.GARVEZA_Z_ANG_RATE};  
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_STATIC_PRESSURE, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE, dataFieldEnum.GARVEZA_ALTITUDE_PRESSURE, dataFieldEnum.GARVEZA_AIRSPEED_CALIBRATED};  
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_EXT, dataFieldEnum.GARVEZA_Y_ACCEL_EXT, dataFieldEnum.GARVEZA_Z_ACCEL_EXT};  
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG, dataFieldEnum.GARVEZA_Y_MAG, dataFieldEnum.GARVEZA_Z_MAG};  
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1374,18 +1375,18 @@ namespace GARVEZA.NavView
 
         public void updateScaledMGraph(Queue queue, double packetRatePeriodInSeconds)
         {
-          dataFieldEnum[] graph0fields = new dataFieldEnum[] { dataFieldEnum.ch16xAccel0, dataFieldEnum.ch17yAccel0, dataFieldEnum.ch18zAccel0 };
-            dataFieldEnum[] graph1fields = new dataFieldEnum[] { dataFieldEnum.ch19xRate0, dataFieldEnum.ch20yRate0, dataFieldEnum.ch21zRate0 };
-            dataFieldEnum[] graph2fields = new dataFieldEnum[] { dataFieldEnum.ch32xAccel1, dataFieldEnum.ch33yAccel1, dataFieldEnum.ch34zAccel1 };
-            dataFieldEnum[] graph3fields = new dataFieldEnum[] { dataFieldEnum.ch35xRate1, dataFieldEnum.ch36yRate1, dataFieldEnum.ch37zRate1 };
-            dataFieldEnum[] graph4fields = new dataFieldEnum[] { dataFieldEnum.ch48xAccel2, dataFieldEnum.ch49yAccel2, dataFieldEnum.ch50zAccel2 };
-            dataFieldEnum[] graph5fields = new dataFieldEnum[] { dataFieldEnum.ch51xRate2, dataFieldEnum.ch52yRate2, dataFieldEnum.ch53zRate2 };
+          dataFieldEnum[] graph0fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ACCEL1, dataFieldEnum.GARVEZA_Y_ACCEL1, dataFieldEnum.GARVEZA_Z_ACCEL1 };
+            dataFieldEnum[] graph1fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ANG_RATE1, dataFieldEnum.GARVEZA_Y_ANG_RATE1, dataFieldEnum.GARVEZA_Z_ANG_RATE1 };
+            dataFieldEnum[] graph2fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ACCEL2, dataFieldEnum.GARVEZA_Y_ACCEL2, dataFieldEnum.GARVEZA_Z_ACCEL2 };
+            dataFieldEnum[] graph3fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ANG_RATE2, dataFieldEnum.GARVEZA_Y_ANG_RATE2, dataFieldEnum.GARVEZA_Z_ANG_RATE2 };
+            dataFieldEnum[] graph4fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ACCEL3, dataFieldEnum.GARVEZA_Y_ACCEL3, dataFieldEnum.GARVEZA_Z_ACCEL3 };
+            dataFieldEnum[] graph5fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ANG_RATE3, dataFieldEnum.GARVEZA_Y_ANG_RATE3, dataFieldEnum.GARVEZA_Z_ANG_RATE3 };
 
 
-            dataFieldEnum[] graph6fields = new dataFieldEnum[] { dataFieldEnum.ch64xAccel3, dataFieldEnum.ch65yAccel3, dataFieldEnum.ch66zAccel3 };
-            dataFieldEnum[] graph7fields = new dataFieldEnum[] { dataFieldEnum.ch67xRate3, dataFieldEnum.ch68yRate3, dataFieldEnum.ch69zRate3 };
-            dataFieldEnum[] graph8fields = new dataFieldEnum[] {dataFieldEnum.ch27temperature0, dataFieldEnum.ch31temperature1, dataFieldEnum.ch47temperature2,
-                                                               dataFieldEnum.ch63temperature3};            
+            dataFieldEnum[] graph6fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ACCEL4, dataFieldEnum.GARVEZA_Y_ACCEL4, dataFieldEnum.GARVEZA_Z_ACCEL4 };
+            dataFieldEnum[] graph7fields = new dataFieldEnum[] { dataFieldEnum.GARVEZA_X_ANG_RATE4, dataFieldEnum.GARVEZA_Y_ANG_RATE4, dataFieldEnum.GARVEZA_Z_ANG_RATE4 };
+            dataFieldEnum[] graph8fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_BOARD_TEMP1, dataFieldEnum.GARVEZA_BOARD_TEMP2, dataFieldEnum.GARVEZA_BOARD_TEMP3,
+                                                               dataFieldEnum.GARVEZA_BOARD_TEMP4};            
 
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1402,10 +1403,10 @@ namespace GARVEZA.NavView
         public void updateB1Graph(Queue queue, double packetRatePeriodInSeconds)
         {
 
-              dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch, dataFieldEnum.yawMag};
-              dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch2gyroZRate};            
-              dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY};            
-              dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch5accelZB};            
+              dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH, dataFieldEnum.GARVEZA_YAW_TRUE};
+              dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+              dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL};            
+              dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_Z_ACCEL};            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1415,10 +1416,10 @@ namespace GARVEZA.NavView
         // ------------------- B2 --------------
         public void updateB2Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.roll, dataFieldEnum.pitch};
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch2gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch3accelX, dataFieldEnum.ch4accelY};            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch5accelZB};            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_ROLL, dataFieldEnum.GARVEZA_PITCH};
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_Z_ANG_RATE};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL, dataFieldEnum.GARVEZA_Y_ACCEL};            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_Z_ACCEL};            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1452,10 +1453,10 @@ namespace GARVEZA.NavView
 
             try
             {
-                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch0accelX, _productFields, out yAccelMin, out yAccelMax);
-                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch3gyroXRate, _productFields, out yGyroMin, out yGyroMax);
-                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch6magX, _productFields, out yMagMin, out yMagMax);
-                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.temperatureX, _productFields, out yTempMin, out yTempMax);
+                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, _productFields, out yAccelMin, out yAccelMax);
+                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, _productFields, out yGyroMin, out yGyroMax);
+                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_MAG_COUNTS, _productFields, out yMagMin, out yMagMax);
+                fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_TEMP_COUNTS, _productFields, out yTempMin, out yTempMax);
 
                 garvezaGraphCtls[0].remapHistory(yAccelMin, yAccelMax);
                 garvezaGraphCtls[1].remapHistory(yGyroMin, yGyroMax);
@@ -1470,10 +1471,10 @@ namespace GARVEZA.NavView
 
         public void updateFactory0Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch0accelX, dataFieldEnum.ch1accelY, dataFieldEnum.ch2accelZ};            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch3gyroXRate, dataFieldEnum.ch4gyroYRate, dataFieldEnum.ch5gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch6magX, dataFieldEnum.ch7magY,dataFieldEnum.ch8magZ};            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.temperatureX,dataFieldEnum.temperatureY,dataFieldEnum.temperatureZ,dataFieldEnum.ch0genADC             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS};            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG_COUNTS, dataFieldEnum.GARVEZA_Y_MAG_COUNTS,dataFieldEnum.GARVEZA_Z_MAG_COUNTS};            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_TEMP_COUNTS,dataFieldEnum.GARVEZA_Y_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_TEMP_COUNTS,dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1507,10 +1508,10 @@ namespace GARVEZA.NavView
             // factory1 either uses counts or Volts
             setF1GraphTitles(useUnitsInVolts);
 
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch0accelX, _productFields, out yAccelMin, out yAccelMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch3gyroXRate, _productFields, out yGyroMin, out yGyroMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch11temperatureMag, _productFields, out yMagMin, out yMagMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.rateTempX, _productFields, out yTempMin, out yTempMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, _productFields, out yAccelMin, out yAccelMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, _productFields, out yGyroMin, out yGyroMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, _productFields, out yMagMin, out yMagMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS, _productFields, out yTempMin, out yTempMax);
 
             garvezaGraphCtls[0].remapHistory(yAccelMin, yAccelMax);
             garvezaGraphCtls[1].remapHistory(yGyroMin, yGyroMax);
@@ -1521,10 +1522,10 @@ namespace GARVEZA.NavView
 
         public void updateFactory1Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch0accelX, dataFieldEnum.ch1accelY, dataFieldEnum.ch2accelZ};            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch3gyroXRate, dataFieldEnum.ch4gyroYRate, dataFieldEnum.ch5gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch11temperatureMag, dataFieldEnum.ch12temperatureMagY,dataFieldEnum.ch13temperatureMagZ, dataFieldEnum.ch0genADC              };            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.rateTempX,dataFieldEnum.rateTempY,dataFieldEnum.rateTempZ             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS};            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS              };            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS,dataFieldEnum.GARVEZA_Y_RATE_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_RATE_TEMP_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1557,11 +1558,11 @@ namespace GARVEZA.NavView
             // factory2 either uses counts or Volts
             setF2GraphTitles(useUnitsInVolts);
 
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch0accelX, _productFields, out yAccelMin, out yAccelMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch3gyroXRate, _productFields, out yGyroMin, out yGyroMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch6magX, _productFields, out yMagMin, out yMagMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch11temperatureMag, _productFields, out yTempMin, out yTempMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.rateTempX, _productFields, out yRateTempMin, out yRateTempMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, _productFields, out yAccelMin, out yAccelMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, _productFields, out yGyroMin, out yGyroMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_MAG_COUNTS, _productFields, out yMagMin, out yMagMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, _productFields, out yTempMin, out yTempMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS, _productFields, out yRateTempMin, out yRateTempMax);
 
             garvezaGraphCtls[0].remapHistory(yAccelMin, yAccelMax);
             garvezaGraphCtls[1].remapHistory(yGyroMin, yGyroMax);
@@ -1573,11 +1574,11 @@ namespace GARVEZA.NavView
 
         public void updateFactory2Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch0accelX, dataFieldEnum.ch1accelY, dataFieldEnum.ch2accelZ};            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch3gyroXRate, dataFieldEnum.ch4gyroYRate, dataFieldEnum.ch5gyroZRate};            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch6magX, dataFieldEnum.ch7magY,dataFieldEnum.ch8magZ};            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch11temperatureMag, dataFieldEnum.ch12temperatureMagY,dataFieldEnum.ch13temperatureMagZ, dataFieldEnum.ch0genADC              };            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.rateTempX,dataFieldEnum.rateTempY,dataFieldEnum.rateTempZ             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS};            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS};            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG_COUNTS, dataFieldEnum.GARVEZA_Y_MAG_COUNTS,dataFieldEnum.GARVEZA_Z_MAG_COUNTS};            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS              };            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS,dataFieldEnum.GARVEZA_Y_RATE_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_RATE_TEMP_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1609,9 +1610,9 @@ namespace GARVEZA.NavView
             // factory3 either uses counts or Volts
             setF3GraphTitles(useUnitsInVolts);
 
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch0genADC, _productFields, out yGeneralCountsMin, out yGeneralCountsMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch3busVadc, _productFields, out yBusVoltCountsMin, out yBusVoltCountsMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch6refV, _productFields, out yRefCountsMin, out yRefCountsMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS, _productFields, out yGeneralCountsMin, out yGeneralCountsMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_FIVE_VOLT_BUS_COUNTS, _productFields, out yBusVoltCountsMin, out yBusVoltCountsMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_TWOFIVE_REF_COUNTS, _productFields, out yRefCountsMin, out yRefCountsMax);
 
             garvezaGraphCtls[0].remapHistory(yGeneralCountsMin, yGeneralCountsMax);
             garvezaGraphCtls[1].remapHistory(yBusVoltCountsMin, yBusVoltCountsMax);
@@ -1621,9 +1622,9 @@ namespace GARVEZA.NavView
 
         public void updateFactory3Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-                         dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch0genADC, dataFieldEnum.ch1inputI, dataFieldEnum.ch2inputV             };            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch3busVadc, dataFieldEnum.ch4busVmon, dataFieldEnum.ch5busVref, dataFieldEnum.ch10busVa3             };            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch6refV, dataFieldEnum.ch7gndRef             };            
+                         dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS, dataFieldEnum.GARVEZA_INPUT_CURRENT_COUNTS, dataFieldEnum.GARVEZA_INPUT_VOLT_COUNTS             };            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_FIVE_VOLT_BUS_COUNTS, dataFieldEnum.GARVEZA_THREE_VOLT_BUS_COUNTS, dataFieldEnum.GARVEZA_TWO_VOLT_BUS_COUNTS, dataFieldEnum.GARVEZA_SIX_VOLT_BUS_COUNTS             };            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_TWOFIVE_REF_COUNTS, dataFieldEnum.GARVEZA_GROUND_REF_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1656,10 +1657,10 @@ namespace GARVEZA.NavView
             // factory4 either uses counts or Volts
             setF4GraphTitles(useUnitsInVolts);
 
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch9accelAuxX, _productFields, out yAccelExtMin, out yAccelExtMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch6magX, _productFields, out yGyroMin, out yGyroMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch13accelTempAux, _productFields, out yTempMin, out yTempMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch16magTempAux, _productFields, out yMagMin, out yMagMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_EXT_COUNTS, _productFields, out yAccelExtMin, out yAccelExtMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_MAG_COUNTS, _productFields, out yGyroMin, out yGyroMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_EXT_TEMP_COUNTS, _productFields, out yTempMin, out yTempMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_MAG_TEMP_COUNTS, _productFields, out yMagMin, out yMagMax);
 
             garvezaGraphCtls[0].remapHistory(yAccelExtMin, yAccelExtMax);
             garvezaGraphCtls[1].remapHistory(yGyroMin, yGyroMax);
@@ -1671,10 +1672,10 @@ namespace GARVEZA.NavView
         public void updateFactory4Graph(Queue queue, double packetRatePeriodInSeconds)
         {
             //note: protocol not like others, it has: ext accel, mag, ext accel temp, mag temp
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch9accelAuxX, dataFieldEnum.ch10accelAuxY, dataFieldEnum.ch11accelAuxZ             };            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch6magX, dataFieldEnum.ch7magY, dataFieldEnum.ch8magZ             };            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch13accelTempAux, dataFieldEnum.ch14accelTempAuxY,dataFieldEnum.ch15accelTempAuxZ, dataFieldEnum.ch0genADC              };            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch16magTempAux, dataFieldEnum.ch17magTempAuxY,dataFieldEnum.ch18magTempAuxZ             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_EXT_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_EXT_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_EXT_COUNTS             };            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG_COUNTS, dataFieldEnum.GARVEZA_Y_MAG_COUNTS, dataFieldEnum.GARVEZA_Z_MAG_COUNTS             };            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_EXT_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_EXT_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_EXT_TEMP_COUNTS, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS              };            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_MAG_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_MAG_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_MAG_TEMP_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1708,11 +1709,11 @@ namespace GARVEZA.NavView
             // factory5 either uses counts or Volts
             setF5GraphTitles(useUnitsInVolts);
 
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch0accelX, _productFields, out yAccelMin, out yAccelMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch3gyroXRate, _productFields, out yGyroMin, out yGyroMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch12adcPressure, _productFields, out yAdcPresMin, out yAdcPresMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch11temperatureMag, _productFields, out yTempMin, out yTempMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.rateTempX, _productFields, out yMagMin, out yMagMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, _productFields, out yAccelMin, out yAccelMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, _productFields, out yGyroMin, out yGyroMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_STATIC_PRESSURE_COUNTS, _productFields, out yAdcPresMin, out yAdcPresMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, _productFields, out yTempMin, out yTempMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS, _productFields, out yMagMin, out yMagMax);
 
             garvezaGraphCtls[0].remapHistory(yAccelMin, yAccelMax);
             garvezaGraphCtls[1].remapHistory(yGyroMin, yGyroMax);
@@ -1724,11 +1725,11 @@ namespace GARVEZA.NavView
 
         public void updateFactory5Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch0accelX, dataFieldEnum.ch1accelY, dataFieldEnum.ch2accelZ             };            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch3gyroXRate, dataFieldEnum.ch4gyroYRate, dataFieldEnum.ch5gyroZRate             };            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch12adcPressure, dataFieldEnum.ch13adcPressureAlt,dataFieldEnum.ch14staticPressure, dataFieldEnum.ch15diffPressure              };            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch11temperatureMag, dataFieldEnum.ch12temperatureMagY,dataFieldEnum.ch13temperatureMagZ,dataFieldEnum.temperatureAdcPressure             };            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.rateTempX, dataFieldEnum.rateTempY,dataFieldEnum.rateTempZ             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS             };            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS             };            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_STATIC_PRESSURE_COUNTS, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_COUNTS,dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP_COUNTS, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP_COUNTS              };            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_TEMP_COUNTS,dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP_COUNTS             };            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_RATE_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_RATE_TEMP_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1764,11 +1765,11 @@ namespace GARVEZA.NavView
             // factory6 either uses counts or Volts
             setF6GraphTitles(useUnitsInVolts);
 
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch7busVdup, _productFields, out yBusVdupCountsMin, out yBusVdupCountsMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch4busVioup, _productFields, out yBusVioupCountsMin, out yBusVioupCountsMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch24accelCur, _productFields, out yTempMin, out yTempMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.rateCurX, _productFields, out yMagMin, out yMagMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch27presCur, _productFields, out yAdcPresMin, out yAdcPresMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_TWO_VOLT_IOUP_COUNTS, _productFields, out yBusVdupCountsMin, out yBusVdupCountsMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_THREE_VOLT_DIGITAL_COUNTS, _productFields, out yBusVioupCountsMin, out yBusVioupCountsMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_CURRENT_COUNTS, _productFields, out yTempMin, out yTempMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_RATE_CURRENT_COUNTS, _productFields, out yMagMin, out yMagMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_STATIC_PRESSURE_CURRENT_COUNTS, _productFields, out yAdcPresMin, out yAdcPresMax);
 
             garvezaGraphCtls[0].remapHistory(yBusVdupCountsMin, yBusVdupCountsMax);
             garvezaGraphCtls[1].remapHistory(yBusVioupCountsMin, yBusVioupCountsMax);
@@ -1780,11 +1781,11 @@ namespace GARVEZA.NavView
 
         public void updateFactory6Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch7busVdup, dataFieldEnum.ch8busVdup2, dataFieldEnum.ch6refV,dataFieldEnum.ch9busVadc              };            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch4busVioup, dataFieldEnum.ch5busVddp,dataFieldEnum.ch3busVadc, dataFieldEnum.ch10busVa3              };            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch24accelCur, dataFieldEnum.ch25gyroCur,dataFieldEnum.ch26tempCur             };            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.rateCurX, dataFieldEnum.rateCurY,dataFieldEnum.rateCurZ             };            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.ch27presCur, dataFieldEnum.ch28presCurDyn             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_TWO_VOLT_IOUP_COUNTS, dataFieldEnum.GARVEZA_TWO_VOLT_DUP_COUNTS, dataFieldEnum.GARVEZA_TWOFIVE_REF_COUNTS,dataFieldEnum.GARVEZA_THREE_VOLT_ANALOG_COUNTS              };            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_THREE_VOLT_DIGITAL_COUNTS, dataFieldEnum.GARVEZA_FOUR_VOLT_BUS_COUNTS,dataFieldEnum.GARVEZA_FIVE_VOLT_BUS_COUNTS, dataFieldEnum.GARVEZA_SIX_VOLT_BUS_COUNTS              };            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_CURRENT_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_CURRENT_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_CURRENT_COUNTS             };            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_CURRENT_COUNTS, dataFieldEnum.GARVEZA_Y_RATE_CURRENT_COUNTS,dataFieldEnum.GARVEZA_Z_RATE_CURRENT_COUNTS             };            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_STATIC_PRESSURE_CURRENT_COUNTS, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_CURRENT_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1799,11 +1800,11 @@ namespace GARVEZA.NavView
         }
         public void updateFactory7Graph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch0accelX, dataFieldEnum.ch1accelY, dataFieldEnum.ch2accelZ             };            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch3gyroXRate, dataFieldEnum.ch4gyroYRate, dataFieldEnum.ch5gyroZRate             };            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch12adcPressure, dataFieldEnum.ch13adcPressureAlt,dataFieldEnum.ch14staticPressure, dataFieldEnum.ch15diffPressure              };            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch11temperatureMag, dataFieldEnum.ch12temperatureMagY,dataFieldEnum.ch13temperatureMagZ,dataFieldEnum.temperatureAdcPressure             };            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.rateTempX, dataFieldEnum.rateTempY,dataFieldEnum.rateTempZ             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS             };            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS             };            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_STATIC_PRESSURE_COUNTS, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_COUNTS,dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP_COUNTS, dataFieldEnum.GARVEZA_DYNAMIC_PRESSURE_TEMP_COUNTS              };            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_ACCEL_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_ACCEL_TEMP_COUNTS,dataFieldEnum.GARVEZA_STATIC_PRESSURE_TEMP_COUNTS             };            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_RATE_TEMP_COUNTS, dataFieldEnum.GARVEZA_Y_RATE_TEMP_COUNTS,dataFieldEnum.GARVEZA_Z_RATE_TEMP_COUNTS             };            
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[2], graph2fields.Length, graph2fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -1834,9 +1835,9 @@ namespace GARVEZA.NavView
 
             setFMGraphTitles(useUnitsInVolts);
 
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch46accel0PackedData, _productFields, out yAccelMin, out yAccelMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch49rate0PackedData, _productFields, out yGyroMin, out yGyroMax);
-            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.ch54temp0PackedData, _productFields, out yTempMin, out yTempMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ACCEL_COUNTS1, _productFields, out yAccelMin, out yAccelMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS1, _productFields, out yGyroMin, out yGyroMax);
+            fieldFunctions.yLimits_dataField(useUnitsInVolts, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS1, _productFields, out yTempMin, out yTempMax);
 
 
             for (int i = 0; i < garvezaGraphCtls.Length / 2; i++)
@@ -1850,15 +1851,15 @@ namespace GARVEZA.NavView
 
         public void updateFactoryMGraph(Queue queue, double packetRatePeriodInSeconds)
         {
-             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.ch46accel0PackedData, dataFieldEnum.ch47accel1PackedData, dataFieldEnum.ch48accel2PackedData             };            
-             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.ch49rate0PackedData, dataFieldEnum.ch50rate1PackedData, dataFieldEnum.ch51rate2PackedData             };            
-             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.ch64accel3PackedData, dataFieldEnum.ch65accel4PackedData, dataFieldEnum.ch66accel5PackedData             };            
-             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.ch67rate3PackedData, dataFieldEnum.ch68rate4PackedData, dataFieldEnum.ch69rate5PackedData             };            
-             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.ch82accel6PackedData, dataFieldEnum.ch83accel7PackedData, dataFieldEnum.ch84accel8PackedData             };            
-             dataFieldEnum[] graph5fields = new dataFieldEnum[] {dataFieldEnum.ch85rate6PackedData, dataFieldEnum.ch86rate7PackedData, dataFieldEnum.ch87rate8PackedData             };            
-             dataFieldEnum[] graph6fields = new dataFieldEnum[] {dataFieldEnum.ch100accel9PackedData, dataFieldEnum.ch101accel10PackedData, dataFieldEnum.ch102accel11PackedData             };            
-             dataFieldEnum[] graph7fields = new dataFieldEnum[] {dataFieldEnum.ch103rate9PackedData, dataFieldEnum.ch104rate10PackedData, dataFieldEnum.ch105rate11PackedData             };            
-             dataFieldEnum[] graph8fields = new dataFieldEnum[] {dataFieldEnum.ch54temp0PackedData, dataFieldEnum.ch70temp1PackedData, dataFieldEnum.ch86temp2PackedData, dataFieldEnum.ch102temp3PackedData             };            
+             dataFieldEnum[] graph0fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS1, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS1, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS1             };            
+             dataFieldEnum[] graph1fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS1, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS1, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS1             };            
+             dataFieldEnum[] graph2fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS2, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS2, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS2             };            
+             dataFieldEnum[] graph3fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS2, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS2, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS2             };            
+             dataFieldEnum[] graph4fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS3, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS3, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS3             };            
+             dataFieldEnum[] graph5fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS3, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS3, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS3             };            
+             dataFieldEnum[] graph6fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ACCEL_COUNTS4, dataFieldEnum.GARVEZA_Y_ACCEL_COUNTS4, dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS4             };            
+             dataFieldEnum[] graph7fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_X_ANG_RATE_COUNTS4, dataFieldEnum.GARVEZA_Y_ANG_RATE_COUNTS4, dataFieldEnum.GARVEZA_Z_ANG_RATE_COUNTS4             };            
+             dataFieldEnum[] graph8fields = new dataFieldEnum[] {dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS1, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS2, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS3, dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS4             };            
 
             graphCtlUpdateGraph(queue, garvezaGraphCtls[0], graph0fields.Length, graph0fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
             graphCtlUpdateGraph(queue, garvezaGraphCtls[1], graph1fields.Length, graph1fields, _productFields, packetRatePeriodInSeconds, useUnitsInVolts);
@@ -2279,7 +2280,7 @@ namespace GARVEZA.NavView
 
         public void setSs2GraphInfo(productConfigFields productCfg = null, garvezaPacket_scaledSensor2.MultiTypeDef multiTypeIdx = 0)
         {
-            if (multiTypeIdx == garvezaPacket_scaledSensor2.MultiTypeDef.SCALED2_HIGH_RATE)
+            if (multiTypeIdx == garvezaPacket_scaledSensor2.MultiTypeDef.High_Resolution)
             {
                 setGraphs("Accel", "Ang Rate", "Temp");
                 garvezaGraphCtls[0].setNumPlots(3);

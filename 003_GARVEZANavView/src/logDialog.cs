@@ -1,6 +1,4 @@
 #region using directives
-using static GARVEZA.NavView.navViewLib;
-
 using System;
 using System.IO;
 using System.Drawing;
@@ -856,27 +854,27 @@ namespace GARVEZA.NavView
                                     dataHeaderLine1 += tmpNavPkt.fields[i].description + "(" + unitsString + ")\t";
                                 }
                             }
-                            else if (newUnitInfo.contPacketType == (garvezaPacketEnum)(GARVEZA_PACKET_TYPE.GARVEZA_PACKET_BIT_ASCII | GARVEZA_PACKET_TYPE.GARVEZA_PACKET_VERSION))
+                            else if (newUnitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_ID)
                             {
                                 dataHeaderLine1 += "Serial Number\tVersion String\t";
                             }
-                            else if (newUnitInfo.contPacketType == (garvezaPacketEnum)(GARVEZA_PACKET_TYPE.GARVEZA_PACKET_BIT_ASCII | GARVEZA_PACKET_TYPE.GARVEZA_PACKET_SET_COMMON))
+                            else if (newUnitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_VERSION)
                             {
                                 dataHeaderLine1 += "Major\tMinor\tPatch\tStage\tBuild\t";
                             }
-                            else if (newUnitInfo.contPacketType == (garvezaPacketEnum)(GARVEZA_PACKET_TYPE.GARVEZA_PACKET_BIT_ASCII | GARVEZA_PACKET_TYPE.GARVEZA_PACKET_GET_COMMON))
+                            else if (newUnitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL)
                             {
                                 dataHeaderLine1 += "Major\tMinor\tPatch\tStage\tBuild\t...";
                             }
-                            else if (newUnitInfo.contPacketType == (garvezaPacketEnum)(GARVEZA_PACKET_TYPE.GARVEZA_PACKET_BIT_ASCII | GARVEZA_PACKET_TYPE.GARVEZA_PACKET_PERFORMANCE))
+                            else if (newUnitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU)
                             {
                                 dataHeaderLine1 += "CPU usage\t";
                             }
-                            else if (newUnitInfo.contPacketType == (garvezaPacketEnum)(GARVEZA_PACKET_TYPE.GARVEZA_PACKET_BIT_ASCII | GARVEZA_PACKET_TYPE.GARVEZA_PACKET_TASK))
+                            else if (newUnitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS)
                             {
                                 dataHeaderLine1 += "Stack Ptr\tStack Top\tStack Size\tPriority\tId\tState\tTime Slice\t";
                             }
-                            else if (newUnitInfo.contPacketType == (garvezaPacketEnum)(GARVEZA_PACKET_TYPE.GARVEZA_PACKET_BIT_ASCII | GARVEZA_PACKET_TYPE.GARVEZA_PACKET_SEMAPHORE))
+                            else if (newUnitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES)
                             {
                                 dataHeaderLine1 += "Id\tType\tCount\tMax Count\tList Count\tMutex Owner\tMutex Count\t";
                             }
@@ -965,9 +963,9 @@ namespace GARVEZA.NavView
                 // Close returns.
                 System.IO.FileInfo fileInfo = new FileInfo(logFileName);
                 System.IO.StreamWriter logWriter = fileInfo.AppendText();
-                // The timestamp comes from the packet-driven log clock at one-second resolution,
-                // so several packets in the same second share a time.
-                logWriter.WriteLine(logCurrentTime.ToString("yyyy/MM/dd HH:mm:ss")+"\t"+outString);
+                // The time column is the seconds of the packet-driven log clock since the unit's
+                // connect time, which is what the "Time(s)" header names and playback reads back.
+                logWriter.WriteLine((logCurrentTime - logUnitStartTime).TotalSeconds.ToString("f3")+"\t"+outString);
 
                 logWriter.Close();
             }

@@ -764,7 +764,7 @@ namespace GARVEZA.NavView
                         // convert string to number
                         try
                         {
-                            if(temp1.fields[i].units == unitsEnum.uCnts)
+                            if(temp1.fields[i].units == unitsEnum.counts)
                             {
                                 // Counts fields are logged as hex text, so base 16 is used here.
                                 iTempData = (double)Convert.ToInt32(stringData[i], 16);
@@ -805,7 +805,7 @@ namespace GARVEZA.NavView
 
             switch (packetType)
             {
-                case garvezaPacketEnum.xbusId:
+                case garvezaPacketEnum.GARVEZA_PACKET_ID:
                     try
                     {
                         // The length is 4 serial bytes, the version text and one more byte,
@@ -823,7 +823,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusSwVersion:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                     try
                     {
                         nPacket.dataBytes = 4 + 1;
@@ -842,7 +842,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusVersionAll:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                     try
                     {
                         nPacket.dataBytes = 15;
@@ -868,7 +868,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelCpuLoad:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     try
                     {
                         nPacket.dataBytes = 1;
@@ -881,7 +881,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }   
-                case garvezaPacketEnum.xbusKernelTasks:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS:
                     try
                     {
                         // Each task takes seven strings, and leftover strings are ignored.
@@ -907,7 +907,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelSemaphores:     /* complete */
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES:     /* complete */
                     try
                     {
                         // Example: 15 strings give 2 semaphores and 28 data bytes; the 15th string
@@ -980,7 +980,7 @@ namespace GARVEZA.NavView
 
             switch (packetType)
             {
-                case garvezaPacketEnum.xbusId:
+                case garvezaPacketEnum.GARVEZA_PACKET_ID:
                     try
                     {
                         System.Text.ASCIIEncoding m_Converter = new System.Text.ASCIIEncoding();
@@ -995,7 +995,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusSwVersion:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                     try
                     {
                         nPacket.dataBytes = 4 + 1;
@@ -1012,7 +1012,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusVersionAll:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                     try
                     {
                         nPacket.dataBytes = 15;
@@ -1035,7 +1035,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelCpuLoad:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     try
                     {
                         nPacket.dataBytes = 1;
@@ -1049,7 +1049,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelTasks:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS:
                     try
                     {
                         int n = listByteArr.Length /7;
@@ -1074,7 +1074,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelSemaphores:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES:
                     try
                     {
                         int n = listByteArr.Length / 7;
@@ -1157,7 +1157,7 @@ namespace GARVEZA.NavView
 
             switch (packetType)
             {
-                case garvezaPacketEnum.xbusId:
+                case garvezaPacketEnum.GARVEZA_PACKET_ID:
                     try
                     {
                         System.Text.ASCIIEncoding m_Converter = new System.Text.ASCIIEncoding();
@@ -1177,7 +1177,7 @@ namespace GARVEZA.NavView
                     }
                 // Exactly five single-byte values are read; a shorter payload throws and the
                 // method returns false.
-                case garvezaPacketEnum.xbusSwVersion:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                     try
                     {
                         nPacket.dataBytes = 4 + 1;
@@ -1194,7 +1194,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusVersionAll:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                     try
                     {
                         nPacket.dataBytes = 15;
@@ -1216,7 +1216,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelCpuLoad:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     try
                     {
                         nPacket.dataBytes = 1;
@@ -1229,7 +1229,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelTasks:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS:
                     try
                     {
                         nPacket.dataBytes = inBytes.Length;
@@ -1255,7 +1255,7 @@ namespace GARVEZA.NavView
                     {
                         return false;
                     }
-                case garvezaPacketEnum.xbusKernelSemaphores:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES:
                     try
                     {
                         nPacket.dataBytes = inBytes.Length;
