@@ -76,8 +76,8 @@ namespace GARVEZA.NavView
       }
 
       /// <summary>
-      /// Only the listed architectures are accepted. Any other architecture, a null configuration
-      /// or no connection clears the fields and disables Auto Bias and Load.
+      /// Every architecture the packet library defines is accepted. Any other architecture, a null
+      /// configuration or no connection clears the fields and disables Auto Bias and Load.
       /// </summary>
       public void updateProductCfgField(bool connected, productConfigFields tmpProdCfgField)
       {
@@ -88,16 +88,7 @@ namespace GARVEZA.NavView
             // keeps the previous one while productCfgFieldValid is false.
             curProductCfgField = tmpProdCfgField;
             // assign the product cfg GUI here
-            if (curProductCfgField.architecture == productConfigFields.architectureEnum.ADIS16355 ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.AIDU1 ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.VG700AA ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.VG700CA || 
-                curProductCfgField.architecture == productConfigFields.architectureEnum.VG725ABC  ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.CHR_AHRS_MEMS ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.CH_AHRS_FOG   ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.CU_AHRS_FOG ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.CHR_AHRS_INS ||
-                curProductCfgField.architecture == productConfigFields.architectureEnum.CHR_AHRS_OEM)
+            if (Enum.IsDefined(typeof(productConfigFields.architectureEnum), curProductCfgField.architecture))
             {
                productCfgFieldValid = true;
             }
@@ -131,8 +122,8 @@ namespace GARVEZA.NavView
 
       /// <summary>
       /// Fills 11 slots: 0–5 from dataFieldEnum 0–5, 6–8 for the magnetometer and 9–10 for
-      /// temperature. When valid is false the GUI is cleared and allBiasAndSFValid keeps its last
-      /// value.
+      /// temperature, which stay 0 (no architecture has an internal temperature sensor slot).
+      /// When valid is false the GUI is cleared and allBiasAndSFValid keeps its last value.
       /// </summary>
       private void autoFillBiasAndSF(productConfigFields tmpProductCfg, bool valid)
       {
@@ -205,31 +196,6 @@ namespace GARVEZA.NavView
                }
             }
 
-            // get the internal temperature sensor SF & bias
-            if (tmpProductCfg.architecture == productConfigFields.architectureEnum.CHR_AHRS_MEMS ||
-                tmpProductCfg.architecture == productConfigFields.architectureEnum.CH_AHRS_FOG   ||
-                tmpProductCfg.architecture == productConfigFields.architectureEnum.CU_AHRS_FOG)
-            {
-               for (j = 9; j < 11; j++)
-               {
-                  // Slots 9 and 10 map to dataFieldEnum values 96 and 97 (9 + 88 - 1 and 10 + 88 -
-                  // 1).
-                  dataFieldEnum tmpDataField = (dataFieldEnum)(j + 88 - 1);
-                  try
-                  {
-                     fieldFunctions.voltsToEngParams_dataField(tmpDataField, tmpProductCfg, out dataFieldBias[j], out dataFieldSF[j]);
-                     procFinished = true;
-                  }
-                  catch
-                  {
-                     procFinished = false;
-                     dataFieldBias[j] = 0;
-                     dataFieldSF[j] = 0;
-                  }
-                  dataFieldSF[j] = dataFieldSF[j] * 0.001;
-               }
-            }
-
             // procFinished holds only the outcome of the last lookup run, so the GUI update and
             // the Load check depend on that one.
             if (procFinished)
@@ -262,7 +228,7 @@ namespace GARVEZA.NavView
             foreach (packet tmpGenericPacket in dataStruct.receivedPackets)
             {
                // find any F1 packet
-               if (tmpGenericPacket.id == (int)navDataInfo.garvezaPacket.garvezaPacket_factoryRaw1)
+               if (tmpGenericPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1)
                {
                   packetCount++;
                   garvezaPacket_factoryRaw1 tmpF1packet = new garvezaPacket_factoryRaw1(tmpGenericPacket);
@@ -272,7 +238,7 @@ namespace GARVEZA.NavView
                   tmpVoltCollection.Add(getVolts);
                }
                // find any F7 packet
-               if (tmpGenericPacket.id == (int)navDataInfo.garvezaPacket.garvezaPacket_factoryRaw7)
+               if (tmpGenericPacket.id == (int)garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7)
                {
                   packetCount++;
                   garvezaPacket_factoryRaw7 tmpF7packet = new garvezaPacket_factoryRaw7(tmpGenericPacket);
@@ -373,7 +339,7 @@ namespace GARVEZA.NavView
       {
          // reference fieldFunction.volts2EngParams
          double zAccelBias=0, zAccelSF=0;
-         fieldFunctions.voltsToEngParams_dataField(dataFieldEnum.Az_Raw, curProductCfgField, out zAccelSF, out zAccelBias);
+         fieldFunctions.voltsToEngParams_dataField(dataFieldEnum.GARVEZA_Z_ACCEL_COUNTS, curProductCfgField, out zAccelSF, out zAccelBias);
          //-----------------------------------------
          // NOTE: getUIData() returns an array that is specially prepared for 
          // sending out loadCaliData command

@@ -2,6 +2,7 @@ namespace Garveza.packetLib
 {
 	public enum GPSPortBaudRateEnum
 	{
+		GPSBaud_Invalid = -2, // no external GPS port (internal GPS)
 		/// <summary>
 		/// The negative value is a sentinel for auto-detect. Real rates are indexed from 0.
 		/// </summary>

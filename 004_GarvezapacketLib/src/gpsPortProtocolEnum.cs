@@ -2,6 +2,7 @@ namespace Garveza.packetLib
 {
 	public enum GPSPortProtocolEnum
 	{
+		GPSProtocol_Invalid = -2, // no external GPS port (internal GPS)
 		/// <summary>
 		/// The negative value means auto-detect. Protocol codes start at 0.
 		/// </summary>

@@ -385,44 +385,44 @@ namespace GARVEZA.NavView.factoryCfgUserControls
         {
             if (findTextBox(inTextBox, txt_accel))
             {
-                if (paraType == calDataType.calBias)
+                if (paraType == calDataType.Sensor_Bias)
                 {
                     return Range.fixInRange(inPara, calDataRange.AccelParaRange.biasRange);
                 }
-                else if (paraType == calDataType.calScaleFactor)
+                else if (paraType == calDataType.Sensor_ScaleFactor)
                 {
                     return Range.fixInRange(inPara, calDataRange.AccelParaRange.scaleFactorRange);
                 }
             }
             else if (findTextBox(inTextBox, txt_rate))
             {
-                if (paraType == calDataType.calBias)
+                if (paraType == calDataType.Sensor_Bias)
                 {
                     return Range.fixInRange(inPara, calDataRange.RateParaRange.biasRange);
                 }
-                else if (paraType == calDataType.calScaleFactor)
+                else if (paraType == calDataType.Sensor_ScaleFactor)
                 {
                     return Range.fixInRange(inPara, calDataRange.RateParaRange.scaleFactorRange);
                 }
             }
             else if (findTextBox(inTextBox, txt_mag))
             {
-                if (paraType == calDataType.calBias)
+                if (paraType == calDataType.Sensor_Bias)
                 {
                     return Range.fixInRange(inPara, calDataRange.MagParaRange.biasRange);
                 }
-                else if (paraType == calDataType.calScaleFactor)
+                else if (paraType == calDataType.Sensor_ScaleFactor)
                 {
                     return Range.fixInRange(inPara, calDataRange.MagParaRange.scaleFactorRange);
                 }
             }
             else if (findTextBox(inTextBox, txt_pres))
             {
-                if (paraType == calDataType.calBias)
+                if (paraType == calDataType.Sensor_Bias)
                 {
                     return Range.fixInRange(inPara, calDataRange.PresParaRange.biasRange);
                 }
-                else if (paraType == calDataType.calScaleFactor)
+                else if (paraType == calDataType.Sensor_ScaleFactor)
                 {
                     return Range.fixInRange(inPara, calDataRange.PresParaRange.scaleFactorRange);
                 }
@@ -436,12 +436,12 @@ namespace GARVEZA.NavView.factoryCfgUserControls
         {
             if (findTextBox(inTextBox, txt_bias))
             {
-                return calDataType.calBias;
+                return calDataType.Sensor_Bias;
             }
             else
             {
                 // Any box not in txt_bias counts as a scale factor.
-                return calDataType.calScaleFactor;
+                return calDataType.Sensor_ScaleFactor;
             }
         }
 

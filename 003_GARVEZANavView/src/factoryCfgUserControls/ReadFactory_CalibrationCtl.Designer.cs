@@ -60,40 +60,40 @@ namespace GARVEZA.NavView.factoryCfgUserControls
             {
                 switch (tempItem.Sensor)
                 {
-                    case navSensorEnum.NSensor_AccelX:
+                    case navSensorEnum.xAccel:
                         updateSensorItem(0, tempItem);
                         break;
-                    case navSensorEnum.NSensor_AccelY:
+                    case navSensorEnum.yAccel:
                         updateSensorItem(1, tempItem);
                         break;
-                    case navSensorEnum.NSensor_AccelZ:
+                    case navSensorEnum.zAccel:
                         updateSensorItem(2, tempItem);
                         break;
 
-                    case navSensorEnum.NSensor_RateX:
+                    case navSensorEnum.xRateSensor:
                         updateSensorItem(4, tempItem);
                         break;
-                    case navSensorEnum.NSensor_RateY:
+                    case navSensorEnum.yRateSensor:
                         updateSensorItem(5, tempItem);
                         break;
-                    case navSensorEnum.NSensor_RateZ:
+                    case navSensorEnum.zRateSensor:
                         updateSensorItem(6, tempItem);
                         break;
 
-                    case navSensorEnum.NSensor_MagX:
+                    case navSensorEnum.xMag:
                         updateSensorItem(8, tempItem);
                         break;
-                    case navSensorEnum.NSensor_MagY:
+                    case navSensorEnum.yMag:
                         updateSensorItem(9, tempItem);
                         break;
-                    case navSensorEnum.NSensor_MagZ:
+                    case navSensorEnum.zMag:
                         updateSensorItem(10, tempItem);
                         break;
 
-                    case navSensorEnum.NSensor_Static_Press:
+                    case navSensorEnum.sPres:
                         updateSensorItem(12, tempItem);
                         break;
-                    case navSensorEnum.NSensor_Dynamic_Press:
+                    case navSensorEnum.dPres:
                         updateSensorItem(13, tempItem);
                         break;
                 }
@@ -179,23 +179,23 @@ namespace GARVEZA.NavView.factoryCfgUserControls
                     listViewLookupTable.Columns[0].Text = "Sensor(V)";
                     switch (tempSensor)
                     {
-                        case navSensorEnum.NSensor_AccelX:
-                        case navSensorEnum.NSensor_AccelY:
-                        case navSensorEnum.NSensor_AccelZ:
+                        case navSensorEnum.xAccel:
+                        case navSensorEnum.yAccel:
+                        case navSensorEnum.zAccel:
                             listViewLookupTable.Columns[1].Text = "Accel(g)";
                             break;
-                        case navSensorEnum.NSensor_RateX:
-                        case navSensorEnum.NSensor_RateY:
-                        case navSensorEnum.NSensor_RateZ:
+                        case navSensorEnum.xRateSensor:
+                        case navSensorEnum.yRateSensor:
+                        case navSensorEnum.zRateSensor:
                             listViewLookupTable.Columns[1].Text = "Rate(deg/s)";
                             break;
-                        case navSensorEnum.NSensor_MagX:
-                        case navSensorEnum.NSensor_MagY:
-                        case navSensorEnum.NSensor_MagZ:
+                        case navSensorEnum.xMag:
+                        case navSensorEnum.yMag:
+                        case navSensorEnum.zMag:
                             listViewLookupTable.Columns[1].Text = "Mag(G)";
                             break;
-                        case navSensorEnum.NSensor_Static_Press:
-                        case navSensorEnum.NSensor_Dynamic_Press:
+                        case navSensorEnum.sPres:
+                        case navSensorEnum.dPres:
                             listViewLookupTable.Columns[1].Text = "Pressure(kPa)";
                             break;
                         default:
@@ -208,23 +208,23 @@ namespace GARVEZA.NavView.factoryCfgUserControls
                     listViewLookupTable.Columns[0].Text = "Sensor(Cts)";
                     switch (tempSensor)
                     {
-                        case navSensorEnum.NSensor_AccelX:
-                        case navSensorEnum.NSensor_AccelY:
-                        case navSensorEnum.NSensor_AccelZ:
+                        case navSensorEnum.xAccel:
+                        case navSensorEnum.yAccel:
+                        case navSensorEnum.zAccel:
                             listViewLookupTable.Columns[1].Text = "Accel(Cts)";
                             break;
-                        case navSensorEnum.NSensor_RateX:
-                        case navSensorEnum.NSensor_RateY:
-                        case navSensorEnum.NSensor_RateZ:
+                        case navSensorEnum.xRateSensor:
+                        case navSensorEnum.yRateSensor:
+                        case navSensorEnum.zRateSensor:
                             listViewLookupTable.Columns[1].Text = "Rate(Cts)";
                             break;
-                        case navSensorEnum.NSensor_MagX:
-                        case navSensorEnum.NSensor_MagY:
-                        case navSensorEnum.NSensor_MagZ:
+                        case navSensorEnum.xMag:
+                        case navSensorEnum.yMag:
+                        case navSensorEnum.zMag:
                             listViewLookupTable.Columns[1].Text = "Mag(Cts)";
                             break;
-                        case navSensorEnum.NSensor_Static_Press:
-                        case navSensorEnum.NSensor_Dynamic_Press:
+                        case navSensorEnum.sPres:
+                        case navSensorEnum.dPres:
                             listViewLookupTable.Columns[1].Text = "Pressures(Cts)";
                             break;
                         default:

@@ -126,19 +126,19 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
             int i = 0;      //to keep track of index.
             cmbGPSBaud.Items.Clear();
             cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.GPSBaud_Invalid));
-            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.GPSBaud_Auto));
-            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.GPSBaud_9600));
-            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.GPSBaud_19200));
-            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.GPSBaud_38400));
+            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.autoBaud));
+            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.baud_9600));
+            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.baud_19200));
+            cmbGPSBaud.Items.Insert(i++, navViewLib.GPSPortBaudRateEnumToString(GPSPortBaudRateEnum.baud_38400));
             
             //repeat for protcols
             i = 0;
             cmbGPSProtocol.Items.Clear();
             cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.GPSProtocol_Invalid));
-            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.GPSProtocol_AUTODETECT));
-            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.GPSProtocol_UBLOX));
-            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.GPSProtocol_NOVATEL_BINARY));
-            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.GPSProtocol_NOVATEL_ASCII));
+            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.autoDetect));
+            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.ublox));
+            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.NovatelBinary));
+            cmbGPSProtocol.Items.Insert(i++, navViewLib.GPSPortProtocolEnumToString(GPSPortProtocolEnum.NovatelAscii));
         }
 
         Boolean validateGPSBaud(String gpsBaudString)

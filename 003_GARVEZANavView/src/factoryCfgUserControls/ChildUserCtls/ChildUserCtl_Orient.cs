@@ -335,30 +335,30 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
         {
             int itemPosition = 0;
             comboBox_orientationForward.Items.Clear();
-            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.plus_Ux));
-            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.minus_Ux));
-            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.plus_Uy));
-            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.minus_Uy));
-            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.plus_Uz));
-            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.minus_Uz));
+            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.posX));
+            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.negX));
+            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.posY));
+            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.negY));
+            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.posZ));
+            comboBox_orientationForward.Items.Insert(itemPosition++, navViewLib.forwardOrientationToString(orientationField.forwardOrientationEnum.negZ));
             
             itemPosition = 0;
             comboBox_orientationRight.Items.Clear();
-            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.plus_Uy));
-            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.minus_Uy));
-            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.plus_Ux));
-            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.minus_Ux));
-            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.plus_Uz));
-            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.minus_Uz));
+            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.posY));
+            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.negY));
+            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.posX));
+            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.negX));
+            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.posZ));
+            comboBox_orientationRight.Items.Insert(itemPosition++, navViewLib.rightOrientationToString(orientationField.rightOrientationEnum.negZ));
 
             itemPosition = 0;
             comboBox_orientationDown.Items.Clear();
-            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.plus_Uz));
-            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.minus_Uz));
-            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.plus_Ux));
-            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.minus_Ux));
-            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.plus_Uy));
-            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.minus_Uy));
+            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.posZ));
+            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.negZ));
+            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.posX));
+            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.negX));
+            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.posY));
+            comboBox_orientationDown.Items.Insert(itemPosition++, navViewLib.downOrientationToString(orientationField.downOrientationEnum.negY));
         }
         #endregion
 

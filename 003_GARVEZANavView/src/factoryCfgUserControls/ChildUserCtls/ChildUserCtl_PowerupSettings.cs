@@ -88,9 +88,9 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
             }
             else
             {
-                o_packetType = garvezaPacketEnum.TEST0;
+                o_packetType = garvezaPacketEnum.GARVEZA_PACKET_TEST0;
                 o_packetRate = packetRateDividerEnum.quiet;
-                o_baudRate = baudRateEnum.baud57600;
+                o_baudRate = baudRateEnum.baud_57600;
                 return false;
             }
 
@@ -164,30 +164,30 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
             int ix = 0;
 
             cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.quiet));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider50));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider20));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider10));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider5));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider4));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider2));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider1));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider200));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider500));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider1000));
-            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider2000));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_2Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_20Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_25Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_50Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_100Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_200Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_500Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_1000Hz));
+            cmbPacketRate.Items.Insert(ix++, navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_2000Hz));
         }
         void initBaudRate()
         {
             cmbBaudRate.Items.Clear();
             int ix = 0;
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud9600));
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud19200));
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud38400));
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud57600));
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud115200));
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud230400));
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud460800));
-            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud921600));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_9600));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_19200));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_38400));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_57600));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_115200));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_230400));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_460800));
+            cmbBaudRate.Items.Insert(ix++, navViewLib.baudRateEnumToString(baudRateEnum.baud_921600));
         }
         void insertPacketTypeIfSupported(garvezaPacketEnum tmpPacket, ushort productCfgWord)
         {

@@ -139,16 +139,16 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
         {
             this.cmbArchitecture.Items.Clear();
             int i = 0;
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AB));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AI));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AA));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AC));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AD));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AE));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AF));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AG));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AH));
-            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG700AJ));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.standard));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.international));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG325));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG327));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.KFD840));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.KFD840_2));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.AHC525));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.VG350));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.DMU380));
+            this.cmbArchitecture.Items.Insert(i++, productConfigFields.architectureEnumToString(productConfigFields.architectureEnum.DMU810));
         }
 
         private void cmbArchitecture_SelectedIndexChanged(object sender, EventArgs e)
