@@ -377,6 +377,8 @@ namespace GARVEZA.NavView
          // Clears the fields before the modal dialog opens. ShowDialog returns only once the
          // dialog is hidden, which showAutoBiasResult does.
          myCaliDataSynthesis.clearBeforeAutobias();
+         // The dialog's Start/Stop/Cancel reach the host through this form's handler.
+         tmpAutoBiasDlg.btnAutoBiasClicked_Handler = btnAutoBiasClicked_Handler;
          tmpAutoBiasDlg.ShowDialog();
       }
 
