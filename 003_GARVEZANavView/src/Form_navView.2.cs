@@ -902,10 +902,10 @@ namespace GARVEZA.NavView
 						// garvezaPacket_user always matches the list, and adding or removing a
 						// field changes both together. The entries reach the decoder in the order
 						// listed.
-						dataFieldEnum[] f = new dataFieldEnum[6] { dataFieldEnum.FACTORY_BIAS_1, 
-															dataFieldEnum.FACTORY_BIAS_2, 
-															dataFieldEnum.FACTORY_BIAS_3, 
-															dataFieldEnum.AXIS_Y,dataFieldEnum.AXIS_X, dataFieldEnum.FACTORY_CRC_16 };
+						dataFieldEnum[] f = new dataFieldEnum[6] { dataFieldEnum.GARVEZA_FACTORY_BIAS_1, 
+															dataFieldEnum.GARVEZA_FACTORY_BIAS_2, 
+															dataFieldEnum.GARVEZA_FACTORY_BIAS_3, 
+															dataFieldEnum.GARVEZA_AXIS_Y,dataFieldEnum.GARVEZA_AXIS_X, dataFieldEnum.GARVEZA_PAYLOAD_CRC };
 
 						garvezaPacket_user m = new garvezaPacket_user(p, 0x1, f.Length, f);
 
@@ -942,14 +942,14 @@ namespace GARVEZA.NavView
 				case 21810:	//"U2"
 					try
 					{
-						dataFieldEnum[] f = new dataFieldEnum[6] { dataFieldEnum.NAV_BIAS_1, 
-															dataFieldEnum.NAV_BIAS_2, 
-															dataFieldEnum.NAV_BIAS_3, 
-															dataFieldEnum.AXIS_Y,dataFieldEnum.AXIS_X, dataFieldEnum.FACTORY_CRC_16 };
+						dataFieldEnum[] f = new dataFieldEnum[6] { dataFieldEnum.GARVEZA_NAV_BIAS_1, 
+															dataFieldEnum.GARVEZA_NAV_BIAS_2, 
+															dataFieldEnum.GARVEZA_NAV_BIAS_3, 
+															dataFieldEnum.GARVEZA_AXIS_Y,dataFieldEnum.GARVEZA_AXIS_X, dataFieldEnum.GARVEZA_PAYLOAD_CRC };
 
 						// For U2 the display enqueue comes after the waiter is signalled, the
 						// reverse of U1. Both queues still get the same object.
-						garvezaPacket_user m = new garvezaPacket_user(p, 0x1, f.Length, f);
+						garvezaPacket_user m = new garvezaPacket_user(p, 0x2, f.Length, f);
 
 						if (navApp.getPacketCmdResp.state == navViewApp.cmdRespState.inProgress &&
 							(navApp.getPacketCmdResp.nextPacketExpectedType == (garvezaPacketEnum)p.id))

@@ -444,7 +444,7 @@ namespace GARVEZA.NavView
         {
             // A command starts only from the reset state. While it runs, further requests are
             // dropped without any message.
-            if (navApp.jumpAppCmdResp.state != navViewApp.cmdRespState.reset)
+            if (navApp.jumpAppCmdResp.state != navViewApp.cmdRespState.idle)
             {
                 return;
             }
@@ -458,7 +458,7 @@ namespace GARVEZA.NavView
         // jump to IAP
         public void navViewJumpIapCmdRespStart()
         {
-            if (navApp.jumpIapCmdResp.state != navViewApp.cmdRespState.reset)
+            if (navApp.jumpIapCmdResp.state != navViewApp.cmdRespState.idle)
             {
                 return;
             }
@@ -472,7 +472,7 @@ namespace GARVEZA.NavView
         // write application in IAP
         public void navViewWriteAppCmdRespStart()
         {
-            if (navApp.jumpIapCmdResp.state != navViewApp.cmdRespState.reset)
+            if (navApp.jumpIapCmdResp.state != navViewApp.cmdRespState.idle)
             {
                 return;
             }
@@ -488,7 +488,7 @@ namespace GARVEZA.NavView
         // read application in IAP
         public void navViewReadAppCmdRespStart()
         {
-            if (navApp.readAppCmdResp.state != navViewApp.cmdRespState.reset)
+            if (navApp.readAppCmdResp.state != navViewApp.cmdRespState.idle)
             {
                 return;
             }
@@ -503,7 +503,7 @@ namespace GARVEZA.NavView
         // jump to Boot Loader
         public void navViewJumpBLCmdRespStart()
         {
-            if (navApp.jumpIapCmdResp.state != navViewApp.cmdRespState.reset)
+            if (navApp.jumpIapCmdResp.state != navViewApp.cmdRespState.idle)
             {
                 return;
             }
@@ -519,7 +519,7 @@ namespace GARVEZA.NavView
         public void navViewPingCmdRespStart()
         {
             // bail if the command is already running
-            if ( (navApp.pingCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.pingCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -538,7 +538,7 @@ namespace GARVEZA.NavView
         public void navViewResetCmdRespStart( navViewApp.resetCmdResponse.userInputData userInput)
         {
             // bail if the command is already running
-            if ( (navApp.resetCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.resetCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -560,7 +560,7 @@ namespace GARVEZA.NavView
         public void navViewGetPacketCmdRespStart( navViewApp.getPacketCmdResponse.userInputData userInput)
         {
             // bail if the command is already running
-            if ( (navApp.getPacketCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.getPacketCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -578,7 +578,7 @@ namespace GARVEZA.NavView
         public void navViewEchoCmdRespStart( navViewApp.echoCmdResponse.userInputData userInput)
         {
             // bail if the command is already running
-            if ( (navApp.echoCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.echoCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -595,7 +595,7 @@ namespace GARVEZA.NavView
         public void navViewFieldsCmdRespStart(navViewApp.fieldsUserInputData userInput)
         {
             // bail if the command is already running
-            if ( (navApp.fieldsCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.fieldsCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -615,11 +615,11 @@ namespace GARVEZA.NavView
                 case (navViewApp.fieldsSourceEnum.eFieldsSource_configCmdResp):
                     unitConfigDialog.DisableDisplay();
                     // this is output only, so clear input display
-                    if (navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.getFields || navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.readFields)
+                    if (navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS || navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS)
                     {
                         unitConfigDialog.ClearDisplay();
                     }
-                    else if (navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.setFields || navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.writeFields)
+                    else if (navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS || navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS)
                     {
                         // Set and write keep the read display and call clearSet instead.
                         unitConfigDialog.clearSet();
@@ -630,21 +630,21 @@ namespace GARVEZA.NavView
                 case (navViewApp.fieldsSourceEnum.eFieldsSource_advancedFieldsCmdResp):
                     switch (navApp.fieldsCmdResp.userInput.cmdPacketType)
                     {
-                        case (garvezaPacketEnum.getFields):
+                        case (garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS):
                             advancedFieldsWindow.ClearUsedReadText();
                             advancedFieldsWindow.showStatus("Getting...");
                             break;
 
-                        case (garvezaPacketEnum.readFields):
+                        case (garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS):
                             advancedFieldsWindow.ClearUsedReadText();
                             advancedFieldsWindow.showStatus("Reading...");
                             break;
 
-                        case (garvezaPacketEnum.setFields):
+                        case (garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS):
                             advancedFieldsWindow.showStatus("Setting...");
                             break;
 
-                        case (garvezaPacketEnum.writeFields):
+                        case (garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS):
                             advancedFieldsWindow.showStatus("Writing...");
                             break;
                     }
@@ -668,7 +668,7 @@ namespace GARVEZA.NavView
         private void navViewReadFactoryCmdRespStart(FactoryReadForm.readFactoryCmdRespSource cmdSource)
         {
             // bail if the command is already running
-            if ( (navApp.readFactoryCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.readFactoryCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -677,9 +677,9 @@ namespace GARVEZA.NavView
             navApp.readFactoryCmdResp.cmdSource = cmdSource;
             switch (cmdSource)
             {
-                case FactoryReadForm.readFactoryCmdRespSource.ConfigReadBtn:
-                case FactoryReadForm.readFactoryCmdRespSource.LoadConfigBtn:
-                case FactoryReadForm.readFactoryCmdRespSource.ReaderBtn:
+                case FactoryReadForm.readFactoryCmdRespSource.ReadButtonTrigger:
+                case FactoryReadForm.readFactoryCmdRespSource.PrintButtonTrigger:
+                case FactoryReadForm.readFactoryCmdRespSource.PrintPreviewButtonTrigger:
                     readConfigWindow.disableBtn();
                     readConfigWindow.showStatus("Reading...");
                     break;
@@ -704,7 +704,7 @@ namespace GARVEZA.NavView
         private void navViewLoadFactoryCmdRespStart(navViewApp.loadFactoryUserInputData userInput)
         {
             // bail if the command is already running
-            if ( (navApp.loadFactoryCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.loadFactoryCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -726,7 +726,7 @@ namespace GARVEZA.NavView
                 loadConfigWindow.showStatus("Loading...");
                 loadConfigWindow.enableOrDisableInput(false);
             }
-            else if (userInput.trigger == FactoryLoadForm.loadFactoryCmdRespSource.LoadAttiButtonTrigger)
+            else if (userInput.trigger == FactoryLoadForm.loadFactoryCmdRespSource.BasicLoadButtonTrigger)
             {
                 loadFactoryCfgBasicWindow.showStatus("Loading...");
                 loadFactoryCfgBasicWindow.enableOrDisableAllItems(false);
@@ -743,7 +743,7 @@ namespace GARVEZA.NavView
         private void navViewLoadCaliTableCmdRespStart(navViewApp.loadCaliDataUserInput myUserInput)
         {
             // bail if the command is already running
-            if ( (navApp.loadCaliDataCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.loadCaliDataCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -751,7 +751,7 @@ namespace GARVEZA.NavView
             navApp.loadCaliDataCmdResp.userInput = myUserInput;
             // Only a load from file touches the calibration window. Other sources start the load
             // with no display change.
-            if (myUserInput.cmdSource == navViewApp.loadCaliDataUserInput.loadCaliDataSourceEnum.navViewData_createFromFile)
+            if (myUserInput.cmdSource == loadCaliDataTrigger.btnLoadOnCaliSynthesisForm)
             {
                 loadCaliWindow.showStatus("Loading...");
                 loadCaliWindow.enableOrDisableAllItems(false);
@@ -780,7 +780,7 @@ namespace GARVEZA.NavView
 
                 case AutoBiasStateEnum.stop:
                     // From the reset state no proc is waiting, so there is nothing to wake.
-                    if (navApp.autoBiasCmdResp.state == navViewApp.cmdRespState.reset)
+                    if (navApp.autoBiasCmdResp.state == navViewApp.cmdRespState.idle)
                     {
                         return;
                     }
@@ -788,7 +788,7 @@ namespace GARVEZA.NavView
                     navApp.autoBiasCmdResp.arEvent.Set();
                     break;
                 case AutoBiasStateEnum.cancel:
-                    if (navApp.autoBiasCmdResp.state == navViewApp.cmdRespState.reset)
+                    if (navApp.autoBiasCmdResp.state == navViewApp.cmdRespState.idle)
                     {
                         return;
                     }
@@ -803,7 +803,7 @@ namespace GARVEZA.NavView
         private void navViewEepromCmdRespStart(navViewApp.eepromUserInputData userInput)
         {
             // bail if the command is already running
-            if ( (navApp.eepromCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.eepromCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -813,11 +813,11 @@ namespace GARVEZA.NavView
             // disabled and the thread still starts.
             switch (userInput.eepromCmdType)
             {
-                case (garvezaPacketEnum.readEepromAll):
+                case (garvezaPacketEnum.GARVEZA_PACKET_READ_EEPROM):
                     eepromDialog.showStatus("Reading...");
                     break;
 
-                case (garvezaPacketEnum.writeEepromAll):
+                case (garvezaPacketEnum.GARVEZA_PACKET_WRITE_EEPROM):
                     eepromDialog.showStatus("Writing...");
                     break;
             }
@@ -843,7 +843,7 @@ namespace GARVEZA.NavView
         private void navViewEepromLockOrUnlockCmdRespStart(navViewApp.eepromLockOrUnlockEnum lockOrUnlock)
         {
             // bail if the command is already running
-            if ( (navApp.eepromLockOrUnlockCmdResp.state != navViewApp.cmdRespState.reset))
+            if ( (navApp.eepromLockOrUnlockCmdResp.state != navViewApp.cmdRespState.idle))
             {
                 return;
             }
@@ -888,7 +888,7 @@ namespace GARVEZA.NavView
         public void navViewAutoBaudCmdRespStart( navViewApp.autoBaudCmdResponse.userInputData userInput)
         {
             // bail if the command is already running
-            if ( (navApp.autoBaudCmdResp.state != navViewApp.cmdRespState.reset) )
+            if ( (navApp.autoBaudCmdResp.state != navViewApp.cmdRespState.idle) )
             {
                 return;
             }
@@ -905,7 +905,7 @@ namespace GARVEZA.NavView
         {
             // Calibration input is stored only when no calibration is running, so a running proc
             // keeps its input.
-            if (navApp.calibCmdResp.state != navViewApp.cmdRespState.reset)
+            if (navApp.calibCmdResp.state != navViewApp.cmdRespState.idle)
             {
                 return;
             }
@@ -1121,7 +1121,7 @@ namespace GARVEZA.NavView
                                     // Only a response with exactly three fields is used. The first
                                     // field is scaled by ten; for example, a field value of 25
                                     // gives a drift rate of 250.
-                                    tmpDriftRate = tmpPacket.getFieldValue(0) * 10;
+                                    tmpDriftRate = (uint)tmpPacket.getFieldValue(0) * 10;
                                     tmpFieldsType = (garvezaPacketEnum)tmpPacket.getFieldValue(1);
                                     // In the default unchecked context the third field is cut to
                                     // its low 16 bits; for example, 0x12345 becomes 0x2345.

@@ -75,8 +75,8 @@ namespace GARVEZA.NavView
 						// For these two packet types the reply is reset before getAllFields and
 						// the method returns early. The later reset is skipped so it cannot wipe a
 						// fields request that getAllFields may start on the same fields reply.
-						if (navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.command_UserConfiguration ||
-							navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.command_AHRSBasicConfiguration)
+						if (navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS ||
+							navApp.fieldsCmdResp.userInput.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS)
                         {
                             navApp.fieldsCmdResp.Reset();
                             // getAllFields can lead back into this method, which is why the reply
@@ -154,9 +154,9 @@ namespace GARVEZA.NavView
 				factoryCfgUserControls.PrintModeEnum printMode = factoryCfgUserControls.PrintModeEnum.customer;	
                 switch(navApp.readFactoryCmdResp.cmdSource)
                 {
-                    case FactoryReadForm.readFactoryCmdRespSource.ReadButtonOfLoadForm:
-                    case FactoryReadForm.readFactoryCmdRespSource.ReadButtonOfReadForm:
-                    case FactoryReadForm.readFactoryCmdRespSource.ReadFromFileOfPrintForm:
+                    case FactoryReadForm.readFactoryCmdRespSource.PrintPreviewButtonTrigger:
+                    case FactoryReadForm.readFactoryCmdRespSource.ReadButtonTrigger:
+                    case FactoryReadForm.readFactoryCmdRespSource.PrintButtonTrigger:
                         readConfigWindow.updateDisplay(navApp.readFactoryCmdResp);
 						status = readConfigWindow.myTestStatus;
 						printMode = readConfigWindow.myprintMode;
@@ -189,7 +189,7 @@ namespace GARVEZA.NavView
             }
             if (navApp.loadFactoryCmdResp.state == navViewApp.cmdRespState.done)
             {
-                if (navApp.loadFactoryCmdResp.userInput.trigger == FactoryLoadForm.loadFactoryCmdRespSource.CustomerLowerLoadTrigger)
+                if (navApp.loadFactoryCmdResp.userInput.trigger == FactoryLoadForm.loadFactoryCmdRespSource.BasicLoadButtonTrigger)
                 {
                     loadFactoryCfgBasicWindow.updateDisplay(navApp.loadFactoryCmdResp);
                 }
@@ -210,7 +210,7 @@ namespace GARVEZA.NavView
             {
                 // Only the EEPROM load source updates the window. A reply from any other source is
                 // just reset.
-                if (navApp.loadCaliDataCmdResp.userInput.cmdSource == CalibrationSynthesisForm.myLoadCaliDataCmdSource.loadCaliEEPROMForm_onLoadInEEPROM)
+                if (navApp.loadCaliDataCmdResp.userInput.cmdSource == loadCaliDataTrigger.btnLoadOnCaliSynthesisForm)
                 {
                     loadCaliWindow.updateDisplayAfterThread(navApp.loadCaliDataCmdResp);
                     loadCaliWindow.enableOrDisableAllItems(true);
@@ -292,7 +292,7 @@ namespace GARVEZA.NavView
                         double hard3_value = 0.0;
                         double soft_value = 0.0;
                         double softIronAngle = double.NaN;
-                        if (navApp.calibCmdResp.rxPacketStatus == packetStatus.OK)
+                        if (navApp.calibCmdResp.rxPacketStatus == navViewApp.cmdRespRxPacketEnum.good)
                         {
                             try
                             {
@@ -336,7 +336,7 @@ namespace GARVEZA.NavView
                         // is present. They become NaN if that packet is malformed.
                         double rollValue = 0.0;
                         double pitchValue = 0.0;
-                        if (navApp.calibCmdResp.rxPacketStatus == packetStatus.OK)
+                        if (navApp.calibCmdResp.rxPacketStatus == navViewApp.cmdRespRxPacketEnum.good)
                         {
                             try
                             {
@@ -398,68 +398,68 @@ namespace GARVEZA.NavView
             {
 				// The cast requires every queued packet here to be a navDataPacket. Anything else
 				// throws InvalidCastException.
-				horizonView.updateHorizon(((navDataPacket)pQueues.a0Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a0Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+				horizonView.updateHorizon(((navDataPacket)pQueues.a0Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a0Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.a1Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.a1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.a1Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a1Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.a2Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.a2Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a2Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.a2Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a2Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.a3Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.a3Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a3Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.a3Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a3Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.a4Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.a4Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a4Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.a4Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a4Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.a5Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.a5Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a5Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.a5Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a5Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.a6Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.a6Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a6Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.a6Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a6Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.a7Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.a7Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.a7Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.a7Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.a7Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.aUPacket != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.aUPacket).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.aUPacket).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.aUPacket).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.aUPacket).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.nav0Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.nav0Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.nav0Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.nav0Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.nav0Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.nav1Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.nav1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.nav1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.nav1Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.nav1Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.b1Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.b1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.b1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.b1Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.b1Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
             if (pQueues.b2Packet != null)
             {
-                horizonView.updateHorizon(((navDataPacket)pQueues.b2Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Roll),
-                    ((navDataPacket)pQueues.b2Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Pitch));
+                horizonView.updateHorizon(((navDataPacket)pQueues.b2Packet).getFieldValue( dataFieldEnum.GARVEZA_ROLL),
+                    ((navDataPacket)pQueues.b2Packet).getFieldValue( dataFieldEnum.GARVEZA_PITCH));
             }
         }
 
@@ -471,45 +471,45 @@ namespace GARVEZA.NavView
         {
             if (pQueues.a0Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.a0Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Heading));
+				compassView.updateCompass(((navDataPacket)pQueues.a0Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW));
             }
             if (pQueues.a1Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.a1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Heading));
+				compassView.updateCompass(((navDataPacket)pQueues.a1Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW));
             }
             if (pQueues.a2Packet != null)
             {
 				// a2, a4, nav0, nav1 and b1 packets supply Yaw. The others supply Heading.
-				compassView.updateCompass(((navDataPacket)pQueues.a2Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Yaw));
+				compassView.updateCompass(((navDataPacket)pQueues.a2Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW_TRUE));
             }
             if (pQueues.a3Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.a3Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Heading));
+				compassView.updateCompass(((navDataPacket)pQueues.a3Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW));
             }
             if (pQueues.a4Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.a4Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Yaw));
+				compassView.updateCompass(((navDataPacket)pQueues.a4Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW_TRUE));
             }
             if (pQueues.a5Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.a5Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Heading));
+				compassView.updateCompass(((navDataPacket)pQueues.a5Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW));
             }
             
             if (pQueues.aUPacket != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.aUPacket).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Heading));
+				compassView.updateCompass(((navDataPacket)pQueues.aUPacket).getFieldValue( dataFieldEnum.GARVEZA_YAW));
             }
             if (pQueues.nav0Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.nav0Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Yaw));
+				compassView.updateCompass(((navDataPacket)pQueues.nav0Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW_TRUE));
             }
             if (pQueues.nav1Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.nav1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Yaw));
+				compassView.updateCompass(((navDataPacket)pQueues.nav1Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW_TRUE));
             }
             if (pQueues.b1Packet != null)
             {
-				compassView.updateCompass(((navDataPacket)pQueues.b1Packet).getFieldValue( dataFieldEnum.eVehicleEulerAngle_Yaw));
+				compassView.updateCompass(((navDataPacket)pQueues.b1Packet).getFieldValue( dataFieldEnum.GARVEZA_YAW_TRUE));
             }
         }
 

@@ -36,7 +36,7 @@ namespace GARVEZA.NavView
             switch (contPacketType)
             {
 
-                case garvezaPacketEnum.ANGLES_ZYX_RAW:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE0:
                     // The graph and the log each decide for themselves whether a new interval has
                     // passed, so a packet may be graphed but not logged, or the reverse. graphX is
                     // reused: the graph update takes the value from its own check before the log
@@ -56,7 +56,7 @@ namespace GARVEZA.NavView
                     }
                     break;
 
-                case garvezaPacketEnum.ANGLES_RT101_RAW:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE1:
                     if (angle1Graph.getNewPacketIntervalGraph(
                                      packetQueues.a1_queue,
                                      timeConnected, out graphX))
@@ -72,7 +72,7 @@ namespace GARVEZA.NavView
                     }
                     break;
 
-                case garvezaPacketEnum.ANGLES_GENERAL_INC:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE2:
                     if (angle2Graph.getNewPacketIntervalGraph(
                                     packetQueues.a2_queue,
                                     timeConnected, out graphX))
@@ -89,7 +89,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.EMPTY0:
+                garvezaPacketEnum.GARVEZA_PACKET_ANGLE3:
                     if (angle3Graph.getNewPacketIntervalGraph(
                                      packetQueues.a3_queue,
                                      timeConnected, out graphX))
@@ -106,7 +106,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.ANGLES_RATE_RAW:
+                garvezaPacketEnum.GARVEZA_PACKET_ANGLE4:
                     if (angle4Graph.getNewPacketIntervalGraph(
                                     packetQueues.a4_queue,
                                     timeConnected, out graphX))
@@ -123,7 +123,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.ANGLES_POS_AND_RATE_RAW:
+                garvezaPacketEnum.GARVEZA_PACKET_ANGLE5:
                     if (angle5Graph.getNewPacketIntervalGraph(
                                     packetQueues.a5_queue,
                                     timeConnected, out graphX))
@@ -140,7 +140,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.ANGLES_POSRATE_AND_GENINC:
+                garvezaPacketEnum.GARVEZA_PACKET_ANGLE6:
                     if (angle6Graph.getNewPacketIntervalGraph(
                                     packetQueues.a6_queue,
                                     timeConnected, out graphX))
@@ -157,7 +157,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.ANGLES_POSRATE_AND_TIMER:
+                garvezaPacketEnum.GARVEZA_PACKET_ANGLE7:
                     if (angle7Graph.getNewPacketIntervalGraph(
                                     packetQueues.a7_queue,
                                     timeConnected, out graphX))
@@ -174,7 +174,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.ANGLES_USER:
+                garvezaPacketEnum.GARVEZA_PACKET_ANGLEU:
                     if (angleUGraph.getNewPacketIntervalGraph(
                                     packetQueues.aU_queue,
                                     timeConnected, out graphX))
@@ -192,7 +192,7 @@ namespace GARVEZA.NavView
 
 
                 case
-                garvezaPacketEnum.NAV_A0:
+                garvezaPacketEnum.GARVEZA_PACKET_NAV0:
                     if (nav0Graph.getNewPacketIntervalGraph(
                                     packetQueues.nav0_queue,                                    
                                     timeConnected, out graphX))
@@ -209,7 +209,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.NAV_A1:
+                garvezaPacketEnum.GARVEZA_PACKET_NAV1:
                     if (nav1Graph.getNewPacketIntervalGraph(
                                     packetQueues.nav1_queue,
                                     timeConnected, out graphX))
@@ -226,7 +226,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.SENSOR_SS0:
+                garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR0:
                     if (ss0Graph.getNewPacketIntervalGraph(
                                     packetQueues.ss0_queue,
                                     timeConnected, out graphX))
@@ -243,7 +243,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.SENSOR_SS1:
+                garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1:
                     if (ss1Graph.getNewPacketIntervalGraph(
                                     packetQueues.ss1_queue,
                                     timeConnected, out graphX))
@@ -260,7 +260,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.SENSOR_SS2:
+                garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2:
                     if (ss2Graph.getNewPacketIntervalGraph(
                                     packetQueues.ss2_queue,
                                     timeConnected, out graphX))
@@ -282,7 +282,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.SENSOR_SS3:
+                garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR3:
                     if (ss3Graph.getNewPacketIntervalGraph(
                                     packetQueues.ss3_queue,
                                     timeConnected, out graphX))
@@ -300,7 +300,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.SENSOR_SSM:
+                garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSORM:
                     if (ssmGraph.getNewPacketIntervalGraph(
                                     packetQueues.ssm_queue,
                                     timeConnected, out graphX))
@@ -317,7 +317,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F0:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW0:
                     if (f0Graph.getNewPacketIntervalGraph(
                                     packetQueues.f0_queue,
                                     timeConnected, out graphX))
@@ -333,7 +333,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F1:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1:
                     if (f1Graph.getNewPacketIntervalGraph(
                                     packetQueues.f1_queue,
                                     timeConnected, out graphX))
@@ -349,7 +349,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F2:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW2:
                     if (f2Graph.getNewPacketIntervalGraph(
                                     packetQueues.f2_queue,
                                     timeConnected, out graphX))
@@ -365,7 +365,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F3:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW3:
                     if (f3Graph.getNewPacketIntervalGraph(
                                     packetQueues.f3_queue,
                                     timeConnected, out graphX))
@@ -381,7 +381,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F4:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4:
                     if (f4Graph.getNewPacketIntervalGraph(
                                     packetQueues.f4_queue,
                                     timeConnected, out graphX))
@@ -397,7 +397,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F5:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW5:
                     if (f5Graph.getNewPacketIntervalGraph(
                                     packetQueues.f5_queue,
                                     timeConnected, out graphX))
@@ -413,7 +413,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F6:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW6:
                     if (f6Graph.getNewPacketIntervalGraph(
                                     packetQueues.f6_queue,
                                     timeConnected, out graphX))
@@ -429,7 +429,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_F7:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7:
                     if (f7Graph.getNewPacketIntervalGraph(
                                     packetQueues.f7_queue,
                                     timeConnected, out graphX))
@@ -445,7 +445,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.FACTORY_FM:
+                garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAWM:
                     if (fmGraph.getNewPacketIntervalGraph(
                                     packetQueues.fm_queue,
                                     timeConnected, out graphX))
@@ -464,7 +464,7 @@ namespace GARVEZA.NavView
                 // Track, unit ID, version, status, kernel timer and kernel subsystem packets have
                 // no graph here and are only written to the log.
                 case
-                garvezaPacketEnum.TRACK_T0:
+                garvezaPacketEnum.GARVEZA_PACKET_TEST0:
                     if (logDialog.getNewPacketIntervalLog(
                                     packetQueues.t0_queue,
                                     timeConnected, out graphX))
@@ -474,7 +474,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.TRACK_T1:
+                garvezaPacketEnum.GARVEZA_PACKET_TEST1:
                     if (logDialog.getNewPacketIntervalLog(
                                     packetQueues.t1_queue,
                                     timeConnected, out graphX))
@@ -484,7 +484,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.UNIT_ID:
+                garvezaPacketEnum.GARVEZA_PACKET_ID:
                     if (logDialog.getNewPacketIntervalLog(
                                     packetQueues.id_queue,
                                     timeConnected, out graphX))
@@ -494,7 +494,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.UNIT_VERSIONS:
+                garvezaPacketEnum.GARVEZA_PACKET_VERSION:
                     if (logDialog.getNewPacketIntervalLog(
                                     packetQueues.vers_queue,
                                     timeConnected, out graphX))
@@ -503,7 +503,7 @@ namespace GARVEZA.NavView
                     }
                     break;
 
-                case garvezaPacketEnum.UNIT_STATUS:
+                case garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL:
                     if (logDialog.getNewPacketIntervalLog(
                                     packetQueues.versall_queue,
                                     timeConnected, out graphX))
@@ -513,7 +513,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.KERNEL_CPU_STATUS:
+                garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     if (kcGraph.getNewPacketIntervalGraph(
                                     packetQueues.kc_queue,
                                     timeConnected, out graphX))
@@ -529,7 +529,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.KERNEL_TIMER_STATUS:
+                garvezaPacketEnum.GARVEZA_PACKET_KERNEL_TASKS:
                     if (logDialog.getNewPacketIntervalLog(
                                     packetQueues.kt_queue,
                                     timeConnected, out graphX))
@@ -539,7 +539,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.KERNEL_SUBSYSTEM_STATUS:
+                garvezaPacketEnum.GARVEZA_PACKET_KERNEL_SEMAPHORES:
                     if (logDialog.getNewPacketIntervalLog(
                                     packetQueues.ks_queue,
                                     timeConnected, out graphX))
@@ -549,7 +549,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.GARVEZA_CONTINUOUS_BUFFER0:
+                garvezaPacketEnum.GARVEZA_PACKET_B1:
                     if (b1Graph.getNewPacketIntervalGraph(
                                     packetQueues.b1_queue,
                                     timeConnected, out graphX))
@@ -565,7 +565,7 @@ namespace GARVEZA.NavView
                     break;
 
                 case
-                garvezaPacketEnum.GARVEZA_CONTINUOUS_BUFFER1:
+                garvezaPacketEnum.GARVEZA_PACKET_B2:
                     if (b2Graph.getNewPacketIntervalGraph(
                                     packetQueues.b2_queue,
                                     timeConnected, out graphX))
@@ -599,22 +599,22 @@ namespace GARVEZA.NavView
             if (packetQueues.a0Packet != null)
             {
                 maWindow.UpdateAttitudeAndHeading(
-                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_YAW),
-                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_PITCH),
-                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_ROLL),
-                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_TRUE_HEADING),
-                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_MAG_HEADING),
+                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
+                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
+                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_X_MAG),
+                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_Y_MAG),
                 true/*doAttitude*/, true/*doHeading*/);
             }
 
             if (packetQueues.a1Packet != null)
             {
                 maWindow.UpdateAttitudeAndHeading(
-                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_YAW),
-                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_PITCH),
-                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_ROLL_RATE),
-                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_TRUE_HEADING),
-                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_MAG_HEADING),
+                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
+                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE),
+                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_X_MAG),
+                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_Y_MAG),
                 true/*doAttitude*/, true/*doHeading*/);
             }
 
@@ -623,9 +623,9 @@ namespace GARVEZA.NavView
                 // Only attitude is read from this packet; the heading arguments are 0 and
                 // doHeading is false.
                 maWindow.UpdateAttitudeAndHeading(
-                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.FIELD_OEM_YAW),
-                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.FIELD_OEM_PITCH),
-                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.FIELD_OEM_ROLL),
+                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
+                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
                 0,
                     0,
                     true/*doAttitude*/, false/*doHeading*/);
@@ -636,9 +636,9 @@ namespace GARVEZA.NavView
                 // Only attitude is read from this packet; the heading arguments are 0 and
                 // doHeading is false.
                 maWindow.UpdateAttitudeAndHeading(
-                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_YAW),
-                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_PITCH),
-                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_ROLL),
+                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
+                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
                     0,
                     0,
                     true/*doAttitude*/, false/*doHeading*/);
@@ -650,9 +650,9 @@ namespace GARVEZA.NavView
                 // Only attitude is read from this packet; the heading arguments are 0 and
                 // doHeading is false.
                 maWindow.UpdateAttitudeAndHeading(
-                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_YAW),
-                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_PITCH),
-                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.FIELD_OEM_ROLL),
+                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
+                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
                     0,
                     0,
                     true/*doAttitude*/, false/*doHeading*/);
@@ -666,8 +666,8 @@ namespace GARVEZA.NavView
                         0,
                         0,
                         0,
-                        (double)((navDataPacket)packetQueues.ss0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_TRUE_HEADING),
-                        (double)((navDataPacket)packetQueues.ss0Packet).getFieldValue(dataFieldEnum.FIELD_OEM_MAG_HEADING),
+                        (double)((navDataPacket)packetQueues.ss0Packet).getFieldValue(dataFieldEnum.GARVEZA_X_MAG),
+                        (double)((navDataPacket)packetQueues.ss0Packet).getFieldValue(dataFieldEnum.GARVEZA_Y_MAG),
                         false/*doAttitude*/, true/*doHeading*/);
             }
         }
@@ -846,7 +846,7 @@ namespace GARVEZA.NavView
         {
             // The index is only checked while SS2 is the continuous type. An SS2 packet arriving
             // under another type changes nothing here.
-            if (navApp.unitInfo.contPacketType == garvezaPacketEnum.SENSOR_SS2)
+            if (navApp.unitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2)
             {
                 garvezaPacket_scaledSensor2 ss2Packet = pQueues.ss2Packet;
 

@@ -73,88 +73,88 @@ namespace GARVEZA.NavView
         {
             switch (packetType)
             {
-                case garvezaPacketEnum.garvezaPacketType_angle0:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE0:
                     angle0Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angle1:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE1:
                     angle1Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angle2:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE2:
                     angle2Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angle3:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE3:
                     angle3Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angle4:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE4:
                     angle4Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angle5:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE5:
                     angle5Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angle6:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE6:
                     angle6Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angle7:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLE7:
                     angle7Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_angleU:
+                case garvezaPacketEnum.GARVEZA_PACKET_ANGLEU:
                     angleUGraph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_nav0:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV0:
                     nav0Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_nav1:
+                case garvezaPacketEnum.GARVEZA_PACKET_NAV1:
                     nav1Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_ss0:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR0:
                     ss0Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_ss1:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1:
                     ss1Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_ss2:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR2:
                     ss2Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_ss3:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR3:
                     ss3Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_ssM:
+                case garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSORM:
                     ssmGraph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f0:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW0:
                     f0Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f1:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1:
                     f1Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f2:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW2:
                     f2Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f3:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW3:
                     f3Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f4:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4:
                     f4Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f5:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW5:
                     f5Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f6:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW6:
                     f6Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_f7:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW7:
                     f7Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_fM:
+                case garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAWM:
                     fmGraph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_kc:
+                case garvezaPacketEnum.GARVEZA_PACKET_KERNEL_CPU:
                     kcGraph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_b1:
+                case garvezaPacketEnum.GARVEZA_PACKET_B1:
                     b1Graph.restart();
                     break;
-                case garvezaPacketEnum.garvezaPacketType_b2:
+                case garvezaPacketEnum.GARVEZA_PACKET_B2:
                     b2Graph.restart();
                     break;
             }
@@ -310,7 +310,7 @@ namespace GARVEZA.NavView
         {
             // if autobaud process (ourselves launched) isn't  completed, we can't check baud because detect will cause 
             // true autobaud process to abort                       
-            if (navApp.autoBaudCmdResp.state != navViewApp.cmdRespState.done) return;
+            if (navApp.autoBaudCmdResp.state != navViewApp.cmdRespState.idle) return;
 
             // if setBaud, we can't detect (its possible we already are setBaud), because cause abort of true autobaud process
             // (this menu item should be disabled if desired baud == actual, however we still need to guard against this)
@@ -319,7 +319,7 @@ namespace GARVEZA.NavView
 
             // set user input and start 
             navApp.autoBaudCmdResp.userInput.autoBaudSource = navViewApp.autoBaudCmdResponse.autoBaudSourceEnum.eAutoBaudSource_portDialogDetect; 
-            // Reached only with setBaud false and the previous autobaud run done. The run is
+            // Reached only with setBaud false and no autobaud run in progress. The run is
             // marked as a port-dialog detect.
             navViewAutoBaudCmdRespStart(navApp.autoBaudCmdResp.userInput);
         }

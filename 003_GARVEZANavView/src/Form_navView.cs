@@ -16,6 +16,355 @@ namespace GARVEZA.NavView
     /// </summary>
     public partial class Form_navView : System.Windows.Forms.Form
     {
+        #region Designer fields
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.MainMenu mainMenu1;
+        private System.Windows.Forms.MenuItem menuItem_mainFile;
+        private System.Windows.Forms.MenuItem menuItem_logFile;
+        private System.Windows.Forms.MenuItem menuItem_startLogging;
+        private System.Windows.Forms.MenuItem menuItem_stopLogging;
+        private System.Windows.Forms.MenuItem menuItem_spacerFile1;
+        private System.Windows.Forms.MenuItem menuItem_playbackFile;
+        private System.Windows.Forms.MenuItem menuItem_spacerFile2;
+        private System.Windows.Forms.MenuItem menuItem_exit;
+        private System.Windows.Forms.MenuItem menuItem1_mainView;
+        private System.Windows.Forms.MenuItem menuItem_msgView;
+        private System.Windows.Forms.MenuItem menuItem_rawDataConsole;
+        private System.Windows.Forms.MenuItem menuItem_spacerView1;
+        private System.Windows.Forms.MenuItem menuItem_graphViews;
+        private System.Windows.Forms.MenuItem menuItem_spacerView2;
+        private System.Windows.Forms.MenuItem menuItem_horizon;
+        private System.Windows.Forms.MenuItem menuItem_compass;
+        private System.Windows.Forms.MenuItem menuItem_packetStatistics;
+        private System.Windows.Forms.MenuItem menuItem_dataStats;
+        private System.Windows.Forms.MenuItem menuItem_mainSetup;
+        private System.Windows.Forms.MenuItem menuItem_port;
+        private System.Windows.Forms.MenuItem menuItem_options;
+        private System.Windows.Forms.MenuItem menuItem_mainConfig;
+        private System.Windows.Forms.MenuItem menuItem_unitConfig;
+        private System.Windows.Forms.MenuItem mnuMagAlign;
+        private System.Windows.Forms.MenuItem menuItem_printConfig;
+        private System.Windows.Forms.MenuItem menuItem_upgradeFirmware;
+        private System.Windows.Forms.MenuItem menuItem_mainWindow;
+        private System.Windows.Forms.MenuItem menuItem_tileVert;
+        private System.Windows.Forms.MenuItem menuItem_tileHoriz;
+        private System.Windows.Forms.MenuItem menuItem_cascade;
+        private System.Windows.Forms.MenuItem menuItem_spacerWindow1;
+        private System.Windows.Forms.MenuItem menuItem_close;
+        private System.Windows.Forms.MenuItem menuItem_closeAll;
+        private System.Windows.Forms.MenuItem menuItem_mainFactory;
+        private System.Windows.Forms.MenuItem menuItem_readConfig;
+        private System.Windows.Forms.MenuItem menuItem_loadConfig;
+        private System.Windows.Forms.MenuItem menuItem_spacerFactory1;
+        private System.Windows.Forms.MenuItem menuItem_ManageFactoryCfgs;
+        private System.Windows.Forms.MenuItem menuItem_loadCalibration;
+        private System.Windows.Forms.MenuItem menuItem1;
+        private System.Windows.Forms.MenuItem menuItem_fields;
+        private System.Windows.Forms.MenuItem menuItem_eeprom;
+        private System.Windows.Forms.MenuItem menuItem_debug;
+        private System.Windows.Forms.MenuItem menuItem3;
+        private System.Windows.Forms.MenuItem menuItem_factoryUnitsCounts;
+        private System.Windows.Forms.MenuItem menuItem_factoryUnitsVolts;
+        private System.Windows.Forms.MenuItem menuItem_mainHelp;
+        private System.Windows.Forms.MenuItem menuItem_helpProtocol;
+        private System.Windows.Forms.MenuItem menuItem_helpAbout;
+        private System.Windows.Forms.StatusBar statusBar_main;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_port;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_baud;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_unitStatus;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_packetRate;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_serialNum;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_versionSt;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_connectedTime;
+        private System.Windows.Forms.StatusBarPanel statusBarPanel_playback;
+        private System.Windows.Forms.Timer guiUpdateTimer;
+        private System.Windows.Forms.Timer autoBaudTimer;
+        private System.Windows.Forms.ImageList imageList_forToolBarBtn;
+        private System.Windows.Forms.ToolStrip toolStrip_main;
+        private System.Windows.Forms.ToolStripButton toolStripButton_record;
+        private System.Windows.Forms.ToolStripButton toolStripButton_stopRecord;
+        private System.Windows.Forms.ToolStripButton toolStripButton_logFile;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel_logFileName;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel_mode;
+        private System.Windows.Forms.ToolStripComboBox toolStripComboBox_mode;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton toolStripButton_playOrPauseLive;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel_playbackFileName;
+        private System.Windows.Forms.ToolStripComboBox toolStripComboBox_LogSection;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripMenuItem liveMenuSelection;
+        private System.Windows.Forms.ToolStripMenuItem playbackMenuSelection;
+        private System.Windows.Forms.ToolStrip toolStrip_player;
+        private System.Windows.Forms.ToolStripButton toolStripButton_playbackFile;
+        private System.Windows.Forms.ToolStripButton toolStripButton_playOrPause;
+        private System.Windows.Forms.ToolStripButton toolStripButton_stop;
+        private System.Windows.Forms.ToolStripButton toolStripButton_fastForward;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel_ffSpeed;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
+        private GARVEZA.NavView.ToolStripTrackBar toolStripTrackBar_playback;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel_sliderValue;
+
+        #endregion
+
+        #region Application objects, windows and dialogs
+
+        // application, communication and packet data
+        private navViewApp navApp;
+        private navViewData navData;
+
+        // windows and dialogs
+        private messageViewForm msgView;
+        private LogDialog logDialog;
+        private playback playData;
+        private playbackDialog playDialog;
+        private packetStatsForm packetStatsView;
+        private unitConfigForm unitConfigDialog;
+        private eepromSettingsForm eepromDialog;
+        private advancedFieldsForm advancedFieldsWindow;
+        private FactoryReadForm readConfigWindow;
+        private FactoryLoadForm loadConfigWindow;
+        private FactoryLoadBasicForm loadFactoryCfgBasicWindow;
+        private CalibrationSynthesisForm loadCaliWindow;
+        private MagAlignFrm magAlignWindow;
+        private ComPortSettingsFrm comPortForm;
+        private IMU_View.FWUpgrade fwUpgrade;
+        private navViewAbout aboutDialog;
+        private defaultGraphForm defaultGraphWindow;
+        private graphNoPacketCtl noPacketGraph;
+        private dataStatsForm dataStatsWindow;
+        private DebugCtl debugWindow;
+
+        // one graph view per continuous packet type
+        private graphicsView angle0Graph;
+        private graphicsView angle1Graph;
+        private graphicsView angle2Graph;
+        private graphicsView angle3Graph;
+        private graphicsView angle4Graph;
+        private graphicsView angle5Graph;
+        private graphicsView angle6Graph;
+        private graphicsView angle7Graph;
+        private graphicsView angleUGraph;
+        private graphicsView nav0Graph;
+        private graphicsView nav1Graph;
+        private graphicsView ss0Graph;
+        private graphicsView ss1Graph;
+        private graphicsView ss2Graph;
+        private graphicsView ss3Graph;
+        private graphicsView ssmGraph;
+        private graphicsView f0Graph;
+        private graphicsView f1Graph;
+        private graphicsView f2Graph;
+        private graphicsView f3Graph;
+        private graphicsView f4Graph;
+        private graphicsView f5Graph;
+        private graphicsView f6Graph;
+        private graphicsView f7Graph;
+        private graphicsView fmGraph;
+        private graphicsView kcGraph;
+        private graphicsView b1Graph;
+        private graphicsView b2Graph;
+
+        // auto-baud worker
+        private Thread autobaudThread;
+
+        // log and playback file names, and the play/pause states
+        private string logFileName = "";
+        private string playbackPathName = "";
+        private string playbackFileName = "";
+        private bool playbackButtonIsPaused = true;
+        private bool liveIsPaused = false;
+
+        // span of the packets handled in one GUI update
+        private DateTime updateNewPacketsTimeOld = DateTime.Now;
+        private DateTime updateNewPacketsTimeNew = DateTime.Now;
+
+        #endregion
+
+        /// <summary>
+        /// Builds the window, then the application objects, the windows and dialogs, and joins
+        /// them to the command/response starters of this form.
+        /// </summary>
+        public Form_navView()
+        {
+            //
+            // Required for Windows Form Designer support
+            //
+            InitializeComponent();
+
+            // application objects
+            navApp = new navViewApp();
+            navData = new navViewData();
+
+            // receive path: good packets and CRC failures from the serial channel
+            navApp.navComm.rxChan.rxHandler = navViewHandleRxPacket;
+            navApp.navComm.rxChan.crcFailHandler = navViewHandleCrcFail;
+
+            // transmit path: every sent packet is queued for the views
+            navApp.addTxPacketToQueue = navData.AddTxPacket;
+            navApp.debugFieldsHandler = navViewFieldsCmdRespStart;
+
+            // message view
+            msgView = new messageViewForm();
+            msgView.PingControl.pingCmdRespHandler = navViewPingCmdRespStart;
+            msgView.EchoControl.echoCmdRespHandler = navViewEchoCmdRespStart;
+            msgView.GetPacketControl.getPacketCmdRespHandler = navViewGetPacketCmdRespStart;
+            msgView.FieldControl.fieldsCmdRespHandler = navViewFieldsCmdRespStart;
+            msgView.ResetControl.resetCmdRespHandler = navViewResetCmdRespStart;
+
+            // log and playback
+            logDialog = new LogDialog();
+            logDialog.logStopFcn = navViewStopLog;
+            playData = new playback();
+            playData.playbackHandleNewPacketsFcn = navViewHandlePlaybackPackets;
+            playData.playbackStartFcn = navViewPlaybackStartGUI;
+            playData.playbackStopFcn = navViewPlaybackStopGUI;
+            playDialog = new playbackDialog();
+
+            // statistics
+            packetStatsView = new packetStatsForm();
+            dataStatsWindow = new dataStatsForm();
+
+            // unit configuration, EEPROM and advanced field settings
+            unitConfigDialog = new unitConfigForm();
+            unitConfigDialog.fieldsCmdRespHandler = navViewFieldsCmdRespStart;
+            eepromDialog = new eepromSettingsForm();
+            eepromDialog.eepromCmdRespHandler = navViewEepromCmdRespStart;
+            eepromDialog.eepromClearCmdRespHandler = navViewEepromClearCmdRespStart;
+            eepromDialog.eepromLockOrUnlockCmdRespHandler = navViewEepromLockOrUnlockCmdRespStart;
+            advancedFieldsWindow = new advancedFieldsForm();
+            advancedFieldsWindow.fieldsCmdRespHandler = navViewFieldsCmdRespStart;
+
+            // factory read, load and calibration
+            readConfigWindow = new FactoryReadForm();
+            readConfigWindow.readFacortyCfgCmdRespHandler = navViewReadFactoryCmdRespStart;
+            loadConfigWindow = new FactoryLoadForm();
+            loadConfigWindow.loadFactoryCmdRespHandler = navViewLoadFactoryCmdRespStart;
+            loadFactoryCfgBasicWindow = new FactoryLoadBasicForm(navApp.unitInfo);
+            loadFactoryCfgBasicWindow.loadBasicFactoryCmdRespHandler = navViewLoadFactoryCmdRespStart;
+            loadFactoryCfgBasicWindow.readFactoryCfgByProductInfo = navViewReadFactoryCmdRespStart;
+            loadFactoryCfgBasicWindow.btnAdvancedClicked += menuItem_ManageFactoryCfgs_Click;
+            loadCaliWindow = new CalibrationSynthesisForm();
+            loadCaliWindow.btnLoadClicked_Handler = navViewLoadCaliTableCmdRespStart;
+            loadCaliWindow.btnAutoBiasClicked_Handler = navViewAutoBiasCmdRespStart;
+
+            // mag alignment
+            magAlignWindow = new MagAlignFrm();
+            magAlignWindow.ReadMagAlignCmdRespHandler = navViewFieldsCmdRespStart;
+            magAlignWindow.RequestMagAlignCmdRespHandler = CalibrationCmdRespStart;
+            magAlignWindow.CancelMagAlignHandler = MagAlignCmdRespCancel;
+
+            // serial port settings
+            comPortForm = new ComPortSettingsFrm(navApp.baudSelection);
+            comPortForm.portApplyNewManualValues = navViewHandleManualPortSettings;
+            comPortForm.portApplyNewAutoValues = navViewHandleAutoPortSettings;
+            comPortForm.detectUnitBaud = navViewDetectUnitBaud;
+            comPortForm.manualConnect = navViewHandleManualConnectDisconnect;
+
+            // firmware upgrade
+            fwUpgrade = new IMU_View.FWUpgrade();
+            fwUpgrade.jumpIapCmdHandler = navViewJumpIapCmdRespStart;
+            fwUpgrade.jumpAppCmdHandler = navViewJumpAppCmdRespStart;
+            fwUpgrade.writeAppCmdHandler = navViewWriteAppCmdRespStart;
+            fwUpgrade.readAppCmdHandler = navViewReadAppCmdRespStart;
+            fwUpgrade.jumpBLCmdHandler = navViewJumpBLCmdRespStart;
+
+            // debug terminal
+            debugWindow = new DebugCtl();
+            debugWindow.sendDebugMsgHandler = navApp.sendGeneric;
+
+            aboutDialog = new navViewAbout();
+
+            // default graph window and its placeholder for packets that have no graph
+            defaultGraphWindow = new defaultGraphForm();
+            noPacketGraph = new graphNoPacketCtl();
+            noPacketGraph.Dock = DockStyle.Fill;
+
+            // graph views
+            angle0Graph = new graphicsView();
+            angle0Graph.setAngle0GraphInfo();
+            angle1Graph = new graphicsView();
+            angle1Graph.setAngle1GraphInfo();
+            angle2Graph = new graphicsView();
+            angle2Graph.setAngle2GraphInfo();
+            angle3Graph = new graphicsView();
+            angle3Graph.setAngle3GraphInfo();
+            angle4Graph = new graphicsView();
+            angle4Graph.setAngle4GraphInfo();
+            angle5Graph = new graphicsView();
+            angle5Graph.setAngle5GraphInfo();
+            angle6Graph = new graphicsView();
+            angle6Graph.setAngle6GraphInfo();
+            angle7Graph = new graphicsView();
+            angle7Graph.setAngle7GraphInfo();
+            angleUGraph = new graphicsView();
+            angleUGraph.setAngleUGraphInfo();
+            nav0Graph = new graphicsView();
+            nav0Graph.setNav0GraphInfo();
+            nav1Graph = new graphicsView();
+            nav1Graph.setNav1GraphInfo();
+            ss0Graph = new graphicsView();
+            ss0Graph.setSs0GraphInfo();
+            ss1Graph = new graphicsView();
+            ss1Graph.setSs1GraphInfo();
+            ss2Graph = new graphicsView();
+            ss2Graph.setSs2GraphInfo();
+            ss3Graph = new graphicsView();
+            ss3Graph.setSs3GraphInfo();
+            ssmGraph = new graphicsView(9);
+            ssmGraph.setSsmGraphInfo();
+            f0Graph = new graphicsView();
+            f0Graph.setF0GraphInfo();
+            f1Graph = new graphicsView();
+            f1Graph.setF1GraphInfo();
+            f2Graph = new graphicsView();
+            f2Graph.setF2GraphInfo();
+            f3Graph = new graphicsView();
+            f3Graph.setF3GraphInfo();
+            f4Graph = new graphicsView();
+            f4Graph.setF4GraphInfo();
+            f5Graph = new graphicsView();
+            f5Graph.setF5GraphInfo();
+            f6Graph = new graphicsView();
+            f6Graph.setF6GraphInfo();
+            f7Graph = new graphicsView();
+            f7Graph.setF7GraphInfo();
+            fmGraph = new graphicsView(9);
+            fmGraph.setFMGraphInfo();
+            kcGraph = new graphicsView();
+            kcGraph.setKCGraphInfo();
+            b1Graph = new graphicsView();
+            b1Graph.setB1GraphInfo();
+            b2Graph = new graphicsView();
+            b2Graph.setB2GraphInfo();
+
+            // toolbar images (play = 2, pause = 3, open = 5)
+            toolStrip_main.ImageList = imageList_forToolBarBtn;
+            toolStrip_player.ImageList = imageList_forToolBarBtn;
+            toolStripButton_record.ImageIndex = 0;
+            toolStripButton_stopRecord.ImageIndex = 1;
+            toolStripButton_logFile.ImageIndex = 5;
+            toolStripButton_playbackFile.ImageIndex = 5;
+            toolStripButton_stop.ImageIndex = 1;
+            toolStripButton_fastForward.ImageIndex = 4;
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose( bool disposing )
+        {
+            if( disposing )
+            {
+                if (components != null) 
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose( disposing );
+        }
+
         #region InitializeComponent stuff
 
         /// <summary>

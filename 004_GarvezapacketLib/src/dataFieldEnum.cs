@@ -236,6 +236,14 @@ namespace Garveza.packetLib
         GARVEZA_Y_RATE_S2,
         GARVEZA_Z_RATE_S2,   
         GARVEZA_TEMP_S2,//2
-        GARVEZA_MASTER_STATUS//2
+        GARVEZA_MASTER_STATUS,//2
+        GARVEZA_FACTORY_BIAS_1,
+        GARVEZA_FACTORY_BIAS_2,
+        GARVEZA_FACTORY_BIAS_3,
+        GARVEZA_NAV_BIAS_1,
+        GARVEZA_NAV_BIAS_2,
+        GARVEZA_NAV_BIAS_3,
+        GARVEZA_AXIS_X,
+        GARVEZA_AXIS_Y
     }
 }
