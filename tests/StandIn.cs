@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
@@ -48,6 +51,22 @@ namespace Tests
             foreach (Process p in new[] { unit, socat })
                 try { p.Kill(); p.WaitForExit(2000); } catch { }
             try { Directory.Delete(dir, true); } catch { }
+        }
+    }
+
+    // Test helper: reads a private field or calls a private method of the program's classes.
+    public static class Priv
+    {
+        const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, all).GetValue(o);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, all, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
         }
     }
 }
