@@ -77,5 +77,52 @@ namespace Tests
                 File.Delete(path);
             }
         }
+        [Fact]
+        public void CalibrationLoadBuildsTablesFromBiasAndScaleFactors()
+        {
+            using (Form_navView form = new Form_navView())
+            {
+                CalibrationSynthesisForm cali = Priv.Get<CalibrationSynthesisForm>(form, "loadCaliWindow");
+                productConfigFields cfg = new productConfigFields();
+                cfg.architecture = productConfigFields.architectureEnum.DMU380;
+                cfg.hasMags = true;
+                cali.updateProductCfgField(true, cfg);
+
+                // bias (V) / SF: accel V/g, rate V/deg/s, mag V/Gauss, pressure V/kPa; out-of-range entries are bounded.
+                double[] bias = { 2.5, 2.4, 2.3, 1.5, 1.6, 1.7, 2.0, 2.1, 2.2, 0.5, 0.25 };
+                double[] sf = { 0.5, 0.6, -0.7, 0.01, 0.02, 0.9, 1.5, -2.0, 3.0, 0.25, 0.125 };
+                LoadCali_CaliSynthesisCtl ctl = Priv.Get<LoadCali_CaliSynthesisCtl>(cali, "myCaliDataSynthesis");
+                ctl.updateGUI(bias, sf);
+                Assert.True(ctl.checkAllBiasAndSF());
+                Priv.Call(cali, "btnLoad_Click", cali, EventArgs.Empty);
+
+                navViewApp.loadCaliDataUserInput input = Priv.Get<navViewApp>(form, "navApp").loadCaliDataCmdResp.userInput;
+                Assert.Equal(loadCaliDataTrigger.btnLoadOnCaliSynthesisForm, input.cmdSource);
+                calTableInfo t = input.myCalTable;
+                calTableInfo.TempTableElementsStruct temp;
+                calTableInfo.InetialTableElementsStruct inert;
+
+                t.convertTempTableAData(0, out temp);                 // accel X bias, flat over temperature
+                Assert.Equal(2.5, temp.sensorBiasVolts[0], 2);
+                Assert.Equal(2.5, temp.sensorBiasVolts[1], 2);
+                t.convertInertialTableAData(6, out inert);            // accel X: +-SF against +-1 g
+                Assert.Equal(new[] { -0.5, 0.5 }, Array.ConvertAll(inert.sensorVolts, v => Math.Round(v, 2)));
+                Assert.Equal(new float[] { -1, 1 }, inert.sensorEngVaule);
+                t.convertInertialTableAData(8, out inert);            // negative SF: ascending volts, units flipped
+                Assert.Equal(new[] { -0.7, 0.7 }, Array.ConvertAll(inert.sensorVolts, v => Math.Round(v, 2)));
+                Assert.Equal(new float[] { 1, -1 }, inert.sensorEngVaule);
+                t.convertTempTableAData(3, out temp);                 // rate X bias
+                Assert.Equal(1.5, temp.sensorBiasVolts[0], 2);
+                t.convertInertialTableAData(9, out inert);            // rate X SF in V/rad/s
+                Assert.Equal(0.01 * 180 / Math.PI, inert.sensorVolts[1], 2);
+                t.convertInertialTableAData(12, out inert);           // mag X: +-SF shifted by the bias
+                Assert.Equal(new[] { 0.5, 3.5 }, Array.ConvertAll(inert.sensorVolts, v => Math.Round(v, 2)));
+                t.convertInertialTableBData(5, out inert);            // static pressure
+                Assert.Equal(new[] { -0.25, 0.25 }, Array.ConvertAll(inert.sensorVolts, v => Math.Round(v, 2)));
+
+                Assert.Equal(misalign.misalignNumWords, input.myMisalign.misalignRawData.Length);
+                Assert.All(input.myMisalign.misalignFloatData, v => Assert.Equal(0f, v));
+            }
+        }
     }
 }
