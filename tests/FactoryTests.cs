@@ -124,5 +124,53 @@ namespace Tests
                 Assert.All(input.myMisalign.misalignFloatData, v => Assert.Equal(0f, v));
             }
         }
+        [Fact]
+        public void EepromReadReplyFillsGrid()
+        {
+            using (StandIn unit = new StandIn("--serial 1234567"))
+            using (Form_navView form = new Form_navView())
+            {
+                form.navViewSerialConnectAndUpdateStatus(unit.AppPort);
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                eepromSettingsForm ee = Priv.Get<eepromSettingsForm>(form, "eepromDialog");
+                Priv.Get<NumericUpDown>(ee, "numericStartAddr").Value = 256;     // serial number words
+                Priv.Get<NumericUpDown>(ee, "numericNumWords").Value = 2;
+                Priv.Call(ee, "btnRead_Click", ee, EventArgs.Empty);
+                for (int i = 0; i < 50 && app.eepromCmdResp.state != navViewApp.cmdRespState.done; i++)
+                    System.Threading.Thread.Sleep(100);
+                Priv.Call(form, "navViewCheckCmdRespDone");
+
+                DataGridView grid = Priv.Get<DataGridView>(ee, "dataGridViewEeprom");
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("100", grid.Rows[0].Cells[0].Value);
+                Assert.Equal("D687", grid.Rows[0].Cells[1].Value);     // 1234567 = 0x0012D687
+                Assert.Equal("0012", grid.Rows[1].Cells[1].Value);
+                Assert.Equal("Read Success", Priv.Get<TextBox>(ee, "txtStatus").Text);
+                Assert.Equal(navViewApp.cmdRespState.idle, app.eepromCmdResp.state);
+            }
+        }
+
+        [Fact]
+        public void BitEditorsGiveCheckedBits()
+        {
+            using (Form_navView form = new Form_navView())
+            {
+                LoadFactory_BitCfgCtl bits = Priv.Get<LoadFactory_BitCfgCtl>(Priv.Get<FactoryLoadForm>(form, "loadConfigWindow"), "bitCfg");
+                ushort[] sent = null;
+                bits.enableStatusChangedTrigger += (s, v) => sent = v;
+
+                // Words shown by the program come back unchanged and raise no change event.
+                bits.updateGUIs(new ushort[] { 0x0003, 0x8000, 0x0000, 0x0100 });
+                Assert.Equal(new ushort[] { 0x0003, 0x8000, 0x0000, 0x0100 }, bits.getUIData());
+                Assert.Null(sent);
+
+                // A user tick sends all four words.
+                Priv.Get<CheckBox>(Priv.Get<BITDataControl>(bits, "bitDataCtlSensor"), "checkBox_bit4").Checked = true;
+                Assert.Equal(new ushort[] { 0x0003, 0x8000, 0x0010, 0x0100 }, sent);
+
+                bits.clearGUI();
+                Assert.Equal(new ushort[4], bits.getUIData());
+            }
+        }
     }
 }
