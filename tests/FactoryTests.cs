@@ -133,18 +133,20 @@ namespace Tests
                 form.navViewSerialConnectAndUpdateStatus(unit.AppPort);
                 navViewApp app = Priv.Get<navViewApp>(form, "navApp");
                 eepromSettingsForm ee = Priv.Get<eepromSettingsForm>(form, "eepromDialog");
-                Priv.Get<NumericUpDown>(ee, "numericStartAddr").Value = 256;     // serial number words
-                Priv.Get<NumericUpDown>(ee, "numericNumWords").Value = 2;
+                Priv.Get<NumericUpDown>(ee, "numericStartAddr").Value = 200;     // 126 + 4 words: two replies
+                Priv.Get<NumericUpDown>(ee, "numericNumWords").Value = 130;
                 Priv.Call(ee, "btnRead_Click", ee, EventArgs.Empty);
                 for (int i = 0; i < 50 && app.eepromCmdResp.state != navViewApp.cmdRespState.done; i++)
                     System.Threading.Thread.Sleep(100);
                 Priv.Call(form, "navViewCheckCmdRespDone");
 
                 DataGridView grid = Priv.Get<DataGridView>(ee, "dataGridViewEeprom");
-                Assert.Equal(2, grid.Rows.Count);
-                Assert.Equal("100", grid.Rows[0].Cells[0].Value);
-                Assert.Equal("D687", grid.Rows[0].Cells[1].Value);     // 1234567 = 0x0012D687
-                Assert.Equal("0012", grid.Rows[1].Cells[1].Value);
+                Assert.Equal(130, grid.Rows.Count);
+                Assert.Equal("100", grid.Rows[56].Cells[0].Value);
+                Assert.Equal("D687", grid.Rows[56].Cells[1].Value);     // serial 1234567 = 0x0012D687 at 256
+                Assert.Equal("0012", grid.Rows[57].Cells[1].Value);
+                Assert.Equal("149", grid.Rows[129].Cells[0].Value);     // table A indexes (2 x i) at 322..
+                Assert.Equal("000E", grid.Rows[129].Cells[1].Value);
                 Assert.Equal("Read Success", Priv.Get<TextBox>(ee, "txtStatus").Text);
                 Assert.Equal(navViewApp.cmdRespState.idle, app.eepromCmdResp.state);
             }
