@@ -400,8 +400,6 @@ namespace GARVEZA.NavView
         {
             navApp.unitInfo.connected = true;
             navApp.unitInfo.unitConnectTime = System.DateTime.Now;
-            // the packet rate is shown again on the next update
-            navApp.unitInfo.packetRateChanged = true;
 
             this.statusBarPanel_unitStatus.Text = "Connected";
             this.statusBarPanel_serialNum.Text = "SN: " + navApp.unitInfo.serialNum.ToString();

@@ -323,7 +323,6 @@ namespace GARVEZA.NavView
                 baudRate = baud;
                 versionString = version;
                 serialNum = serialN;
-                packetRatePeriod = packetPeriod;
                 if (contPacketType != packetType)
                 {
                     if (navDataPacket.garvezaPacketEnumIsNavDataPacket(packetType) || packetType == garvezaPacketEnum.GARVEZA_PACKET_ID || packetType == garvezaPacketEnum.GARVEZA_PACKET_VERSION || packetType == garvezaPacketEnum.GARVEZA_PACKET_VERSION_ALL
