@@ -1,0 +1,93 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Garveza.packetLib;
+using GARVEZA.NavView;
+using GARVEZA.NavView.messageViewUserControls;
+using navView.dataPacketUserControls;
+using Xunit;
+
+namespace Tests
+{
+    // The message view and the raw data console as Form_navView creates, wires and feeds them.
+    public class MessageViewTests
+    {
+        static navPacket frame(garvezaPacketEnum id, byte[] payload)
+        {
+            navPacket p = new navPacket();
+            p.id = (int)id;
+            p.dataBytes = payload.Length;
+            p.setData(payload, payload.Length);
+            return p;
+        }
+
+        // The receive path: the serial channel's handler, then the GUI tick's batch processing.
+        static void receive(Form_navView form, navPacket p)
+        {
+            form.navViewHandleRxPacket(p);
+            form.navViewProcessNewPackets(TimeSpan.Zero, DateTime.Now, DateTime.Now);
+        }
+
+        static messageViewForm openMsgView(Form_navView form)
+        {
+            Priv.Get<MenuItem>(form, "menuItem_msgView").PerformClick();
+            return Priv.Get<messageViewForm>(form, "msgView");
+        }
+
+        static void select(messageViewForm view, string nodeText)
+        {
+            TreeView tree = Priv.Get<TreeView>(view, "tvwSelector");
+            tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(r => r.Nodes.Cast<TreeNode>()).First(n => n.Text == nodeText);
+        }
+
+        static string rawText(object ctl)
+        {
+            return Priv.Get<TextBox>(Priv.Get<rawDataCtl>(ctl, "rawDataCtl1"), "textBox_raw").Text;
+        }
+
+        static string hex(navPacket p)
+        {
+            return hexInput.byteArrayToPacketSpacedString(p.buildPacket());
+        }
+
+        [Fact]
+        public void ReceivedAngle1ShowsInMessageViewAndRawConsole()
+        {
+            byte[] payload = new byte[garvezaPacket_angle1.expectedDataBytes];
+            payload[0] = 0x20;                      // roll 8192 = 45 deg
+            payload[16] = 0x0C; payload[17] = 0xCD; // z accel 3277 = 1.0001 g
+            payload[31] = 0x05;                     // BIT word: bits 0 and 2
+            navPacket a1 = frame(garvezaPacketEnum.GARVEZA_PACKET_ANGLE1, payload);
+
+            using (Form_navView form = new Form_navView())
+            {
+                messageViewForm view = Priv.Get<messageViewForm>(form, "msgView");
+                Angle1PacketCtl panel = view.a1EngData;
+                TextBox roll = Priv.Get<angleMagDataControl>(panel, "angleMagDataControl1").textBox_roll;
+
+                // A hidden message view is not updated.
+                receive(form, a1);
+                Assert.Equal("", roll.Text);
+
+                view = openMsgView(form);
+                Assert.True(view.Visible);
+                select(view, "ANGLE1");
+                Assert.Same(view.angle1Control, Priv.Get<Panel>(view, "PluginPanel").Controls[0]);
+                Priv.Get<MenuItem>(form, "menuItem_rawDataConsole").PerformClick();
+                rawDataConsoleForm console = form.MdiChildren.OfType<rawDataConsoleForm>().Single();
+
+                receive(form, a1);
+                Assert.Equal("45.000", roll.Text);
+                Assert.Equal("1.0001", Priv.Get<accelDataControl>(panel, "accelDataControl1").textBox_z.Text);
+                BITDataControl bits = Priv.Get<BITDataControl>(panel, "bitDataControl1");
+                Label[] lights = Priv.Get<Label[]>(bits, "lights");
+                Assert.Equal(new[] { Color.Red, Color.DarkGray, Color.Red, Color.DarkGray },
+                    lights.Take(4).Select(l => l.BackColor).ToArray());
+                Assert.Contains("Rx  " + hex(a1), rawText(view.angle1Control));
+                Assert.Contains("Rx  " + hex(a1), rawText(console));
+            }
+        }
+    }
+}
