@@ -89,5 +89,36 @@ namespace Tests
                 Assert.Contains("Rx  " + hex(a1), rawText(console));
             }
         }
+
+        [Fact]
+        public void FactoryPanelShowsCountsOrVoltsAsChosen()
+        {
+            byte[] payload = new byte[garvezaPacket_factoryRaw1.expectedDataBytes];
+            payload[1] = 0x40;                      // x accel 4194304 counts = 2.5 V
+            navPacket f1 = frame(garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW1, payload);
+
+            using (Form_navView form = new Form_navView())
+            {
+                messageViewForm view = openMsgView(form);
+                genericDataControlXYZ accel = Priv.Get<genericDataControlXYZ>(view.f1EngData, "accelCounts");
+                TextBox x = Priv.Get<TextBox>(accel, "textBox_1");
+                Label unit = Priv.Get<Label>(accel, "label_units1");
+
+                // The Factory Units menu's choice, as the form applies it.
+                Priv.Call(form, "navViewUpdateFactoryUnits", false);
+                receive(form, f1);
+                Assert.Equal(new[] { "4194304", "Counts" }, new[] { x.Text, unit.Text });
+
+                // Switching converts the values already shown; the next packet comes in volts too.
+                Priv.Call(form, "navViewUpdateFactoryUnits", true);
+                Assert.Equal(new[] { "2.500000", "Volts" }, new[] { x.Text, unit.Text });
+                x.Text = "";
+                receive(form, f1);
+                Assert.Equal("2.500000", x.Text);
+
+                Priv.Call(form, "navViewUpdateFactoryUnits", false);
+                Assert.Equal(new[] { "4194304", "Counts" }, new[] { x.Text, unit.Text });
+            }
+        }
     }
 }
