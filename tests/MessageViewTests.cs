@@ -30,6 +30,18 @@ namespace Tests
             form.navViewProcessNewPackets(TimeSpan.Zero, DateTime.Now, DateTime.Now);
         }
 
+        // What the form learns from a connected unit: its product configuration and streaming type.
+        static navViewApp unitStreams(Form_navView form, garvezaPacketEnum type)
+        {
+            navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+            app.unitInfo.prodConfig.setProductConfigWord(0x0005);
+            app.unitInfo.prodConfigChanged = true;
+            app.unitInfo.contPacketType = type;
+            app.unitInfo.contPacketTypeChanged = true;
+            app.unitInfo.connected = true;
+            return app;
+        }
+
         static messageViewForm openMsgView(Form_navView form)
         {
             Priv.Get<MenuItem>(form, "menuItem_msgView").PerformClick();
@@ -68,6 +80,7 @@ namespace Tests
                 TextBox roll = Priv.Get<angleMagDataControl>(panel, "angleMagDataControl1").textBox_roll;
 
                 // A hidden message view is not updated.
+                unitStreams(form, garvezaPacketEnum.GARVEZA_PACKET_ANGLE1);
                 receive(form, a1);
                 Assert.Equal("", roll.Text);
 
@@ -87,6 +100,12 @@ namespace Tests
                     lights.Take(4).Select(l => l.BackColor).ToArray());
                 Assert.Contains("Rx  " + hex(a1), rawText(view.angle1Control));
                 Assert.Contains("Rx  " + hex(a1), rawText(console));
+
+                // The tree, rebuilt from the unit's packet types, marks the streaming one.
+                TreeNodeCollection types = Priv.Get<TreeView>(view, "tvwSelector").Nodes[0].Nodes;
+                Assert.Equal(new[] { "ANGLE1" }, types.Cast<TreeNode>().Where(n => n.BackColor == Color.LightGreen).Select(n => n.Text).ToArray());
+                Assert.Contains("FACTORY_RAWM", types.Cast<TreeNode>().Select(n => n.Text));
+                Assert.DoesNotContain("ANGLE3", types.Cast<TreeNode>().Select(n => n.Text));
             }
         }
 
@@ -118,6 +137,58 @@ namespace Tests
 
                 Priv.Call(form, "navViewUpdateFactoryUnits", false);
                 Assert.Equal(new[] { "4194304", "Counts" }, new[] { x.Text, unit.Text });
+            }
+        }
+
+        // Waits for the command thread the form started, then runs the tick's completion step.
+        static void finish(Form_navView form, Func<navViewApp, navViewApp.cmdResponse> resp)
+        {
+            navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+            for (int i = 0; i < 60 && resp(app).state != navViewApp.cmdRespState.done; i++)
+                Thread.Sleep(50);
+            form.navViewCheckCmdRespDone();
+        }
+
+        [Fact]
+        public void CommandPanelButtonsSendTheUsersInputThroughTheForm()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = unitStreams(form, garvezaPacketEnum.GARVEZA_PACKET_ANGLE1);
+                form.navViewProcessNewPackets(TimeSpan.Zero, DateTime.Now, DateTime.Now);
+                app.navComm.navViewCommSerialConnect(unit.AppPort, 57600);
+                messageViewForm view = openMsgView(form);
+
+                select(view, "Ping");
+                Priv.Get<Button>(view.PingControl, "btnPing").PerformClick();
+                finish(form, a => a.pingCmdResp);
+                Assert.Equal("Success", Priv.Get<TextBox>(view.PingControl, "txtPing").Text);
+
+                select(view, "Echo");
+                Priv.Get<TextBox>(view.EchoControl, "txtEchoSend").Text = "A55A01";
+                Priv.Get<Button>(view.EchoControl, "btnEcho").PerformClick();
+                Assert.Equal(new byte[] { 0xA5, 0x5A, 0x01 }, app.echoCmdResp.userInput.echoData);
+                finish(form, a => a.echoCmdResp);
+                Assert.Equal("a55a01", Priv.Get<TextBox>(view.EchoControl, "txtEchoResponse").Text);
+
+                select(view, "Get Packet");
+                ComboBox types = Priv.Get<ComboBox>(view.GetPacketControl, "comboBox_packetType");
+                types.SelectedItem = "ANGLE1";
+                Priv.Get<Button>(view.GetPacketControl, "btnGetPacket").PerformClick();
+                Assert.Equal(garvezaPacketEnum.GARVEZA_PACKET_ANGLE1, app.getPacketCmdResp.userInput.getPacketType);
+                finish(form, a => a.getPacketCmdResp);
+                Assert.Matches(@"^-?\d+\.\d{3}$", Priv.Get<angleMagDataControl>(view.GetPacketControl.angle1Control, "angleMagDataControl1").textBox_roll.Text);
+
+                select(view, "Get/Set Fields");
+                Priv.Get<CheckBox>(view.FieldControl, "chkUse1").Checked = true;
+                Priv.Get<ComboBox>(view.FieldControl, "cmbField1").SelectedItem = "Baud rate";
+                Priv.Get<Button>(view.FieldControl, "btnGet").PerformClick();
+                Assert.Equal(1, app.fieldsCmdResp.userInput.numFieldsUsed);
+                Assert.Equal(garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS, app.fieldsCmdResp.userInput.cmdPacketType);
+                Assert.Equal(configFieldsEnum.baudRate, app.fieldsCmdResp.userInput.fields[0].type);
+                finish(form, a => a.fieldsCmdResp);
+                Assert.Equal(new[] { "57600 baud", "Success" }, new[] { Priv.Get<TextBox>(view.FieldControl, "txtRead1").Text, Priv.Get<TextBox>(view.FieldControl, "txtStatus").Text });
             }
         }
     }
