@@ -599,9 +599,9 @@ namespace GARVEZA.NavView
             if (packetQueues.a0Packet != null)
             {
                 maWindow.UpdateAttitudeAndHeading(
-                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
-                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
                 (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
+                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
                 (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_X_MAG),
                 (double)((navDataPacket)packetQueues.a0Packet).getFieldValue(dataFieldEnum.GARVEZA_Y_MAG),
                 true/*doAttitude*/, true/*doHeading*/);
@@ -610,9 +610,9 @@ namespace GARVEZA.NavView
             if (packetQueues.a1Packet != null)
             {
                 maWindow.UpdateAttitudeAndHeading(
-                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
+                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
                 (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
-                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_X_ANG_RATE),
+                (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
                 (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_X_MAG),
                 (double)((navDataPacket)packetQueues.a1Packet).getFieldValue(dataFieldEnum.GARVEZA_Y_MAG),
                 true/*doAttitude*/, true/*doHeading*/);
@@ -623,9 +623,9 @@ namespace GARVEZA.NavView
                 // Only attitude is read from this packet; the heading arguments are 0 and
                 // doHeading is false.
                 maWindow.UpdateAttitudeAndHeading(
-                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
-                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
                     (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
+                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                    (double)((navDataPacket)packetQueues.a2Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
                 0,
                     0,
                     true/*doAttitude*/, false/*doHeading*/);
@@ -636,9 +636,9 @@ namespace GARVEZA.NavView
                 // Only attitude is read from this packet; the heading arguments are 0 and
                 // doHeading is false.
                 maWindow.UpdateAttitudeAndHeading(
-                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
-                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
                     (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
+                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                    (double)((navDataPacket)packetQueues.nav0Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
                     0,
                     0,
                     true/*doAttitude*/, false/*doHeading*/);
@@ -650,9 +650,9 @@ namespace GARVEZA.NavView
                 // Only attitude is read from this packet; the heading arguments are 0 and
                 // doHeading is false.
                 maWindow.UpdateAttitudeAndHeading(
-                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
-                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
                     (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_ROLL),
+                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_PITCH),
+                    (double)((navDataPacket)packetQueues.nav1Packet).getFieldValue(dataFieldEnum.GARVEZA_YAW),
                     0,
                     0,
                     true/*doAttitude*/, false/*doHeading*/);

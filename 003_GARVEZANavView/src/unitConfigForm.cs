@@ -114,6 +114,7 @@ namespace GARVEZA.NavView
             this.childUserCtl_Orient1.Name = "childUserCtl_Orient1";
             this.childUserCtl_Orient1.Size = new System.Drawing.Size(205, 60);
             this.childUserCtl_Orient1.TabIndex = 1;
+            this.childUserCtl_Orient1.orientChanged += new GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls.ValidateOrientDelegate(this.childUserCtl_Orient1_orientChanged);
             // 
             // childUserCtl_GPSFields1
             // 
@@ -419,6 +420,14 @@ namespace GARVEZA.NavView
                 btnGet.Text = "Get Fields";
                 btnSet.Text = "Set Fields";
             }
+        }
+
+        /// <summary>
+        /// The orientation control raises this on every change without a null check, so it must
+        /// have a handler. Set checks all shown values itself.
+        /// </summary>
+        private void childUserCtl_Orient1_orientChanged(object sender, bool Valid)
+        {
         }
 
         private void btnGet_Click(object sender, EventArgs e)

@@ -1,0 +1,192 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Threading;
+using System.Windows.Forms;
+using Garveza.packetLib;
+using GARVEZA.NavView;
+using GARVEZA.NavView.Config;
+using GARVEZA.NavView.factoryCfgUserControls;
+using Xunit;
+
+namespace Tests
+{
+    // Configuration screens as Form_navView creates and wires them: unit configuration, mag alignment, print configuration.
+    public class ConfigurationTests
+    {
+        // Runs the form's GUI timer tick (response dispatcher, state-change updates) until done() holds.
+        static void Pump(Form_navView form, Func<bool> done, int ms = 6000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms)
+            {
+                Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        // Connects as the auto port setting does and waits for the unit to be found.
+        static void Connect(Form_navView form, navViewApp app, StandIn unit)
+        {
+            Priv.Call(form, "navViewHandleAutoPortSettings", unit.AppPort);
+            Priv.Call(form, "navViewBackgroundAutoBaud");
+            Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle);
+        }
+
+        // While a modal dialog runs, answers it: onDialog gets each shown form of type T once; other modal boxes are closed.
+        static System.Windows.Forms.Timer Answer<T>(Action<T> onDialog) where T : Form
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Visible || f is Form_navView || f is MagAlignFrm) continue;
+                    if (f is T) onDialog((T)f);
+                    else f.Close();
+                    return;
+                }
+            };
+            t.Start();
+            return t;
+        }
+
+        static string Text(object o, string field)
+        {
+            return Priv.Get<Control>(o, field).Text;
+        }
+
+        [Fact]
+        public void UnitConfigShowsFieldsReplyAndSetsOnlyChangedField()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                unitConfigForm dlg = Priv.Get<unitConfigForm>(form, "unitConfigDialog");
+                Connect(form, app, unit);
+                object power = Priv.Get<object>(dlg, "childUserCtl_PowerupSettings1");
+                ComboBox rate = Priv.Get<ComboBox>(power, "cmbPacketRate");
+
+                // Get: the unit's type A1, rate divider 20 (5 Hz), baud code 3 reach the displays.
+                dlg.getAllFields();
+                Pump(form, () => Text(dlg, "txtStatus") != "");
+                Assert.Equal("Success", Text(dlg, "txtStatus"));
+                Assert.Equal(navViewLib.packetTypeEnumToString(garvezaPacketEnum.GARVEZA_PACKET_ANGLE1), Text(power, "cmbPacketType"));
+                Assert.Equal(navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz), rate.Text);
+                Assert.Equal(navViewLib.baudRateEnumToString((baudRateEnum)3), Text(power, "cmbBaudRate"));
+
+                // Set with no change sends nothing.
+                Priv.Call(dlg, "btnSet_Click", dlg, EventArgs.Empty);
+                Assert.Equal("No change", Text(dlg, "txtStatus"));
+
+                // Set after choosing 10 Hz sends only the rate field, then the re-read shows the unit's new rate.
+                rate.SelectedItem = navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz);
+                Priv.Call(dlg, "btnSet_Click", dlg, EventArgs.Empty);
+                navViewApp.fieldsUserInputData sent = Priv.Get<navViewApp.fieldsUserInputData>(dlg, "userInput");
+                Assert.Equal(garvezaPacketEnum.GARVEZA_PACKET_SET_FIELDS, sent.cmdPacketType);
+                Assert.Equal(1, sent.numFieldsUsed);
+                Assert.Equal(configFieldsEnum.packetRateDivider, sent.fields[0].type);
+                Assert.Equal((ushort)packetRateDividerEnum.divider_10Hz, sent.fields[0].data);
+                Pump(form, () => sent.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS && Text(dlg, "txtStatus") == "Success");
+                Assert.Equal(navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz), rate.Text);
+            }
+        }
+
+        [Fact]
+        public void MagAlignResultsShownAndAppliedThroughSettingsDialogs()
+        {
+            using (Form_navView form = new Form_navView())
+            using (MagAlignFrm ma = Priv.Get<MagAlignFrm>(form, "magAlignWindow"))   // disposed here: it owns the dialogs now, and Mono's finalizer would lay it out
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                ma.setUnitInfo(false);
+
+                // Alignment result: values shown (NaN as "not available"), Apply gives Yes, which sends the save.
+                string[] shown = null;
+                DialogResult[] result = new DialogResult[1];
+                using (Answer<MagAlignSettingsFrm>(d =>
+                {
+                    shown = new[] { Text(d, "txtHardIronX"), Text(d, "txtHardIronY"), Text(d, "txtSoftIron") };
+                    Priv.Get<Button>(d, "btnApply").PerformClick();
+                    result[0] = d.DialogResult;
+                }))
+                    ma.AlignmentStopped(true, false, 0.125, -0.5, double.NaN, 0);
+                Assert.Equal(new[] { 0.125.ToString("F5"), (-0.5).ToString("F5"), "not available" }, shown);
+                Assert.Equal(DialogResult.Yes, result[0]);
+                Assert.Equal(navViewApp.MagAlignStateEnum.save, app.calibCmdResp.userInput.state);
+
+                // Leveling result: offsets shown, Apply gives Yes.
+                using (Answer<LevelingSettingsFrm>(d =>
+                {
+                    shown = new[] { Text(d, "txtRollOff"), Text(d, "txtPitchOff") };
+                    Priv.Get<Button>(d, "btnApply").PerformClick();
+                    result[0] = d.DialogResult;
+                }))
+                    ma.LevelingStopped(true, false, 1.5, double.NaN);
+                Assert.Equal(new[] { 1.5.ToString("F5"), "not available" }, shown);
+                Assert.Equal(DialogResult.Yes, result[0]);
+            }
+        }
+
+        [Fact]
+        public void MagAlignLiveDisplayShowsRollPitchYawInTheirBoxes()
+        {
+            using (Form_navView form = new Form_navView())
+            {
+                MagAlignFrm ma = Priv.Get<MagAlignFrm>(form, "magAlignWindow");
+                navPacket p = new navPacket();
+                p.id = (int)garvezaPacketEnum.GARVEZA_PACKET_ANGLE1;
+                p.dataBytes = garvezaPacket_angle1.expectedDataBytes;
+                byte[] data = new byte[p.dataBytes];
+                data[0] = 0x10; data[2] = 0x08; data[4] = 0xE0;     // roll, pitch, yaw
+                p.setData(data, data.Length);
+                garvezaPacket_angle1 a1 = new garvezaPacket_angle1(p);
+                navViewData.packetQueueCollection q = new navViewData.packetQueueCollection();
+                q.a1Packet = a1;
+
+                form.navViewUpdateMagAlignDisplay(ma, q);
+
+                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_ROLL)).ToString("F1"), Text(ma, "txtRoll"));
+                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_PITCH)).ToString("F1"), Text(ma, "txtPitch"));
+                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_YAW)).ToString("F1"), Text(ma, "txtYaw"));
+            }
+        }
+
+        [Fact]
+        public void ReadConfigurationPrintsInfoSheetInBothModes()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                FactoryReadForm read = Priv.Get<FactoryReadForm>(form, "readConfigWindow");
+                Connect(form, app, unit);
+
+                read.readFacortyCfgCmdRespHandler(FactoryReadForm.readFactoryCmdRespSource.ReadButtonTrigger);
+                Pump(form, () => Text(read, "lblStatus") != "Reading...", 15000);
+                Assert.Equal("Success", Text(read, "lblStatus"));
+                Nav42xConfig cfg = app.readFactoryCmdResp.myNavCfg;
+                Assert.Contains("1234567", cfg.SerialNumber);
+
+                foreach (PrintModeEnum mode in new[] { PrintModeEnum.customer, PrintModeEnum.engineering })
+                {
+                    // Mono's PrintDocument.Print needs an installed printer, so the document's page handler draws one page on a bitmap.
+                    InfoSheet sheet = new InfoSheet(cfg, mode, read.myTestStatus);
+                    PrintDocument doc = Priv.Get<PrintDocument>(sheet, "m_printDoc");
+                    Rectangle page = new Rectangle(0, 0, 850, 1100);
+                    using (Bitmap bmp = new Bitmap(page.Width, page.Height))
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        PrintPageEventArgs e = new PrintPageEventArgs(g, Rectangle.Inflate(page, -100, -100), page, null);
+                        Priv.Call(sheet, "PrintPageHandler", doc, e);
+                        Assert.False(e.HasMorePages);
+                    }
+                }
+            }
+        }
+    }
+}
