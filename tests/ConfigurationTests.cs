@@ -36,7 +36,7 @@ namespace Tests
             Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle);
         }
 
-        // While a modal dialog runs, answers it: onDialog gets each shown form of type T once; other modal boxes are closed.
+        // While a modal dialog runs, answers it: onDialog gets each shown modal form of type T; other modal boxes are closed.
         static System.Windows.Forms.Timer Answer<T>(Action<T> onDialog) where T : Form
         {
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
@@ -44,7 +44,7 @@ namespace Tests
             {
                 foreach (Form f in Application.OpenForms)
                 {
-                    if (!f.Visible || f is Form_navView || f is MagAlignFrm) continue;
+                    if (!f.Visible || !f.Modal || f is MagAlignFrm) continue;
                     if (f is T) onDialog((T)f);
                     else f.Close();
                     return;
