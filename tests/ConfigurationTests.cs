@@ -15,45 +15,6 @@ namespace Tests
     // Configuration screens as Form_navView creates and wires them: unit configuration, mag alignment, print configuration.
     public class ConfigurationTests
     {
-        // Runs the form's GUI timer tick (response dispatcher, state-change updates) until done() holds.
-        static void Pump(Form_navView form, Func<bool> done, int ms = 6000)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < ms)
-            {
-                Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(done());
-        }
-
-        // Connects as the auto port setting does and waits for the unit to be found.
-        static void Connect(Form_navView form, navViewApp app, StandIn unit)
-        {
-            Priv.Call(form, "navViewHandleAutoPortSettings", unit.AppPort);
-            Priv.Call(form, "navViewBackgroundAutoBaud");
-            Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle);
-        }
-
-        // While a modal dialog runs, answers it: onDialog gets each shown modal form of type T; other modal boxes are closed.
-        static System.Windows.Forms.Timer Answer<T>(Action<T> onDialog) where T : Form
-        {
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    if (!f.Visible || !f.Modal || f is MagAlignFrm) continue;
-                    if (f is T) onDialog((T)f);
-                    else f.Close();
-                    return;
-                }
-            };
-            t.Start();
-            return t;
-        }
-
         static string Text(object o, string field)
         {
             return Priv.Get<Control>(o, field).Text;
@@ -67,13 +28,13 @@ namespace Tests
             {
                 navViewApp app = Priv.Get<navViewApp>(form, "navApp");
                 unitConfigForm dlg = Priv.Get<unitConfigForm>(form, "unitConfigDialog");
-                Connect(form, app, unit);
+                Gui.Connect(form, app, unit);
                 object power = Priv.Get<object>(dlg, "childUserCtl_PowerupSettings1");
                 ComboBox rate = Priv.Get<ComboBox>(power, "cmbPacketRate");
 
                 // Get: the unit's type A1, rate divider 20 (5 Hz), baud code 3 reach the displays.
                 dlg.getAllFields();
-                Pump(form, () => Text(dlg, "txtStatus") != "");
+                Gui.Pump(form, () => Text(dlg, "txtStatus") != "");
                 Assert.Equal("Success", Text(dlg, "txtStatus"));
                 Assert.Equal(navViewLib.packetTypeEnumToString(garvezaPacketEnum.GARVEZA_PACKET_ANGLE1), Text(power, "cmbPacketType"));
                 Assert.Equal(navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz), rate.Text);
@@ -91,7 +52,7 @@ namespace Tests
                 Assert.Equal(1, sent.numFieldsUsed);
                 Assert.Equal(configFieldsEnum.packetRateDivider, sent.fields[0].type);
                 Assert.Equal((ushort)packetRateDividerEnum.divider_10Hz, sent.fields[0].data);
-                Pump(form, () => sent.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS && Text(dlg, "txtStatus") == "Success");
+                Gui.Pump(form, () => sent.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS && Text(dlg, "txtStatus") == "Success");
                 Assert.Equal(navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz), rate.Text);
             }
         }
@@ -108,7 +69,7 @@ namespace Tests
                 // Alignment result: values shown (NaN as "not available"), Apply gives Yes, which sends the save.
                 string[] shown = null;
                 DialogResult[] result = new DialogResult[1];
-                using (Answer<MagAlignSettingsFrm>(d =>
+                using (Gui.Answer<MagAlignSettingsFrm>(d =>
                 {
                     shown = new[] { Text(d, "txtHardIronX"), Text(d, "txtHardIronY"), Text(d, "txtSoftIron") };
                     Priv.Get<Button>(d, "btnApply").PerformClick();
@@ -120,7 +81,7 @@ namespace Tests
                 Assert.Equal(navViewApp.MagAlignStateEnum.save, app.calibCmdResp.userInput.state);
 
                 // Leveling result: offsets shown, Apply gives Yes.
-                using (Answer<LevelingSettingsFrm>(d =>
+                using (Gui.Answer<LevelingSettingsFrm>(d =>
                 {
                     shown = new[] { Text(d, "txtRollOff"), Text(d, "txtPitchOff") };
                     Priv.Get<Button>(d, "btnApply").PerformClick();
@@ -164,10 +125,10 @@ namespace Tests
             {
                 navViewApp app = Priv.Get<navViewApp>(form, "navApp");
                 FactoryReadForm read = Priv.Get<FactoryReadForm>(form, "readConfigWindow");
-                Connect(form, app, unit);
+                Gui.Connect(form, app, unit);
 
                 read.readFacortyCfgCmdRespHandler(FactoryReadForm.readFactoryCmdRespSource.ReadButtonTrigger);
-                Pump(form, () => Text(read, "lblStatus") != "Reading...", 15000);
+                Gui.Pump(form, () => Text(read, "lblStatus") != "Reading...", 15000);
                 Assert.Equal("Success", Text(read, "lblStatus"));
                 Nav42xConfig cfg = app.readFactoryCmdResp.myNavCfg;
                 Assert.Contains("1234567", cfg.SerialNumber);

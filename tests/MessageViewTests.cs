@@ -56,7 +56,7 @@ namespace Tests
 
         static string rawText(object ctl)
         {
-            return Priv.Get<TextBox>(Priv.Get<rawDataCtl>(ctl, "rawDataCtl1"), "textBox_raw").Text;
+            return string.Join("\n", Priv.Get<ListBox>(Priv.Get<rawDataCtl>(ctl, "rawDataCtl1"), "listBox_raw").Items.Cast<string>());
         }
 
         static string hex(navPacket p)

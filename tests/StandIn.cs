@@ -3,6 +3,10 @@ using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
+using GARVEZA.NavView;
+using GARVEZA.NavView.Config;
+using Xunit;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -67,6 +71,49 @@ namespace Tests
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, all, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
+        }
+    }
+
+    // Test helper: drives Form_navView as its timers and dialogs would.
+    public static class Gui
+    {
+        // Runs the form's GUI timer tick (response dispatcher, state-change updates) until done() holds.
+        public static void Pump(Form_navView form, Func<bool> done, int ms = 6000)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < ms)
+            {
+                Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(done());
+        }
+
+        // Connects as the auto port setting does and waits for the unit to be found.
+        public static void Connect(Form_navView form, navViewApp app, StandIn unit)
+        {
+            Priv.Call(form, "navViewHandleAutoPortSettings", unit.AppPort);
+            Priv.Call(form, "navViewBackgroundAutoBaud");
+            Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle);
+        }
+
+        // While a modal dialog runs, answers it: onDialog gets each shown modal form of type T; other modal boxes are closed.
+        public static System.Windows.Forms.Timer Answer<T>(Action<T> onDialog) where T : Form
+        {
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (!f.Visible || !f.Modal || f is MagAlignFrm) continue;
+                    if (f is T) onDialog((T)f);
+                    else f.Close();
+                    return;
+                }
+            };
+            t.Start();
+            return t;
         }
     }
 }

@@ -14,11 +14,10 @@ namespace GARVEZA.NavView.messageViewUserControls
 	public class rawDataCtl : UserControl
 	{
 		private System.Windows.Forms.Label label_title;
-		private System.Windows.Forms.TextBox textBox_raw;
+		private System.Windows.Forms.ListBox listBox_raw;
 		private System.ComponentModel.Container components = null;
 
 		private const int maxLines = 500;
-		private Queue lines = new Queue(maxLines);
 
 		public rawDataCtl()
 		{
@@ -46,6 +45,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 			if (packetQueue == null || packetQueue.Count == 0)
 				return;
 
+			listBox_raw.BeginUpdate();
 			// foreach reads the queue in order without dequeuing.
 			foreach (object item in packetQueue)
 			{
@@ -65,16 +65,12 @@ namespace GARVEZA.NavView.messageViewUserControls
 					hex = hexInput.byteArrayToString(bytes);
 				}
 
-				if (lines.Count >= maxLines)
-					lines.Dequeue();
-				lines.Enqueue(direction + "  " + hex);
+				if (listBox_raw.Items.Count >= maxLines)
+					listBox_raw.Items.RemoveAt(0);
+				listBox_raw.Items.Add(direction + "  " + hex);
 			}
-
-			string[] text = new string[lines.Count];
-			lines.CopyTo(text, 0);
-			textBox_raw.Lines = text;
-			textBox_raw.SelectionStart = textBox_raw.TextLength;
-			textBox_raw.ScrollToCaret();
+			listBox_raw.TopIndex = listBox_raw.Items.Count - 1;
+			listBox_raw.EndUpdate();
 		}
 
 		protected override void Dispose( bool disposing )
@@ -97,7 +93,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 		private void InitializeComponent()
 		{
 			this.label_title = new System.Windows.Forms.Label();
-			this.textBox_raw = new System.Windows.Forms.TextBox();
+			this.listBox_raw = new System.Windows.Forms.ListBox();
 			this.SuspendLayout();
 			// 
 			// label_title
@@ -110,23 +106,20 @@ namespace GARVEZA.NavView.messageViewUserControls
 			this.label_title.TabIndex = 0;
 			this.label_title.Text = "Raw Packets (hex)   Rx = received, Tx = sent";
 			// 
-			// textBox_raw
+			// listBox_raw
 			// 
-			this.textBox_raw.BackColor = System.Drawing.SystemColors.Window;
-			this.textBox_raw.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.textBox_raw.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.textBox_raw.Location = new System.Drawing.Point(0, 18);
-			this.textBox_raw.Multiline = true;
-			this.textBox_raw.Name = "textBox_raw";
-			this.textBox_raw.ReadOnly = true;
-			this.textBox_raw.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-			this.textBox_raw.Size = new System.Drawing.Size(600, 182);
-			this.textBox_raw.TabIndex = 1;
-			this.textBox_raw.WordWrap = false;
+			this.listBox_raw.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.listBox_raw.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.listBox_raw.HorizontalScrollbar = true;
+			this.listBox_raw.IntegralHeight = false;
+			this.listBox_raw.Location = new System.Drawing.Point(0, 18);
+			this.listBox_raw.Name = "listBox_raw";
+			this.listBox_raw.Size = new System.Drawing.Size(600, 182);
+			this.listBox_raw.TabIndex = 1;
 			// 
 			// rawDataCtl
 			// 
-			this.Controls.Add(this.textBox_raw);
+			this.Controls.Add(this.listBox_raw);
 			this.Controls.Add(this.label_title);
 			this.Name = "rawDataCtl";
 			this.Size = new System.Drawing.Size(600, 200);
