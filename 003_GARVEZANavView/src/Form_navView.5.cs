@@ -34,6 +34,11 @@ namespace GARVEZA.NavView
                 navApp.writeAppCmdResp.Reset();
                 return;
             }
+            if (navApp.readAppCmdResp.state == navViewApp.cmdRespState.done)
+            {
+                navApp.readAppCmdResp.Reset();
+                return;
+            }
             if (navApp.pingCmdResp.state == navViewApp.cmdRespState.done)
             {
                 msgView.PingControl.UpdateDisplay(navApp.pingCmdResp);

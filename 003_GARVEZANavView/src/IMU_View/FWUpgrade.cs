@@ -354,6 +354,7 @@ namespace IMU_View
                     m_delegateUpdateProcess(percent);
                     Application.DoEvents();
                 }
+                m_delegateUpdateProcess(percent);
                 UpdateUpgradeStatus("\r\nUpgrade Result:");
                 UpgradeResult();
 
@@ -401,6 +402,7 @@ namespace IMU_View
                     m_delegateUpdateProcess(percent);
                     Application.DoEvents();
                 }
+                m_delegateUpdateProcess(percent);
                 UpdateUpgradeStatus("\r\nReading Finished.");
 
                 MessageBox.Show("Reading Process Finished");
