@@ -332,7 +332,9 @@ namespace GARVEZA.NavView
                         contPacketTypeChanged = true;
                     }
                 }
-                if (packetPeriod != packetRatePeriod)
+                // A unit that connects again gets its rate shown and its graph back (a disconnect
+                // cleared both).
+                if (packetPeriod != packetRatePeriod || !connected)
                 {
                     packetRatePeriod = packetPeriod;
                     packetRateChanged = true;
