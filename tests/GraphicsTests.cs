@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using GARVEZA.NavView;
 using Garveza.packetLib;
@@ -6,7 +7,8 @@ using Xunit;
 
 namespace Tests
 {
-    // Graph, horizon, compass and packet statistics windows, fed through Form_navView's receive path and GUI-timer step.
+    // Graph, horizon, compass and packet statistics windows opened from the View menu, fed through Form_navView's receive path
+    // (frames handed to it, or the stand-in) and GUI-timer step.
     public class GraphicsTests
     {
         internal static byte[] angle1Frame(double roll, double pitch, double yaw)
@@ -61,8 +63,8 @@ namespace Tests
         {
             using (Form_navView form = new Form_navView())
             {
-                Priv.Call(form, "menuItem_horizon_Click", form, EventArgs.Empty);
-                Priv.Call(form, "menuItem_compass_Click", form, EventArgs.Empty);
+                Priv.Get<MenuItem>(form, "menuItem_horizon").PerformClick();
+                Priv.Get<MenuItem>(form, "menuItem_compass").PerformClick();
 
                 receive(form, 1.0, angle1Frame(10, -20, 170));
                 Assert.Equal(10f, NavGUI.HorizonView.Roll, 1);
@@ -75,18 +77,68 @@ namespace Tests
             }
         }
 
+        // View > Graph (default packet): "Unit Not Connected" until the stand-in is found, then the streamed
+        // ANGLE1's strip charts; Zoom In narrows the time range to 5 s and 2 s and the chart scrolls on;
+        // closing the port brings the notice back and finding the unit again the graph.
+        [Fact]
+        public void DefaultGraphShowsTheStreamedPacketOrNotConnected()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                defaultGraphForm window = Priv.Get<defaultGraphForm>(form, "defaultGraphWindow");
+                graphNoPacketCtl notice = Priv.Get<graphNoPacketCtl>(form, "noPacketGraph");
+                graphicsView graph = Priv.Get<graphicsView>(form, "angle1Graph");
+                NationalInstruments.UI.WaveformPlot roll = graph.garvezaGraphCtls[0].plot1;
+
+                Priv.Get<MenuItem>(form, "menuItem_graphViews").PerformClick();
+                Assert.True(window.Visible);
+                Assert.True(window.Contains(notice));
+                Assert.Equal("Unit Not Connected", Priv.Get<Label>(notice, "label_mainText").Text);
+
+                Gui.Connect(form, app, unit);
+                Gui.Pump(form, () => window.Contains(graph) && roll.HistoryCount >= 2);
+                Button zoomIn = Priv.Get<Button>(graph, "button_zoomIn");
+                zoomIn.PerformClick();
+                Assert.Equal(5.0, roll.XAxis.Range.Maximum - roll.XAxis.Range.Minimum, 3);
+                zoomIn.PerformClick();
+                Assert.Equal(2.0, roll.XAxis.Range.Maximum - roll.XAxis.Range.Minimum, 3);
+                Gui.Pump(form, () => roll.XAxis.Range.Minimum > 0);
+
+                Priv.Call(form, "navViewSerialDisconnectAndUpdateStatus");
+                Gui.Pump(form, () => window.Contains(notice));
+                Priv.Call(form, "navViewSerialConnectAndUpdateStatus", unit.AppPort);
+                Priv.Call(form, "navViewBackgroundAutoBaud");
+                Gui.Pump(form, () => window.Contains(graph));
+            }
+        }
+
+        // View > Packet Statistics counts the stand-in's stream and a frame with a bad CRC written into the
+        // line; the hidden View > Data Statistics item opens its window.
         [Fact]
         public void PacketStatsCountGoodAndCrcFailedPackets()
         {
+            using (StandIn unit = new StandIn())
             using (Form_navView form = new Form_navView())
             {
-                byte[] bad = angle1Frame(0, 0, 0);
-                bad[bad.Length - 1] ^= 1;
-                receive(form, 1.0, angle1Frame(0, 0, 0), bad, angle1Frame(0, 0, 0));
-
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
                 packetStatsForm stats = Priv.Get<packetStatsForm>(form, "packetStatsView");
-                Assert.Equal("2", Priv.Get<Label>(stats, "label_goodRxCount").Text);
-                Assert.Equal("1", Priv.Get<Label>(stats, "label_crcBadRxCount").Text);
+                Label good = Priv.Get<Label>(stats, "label_goodRxCount"), bad = Priv.Get<Label>(stats, "label_crcBadRxCount");
+                Priv.Get<MenuItem>(form, "menuItem_packetStatistics").PerformClick();
+                Assert.True(stats.Visible);
+
+                Gui.Connect(form, app, unit);
+                Gui.Pump(form, () => int.Parse(good.Text) >= 6);
+                int goodCount = int.Parse(good.Text), badCount = int.Parse(bad.Text);
+                byte[] frame = angle1Frame(0, 0, 0);
+                frame[frame.Length - 1] ^= 1;
+                using (FileStream line = new FileStream(Path.Combine(Path.GetDirectoryName(unit.AppPort), "unit"), FileMode.Open, FileAccess.Write))
+                    line.Write(frame, 0, frame.Length);
+                Gui.Pump(form, () => int.Parse(bad.Text) == badCount + 1 && int.Parse(good.Text) > goodCount);
+
+                Priv.Get<MenuItem>(form, "menuItem_dataStats").PerformClick();
+                Assert.True(Priv.Get<dataStatsForm>(form, "dataStatsWindow").Visible);
             }
         }
     }
