@@ -400,6 +400,8 @@ namespace GARVEZA.NavView
         {
             navApp.unitInfo.connected = true;
             navApp.unitInfo.unitConnectTime = System.DateTime.Now;
+            // A reconnected unit gets its rate and default graph back on the next update.
+            navApp.unitInfo.packetRateChanged = true;
 
             this.statusBarPanel_unitStatus.Text = "Connected";
             this.statusBarPanel_serialNum.Text = "SN: " + navApp.unitInfo.serialNum.ToString();
