@@ -1,7 +1,9 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using GARVEZA.NavView;
@@ -82,6 +84,209 @@ namespace Tests
             finally
             {
                 File.Delete(path);
+            }
+        }
+
+        static void click(Form_navView form, string button)
+        {
+            // Under Mono a ToolStripButton's PerformClick does not raise its strip's ItemClicked.
+            ToolStripButton b = Priv.Get<ToolStripButton>(form, button);
+            Priv.Call(form, b.Owner.Name == "toolStrip_player" ? "toolStrip_player_ItemClicked" : "toolStrip_main_ItemClicked", b.Owner, new ToolStripItemClickedEventArgs(b));
+        }
+
+        static int rows(string path)
+        {
+            return Array.FindAll(File.ReadAllLines(path), l => l.Length > 0 && char.IsDigit(l[0])).Length;
+        }
+
+        [Fact]
+        public void LogMenuAndToolbarWriteEachTypeAndStopAfterTheDuration()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "navlog-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                using (StandIn unit = new StandIn())
+                using (Form_navView form = new Form_navView())
+                {
+                    navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                    Gui.Connect(form, app, unit);
+                    LogDialog logDialog = Priv.Get<LogDialog>(form, "logDialog");
+                    string[][] types = {
+                        new[] { "radioButton_logTypeDataEng", "Eng Data", @"^\d+\.\d{3}\t-?\d+\.\d{3}\t-?\d+\.\d{3}\t" },
+                        new[] { "radioButton_logTypeDataHex", "Hex Data", @"^\d+\.\d{3}\t[0-9a-f]{4}\t[0-9a-f]{4}\t" },
+                        new[] { "radioButton_logTypeAllHex", "Raw Packets", @"^\d+\.\d{3}\t5555 4131 20 [0-9a-f]{64} [0-9a-f]{4}$" } };
+                    foreach (string[] type in types)
+                    {
+                        string path = Path.Combine(dir, type[1] + ".txt");
+                        // File > Log To File...: the file box is filled by Browse (a save dialog), the rest as a user sets it.
+                        using (Gui.Answer<LogDialog>(d =>
+                        {
+                            Priv.Get<RichTextBox>(d, "richTextBox_logFile").Text = path;
+                            Priv.Get<RadioButton>(d, type[0]).Checked = true;
+                            Priv.Get<NumericUpDown>(d, "numericUpDown_days").Value = 0;
+                            Priv.Get<NumericUpDown>(d, "numericUpDown_seconds").Value = 1;
+                            d.DialogResult = DialogResult.OK;
+                        }))
+                            Priv.Get<MenuItem>(form, "menuItem_logFile").PerformClick();
+                        Assert.Equal("Log File: " + type[1] + ".txt", Priv.Get<ToolStripLabel>(form, "toolStripLabel_logFileName").Text);
+
+                        Stopwatch sw = Stopwatch.StartNew();
+                        if (type[1] == "Hex Data")
+                            click(form, "toolStripButton_record");
+                        else
+                            Priv.Get<MenuItem>(form, "menuItem_startLogging").PerformClick();
+                        Assert.True(logDialog.loggingEnabled);
+                        if (type[1] == "Eng Data")
+                        {
+                            // stops by itself after the set second
+                            Gui.Pump(form, () => !logDialog.loggingEnabled, 3000);
+                            Assert.InRange(sw.ElapsedMilliseconds, 900, 3000);
+                        }
+                        else
+                        {
+                            Gui.Pump(form, () => rows(path) >= 3, 3000);
+                            if (type[1] == "Hex Data")
+                                click(form, "toolStripButton_stopRecord");
+                            else
+                                Priv.Get<MenuItem>(form, "menuItem_stopLogging").PerformClick();
+                            Assert.False(logDialog.loggingEnabled);
+                        }
+                        Assert.True(Priv.Get<MenuItem>(form, "menuItem_startLogging").Enabled);
+                        int n = rows(path);
+                        Stopwatch idle = Stopwatch.StartNew();
+                        Gui.Pump(form, () => idle.ElapsedMilliseconds > 400);
+                        Assert.Equal(n, rows(path));
+
+                        string[] lines = File.ReadAllLines(path);
+                        Assert.Equal("NAV-VIEW DMU Data Log: " + type[1], lines[1]);
+                        Assert.Equal("DMU Serial Number: 1234567", lines[3]);
+                        Assert.Contains("Packet Rate (Hz): 5", lines);
+                        Assert.Contains("Packet Type: ANGLE1", lines);
+                        Assert.StartsWith("Time(s)\t" + (type[1] == "Raw Packets" ? "Packet (Hex)" : "ZA_ROLL(deg)\t"), lines[14]);
+                        Assert.InRange(n, 3, 15);
+                        Assert.All(Array.FindAll(lines, l => l.Length > 0 && char.IsDigit(l[0])), l => Assert.Matches(type[2], l));
+                    }
+                }
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
+        static T find<T>(Control c, Predicate<T> match) where T : Control
+        {
+            foreach (Control child in c.Controls)
+            {
+                if (child is T && match((T)child)) return (T)child;
+                T found = find(child, match);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        // Answers the playback file dialog as a user does: types the file name and presses Open. Other boxes are noted by caption and closed.
+        static Action<Form> openFile(string path, List<string> boxes)
+        {
+            return f =>
+            {
+                if (f.Text != "Open a playback file") { boxes.Add(f.Text); f.Close(); return; }
+                find<ComboBox>(f, c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                find<Button>(f, b => b.Text.Contains("Open")).PerformClick();
+            };
+        }
+
+        [Fact]
+        public void DataSourcePlaybackReplaysALogInEveryViewAndLivePauseFreezes()
+        {
+            string bad = Path.GetTempFileName(), log = Path.Combine(StandIn.Root, "tests/data/angle6-eng.log");
+            File.WriteAllText(bad, "Time\tRoll\n1.0\t2.0\t\n");
+            List<string> boxes = new List<string>();
+            try
+            {
+                using (StandIn unit = new StandIn())
+                using (Form_navView form = new Form_navView())
+                {
+                    navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                    playback playData = Priv.Get<playback>(form, "playData");
+                    Gui.Connect(form, app, unit);
+                    foreach (string view in new[] { "menuItem_msgView", "menuItem_horizon", "menuItem_rawDataConsole" })
+                        Priv.Get<MenuItem>(form, view).PerformClick();
+                    messageViewForm msgView = Priv.Get<messageViewForm>(form, "msgView");
+                    ListBox console = Priv.Get<ListBox>(form.MdiChildren.OfType<rawDataConsoleForm>().Single().rawDataCtl1, "listBox_raw");
+                    NationalInstruments.UI.WaveformPlot roll = Priv.Get<graphicsView>(form, "angle6Graph").garvezaGraphCtls[0].plot1;
+                    ToolStripLabel sliderLabel = Priv.Get<ToolStripLabel>(form, "toolStripLabel_sliderValue");
+                    ToolStripButton stop = Priv.Get<ToolStripButton>(form, "toolStripButton_stop");
+
+                    // Data Source > Playback with no file loaded opens the file dialog; a file that is not a log is reported.
+                    using (Gui.Answer<Form>(openFile(bad, boxes)))
+                        Priv.Get<ToolStripComboBox>(form, "toolStripComboBox_mode").SelectedIndex = 1;
+                    Assert.True(playData.playbackEnabled);
+                    Assert.Equal(new[] { "Error: Bad File" }, boxes.ToArray());
+                    Assert.False(Priv.Get<ToolStripButton>(form, "toolStripButton_playOrPause").Enabled);
+
+                    // File > Playback File...: the log
+                    using (Gui.Answer<Form>(openFile(log, boxes)))
+                        Priv.Get<MenuItem>(form, "menuItem_playbackFile").PerformClick();
+                    Assert.Equal("Playback File: angle6-eng.log", Priv.Get<ToolStripLabel>(form, "toolStripLabel_playbackFileName").Text);
+                    Assert.Equal(new object[] { "Log Section 1" }, Priv.Get<ToolStripComboBox>(form, "toolStripComboBox_LogSection").Items.Cast<object>().ToArray());
+                    Assert.Equal("10.000", sliderLabel.Text);
+
+                    // slider halfway, fast forward x16, play: the second half of the log replays in every view and stops at its end
+                    Priv.Get<ToolStripTrackBar>(form, "toolStripTrackBar_playback").Value = 50;
+                    Priv.Call(form, "toolStripTrackBar_playback_Scroll", form, EventArgs.Empty);
+                    Assert.Equal("12.450", sliderLabel.Text);
+                    for (int i = 0; i < 3; i++)
+                        click(form, "toolStripButton_fastForward");
+                    Assert.Equal("x16", Priv.Get<ToolStripLabel>(form, "toolStripLabel_ffSpeed").Text);
+                    click(form, "toolStripButton_playOrPause");
+                    Assert.True(stop.Enabled);
+                    Gui.Pump(form, () => !stop.Enabled, 3000);
+                    // rows after the one the seek to 12.450 s stops on
+                    string[][] secondHalf = File.ReadAllLines(log).Where(l => l.Length > 0 && char.IsDigit(l[0]) && string.Compare(l, "12.45") > 0).Skip(1).Select(l => l.Split('\t')).ToArray();
+                    Assert.InRange(roll.HistoryCount, secondHalf.Length - 2, secondHalf.Length);
+                    Assert.Equal(-3.15f, NavGUI.HorizonView.Roll, 2);
+                    double shown = double.Parse(Priv.Get<navView.dataPacketUserControls.angleTrueDataControl>(msgView.a6EngData, "angleTrueDataControl1").textBox_roll.Text);
+                    Assert.Contains(secondHalf, r => Math.Abs(double.Parse(r[1]) - shown) < 0.01);
+                    Assert.Equal(secondHalf.Length, console.Items.Count);
+                    Assert.All(console.Items.Cast<string>(), l => Assert.StartsWith("Rx  5555 4136 ", l));
+
+                    // from the start at x1: pause holds the views, play resumes them, stop ends the replay
+                    click(form, "toolStripButton_fastForward");
+                    Priv.Get<ToolStripTrackBar>(form, "toolStripTrackBar_playback").Value = 0;
+                    click(form, "toolStripButton_playOrPause");
+                    Assert.Equal(0, roll.HistoryCount);
+                    Gui.Pump(form, () => roll.HistoryCount >= 3, 2000);
+                    click(form, "toolStripButton_playOrPause");
+                    int held = roll.HistoryCount;
+                    Stopwatch paused = Stopwatch.StartNew();
+                    Gui.Pump(form, () => paused.ElapsedMilliseconds > 400);
+                    Assert.Equal(held, roll.HistoryCount);
+                    click(form, "toolStripButton_playOrPause");
+                    Gui.Pump(form, () => roll.HistoryCount > held, 2000);
+                    click(form, "toolStripButton_stop");
+                    Assert.False(stop.Enabled);
+                    held = roll.HistoryCount;
+                    paused.Restart();
+                    Gui.Pump(form, () => paused.ElapsedMilliseconds > 400);
+                    Assert.Equal(held, roll.HistoryCount);
+
+                    // back to live: the unit reconnects; pause holds the views, play resumes them
+                    Priv.Get<ToolStripComboBox>(form, "toolStripComboBox_mode").SelectedIndex = 0;
+                    Gui.Pump(form, () => app.unitInfo.connected && Priv.Get<StatusBarPanel>(form, "statusBarPanel_packetRate").Text == "Packet Rate: 5Hz", 8000);
+                    click(form, "toolStripButton_playOrPauseLive");
+                    float frozen = NavGUI.HorizonView.Roll;
+                    paused.Restart();
+                    Gui.Pump(form, () => paused.ElapsedMilliseconds > 600);
+                    Assert.Equal(frozen, NavGUI.HorizonView.Roll);
+                    click(form, "toolStripButton_playOrPauseLive");
+                    Gui.Pump(form, () => NavGUI.HorizonView.Roll != frozen, 2000);
+                }
+            }
+            finally
+            {
+                File.Delete(bad);
             }
         }
 
