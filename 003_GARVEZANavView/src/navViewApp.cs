@@ -332,9 +332,7 @@ namespace GARVEZA.NavView
                         contPacketTypeChanged = true;
                     }
                 }
-                // A unit that connects again gets its rate shown and its graph back (a disconnect
-                // cleared both).
-                if (packetPeriod != packetRatePeriod || !connected)
+                if (packetPeriod != packetRatePeriod)
                 {
                     packetRatePeriod = packetPeriod;
                     packetRateChanged = true;
