@@ -899,10 +899,10 @@ namespace GARVEZA.NavView
                                         break;
 
                                     case configFieldsEnum.gpsBaud:
-                                        myCfg.gpsBaud = (GPSPortBaudRateEnum)fldValue;
+                                        myCfg.gpsBaud = (GPSPortBaudRateEnum)(Int16)fldValue;
                                         break;
                                     case configFieldsEnum.gpsProtocol:
-                                        myCfg.gpsProtocol = (GPSPortProtocolEnum)fldValue;
+                                        myCfg.gpsProtocol = (GPSPortProtocolEnum)(Int16)fldValue;
                                         break;
                                     case configFieldsEnum.headingTrackOffset:
                                         myCfg.headingTrackOffset = navViewLib.countToDeg((Int16)fldValue);
