@@ -601,23 +601,23 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// Always writes on the ±10 scale, whatever the model string holds.
+        /// The inverse of HardIronOffsetCountToString: the ±10 scale for the same models, else ±1.
         /// </summary>
         public static Int16 HardIronOffsetStringToCount(string hardIronString, string model)
         {
+            double scale = ((model.IndexOf("80") != -1) || (model.IndexOf("81") != -1) || (model.IndexOf("300") != -1)) ? 10.0 : 1.0;
             // bounds check
             double dVal = Convert.ToDouble(hardIronString);
-            // Out-of-range text is clamped, not rejected. The upper cap is 9.99970 rather than
-            // 10.0 because 10.0 would scale to 32768, one past Int16.MaxValue, and Convert.ToInt16
+            // Out-of-range text is clamped, not rejected. The upper cap is 0.99997 of the scale
+            // because the full scale would give 32768, one past Int16.MaxValue, and Convert.ToInt16
             // would throw. 9.9997 scales to 32767.02, which rounds to 32767.
-            if (dVal < -10.0)
-                dVal = -10.0;
-            else if (dVal >= 10.0)
-                dVal = 9.99970;
-            // Dividing by 10 before scaling gives 3276.8 counts per unit, so 5.0 becomes 16384 and
-            // -10.0 becomes -32768. The model argument is not read here, so every model is written
-            // on the ±10 scale.
-            return Convert.ToInt16(dVal / 10.0 * Math.Pow(2.0, 15.0));
+            if (dVal < -scale)
+                dVal = -scale;
+            else if (dVal >= scale)
+                dVal = 0.99997 * scale;
+            // On the ±10 scale 5.0 becomes 16384 and -10.0 becomes -32768; on the ±1 scale 0.5
+            // becomes 16384.
+            return Convert.ToInt16(dVal / scale * Math.Pow(2.0, 15.0));
         }
 
         /// <summary>
