@@ -1,8 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Garveza.packetLib;
 using GARVEZA.NavView;
+using GARVEZA.NavView.Config;
 using GARVEZA.NavView.factoryCfgUserControls;
 using navView.dataPacketUserControls;
 using Xunit;
@@ -36,6 +42,264 @@ namespace Tests
                     }
             };
             t.Start();
+        }
+
+        static string text(object o, string field)
+        {
+            return Priv.Get<Control>(o, field).Text;
+        }
+
+        // Runs job inside the modal loop of the window a Factory menu item opens (the menu stays hidden; PerformClick
+        // runs the item's own Click), once no file dialog of its Load is open, then closes the window.
+        static void inDialog<T>(Form_navView form, string menuItem, Action<T> job) where T : Form
+        {
+            Exception err = null;
+            bool ran = false;
+            using (Gui.Answer<T>(d =>
+            {
+                if (ran || Application.OpenForms.Cast<Form>().Any(f => f.Visible && f.GetType().Name == "DialogForm")) return;
+                ran = true;
+                try { job(d); } catch (Exception e) { err = e; }
+                d.Close();
+            }))
+                Priv.Get<MenuItem>(form, menuItem).PerformClick();
+            if (err != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(err).Throw();
+            Assert.True(ran);
+        }
+
+        // Answers Mono's next file dialog (a DialogForm owned by the FileDialog) with the given file, as typed by the user.
+        static Timer answerFileDialog(string path)
+        {
+            BindingFlags bf = BindingFlags.Instance | BindingFlags.NonPublic;
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                    if (f.Visible && f.GetType().Name == "DialogForm" && Priv.Get<CommonDialog>(f, "owner") is FileDialog)
+                    {
+                        t.Stop();
+                        FileDialog d = (FileDialog)Priv.Get<CommonDialog>(f, "owner");
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", bf).GetValue(d)).Text = path;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", bf).GetValue(d)).PerformClick();
+                        return;
+                    }
+            };
+            t.Start();
+            return t;
+        }
+
+        // Closes print windows (preview, print dialog) and message boxes as they show; keeps each in shown.
+        static Timer closeDialogs(List<Form> shown)
+        {
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    if (f.Visible && (f is PrintPreviewDialog || f.GetType().Name.Contains("MessageBox") || f.GetType().Name == "DialogForm"))
+                    {
+                        shown.Add(f);
+                        f.Close();
+                    }
+            };
+            t.Start();
+            return t;
+        }
+
+        // Job #30: Factory > Read Unit Configuration fills the four pages from the unit's EEPROM and fields; Print Preview
+        // reads again and previews the sheet.
+        [Fact]
+        public void ReadUnitConfigurationFillsFourPagesAndPreviews()
+        {
+            using (StandIn unit = new StandIn("--serial 7654321 --prodcfg 0x0007"))
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                // The unit's EEPROM fields first get the "Unlocked EEPROM" BIT enable and a heading track offset of 20 deg.
+                navViewApp.fieldsUserInputData wf = new navViewApp.fieldsUserInputData();
+                wf.cmdPacketType = garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS;
+                wf.fieldsSource = navViewApp.fieldsSourceEnum.eFieldsSource_debug;
+                wf.numFieldsUsed = 2;
+                wf.fields[0].type = configFieldsEnum.hwStatusEnable;
+                wf.fields[0].data = 0x0008;
+                wf.fields[1].type = configFieldsEnum.headingTrackOffset;
+                wf.fields[1].data = 3641;
+                form.navViewFieldsCmdRespStart(wf);
+
+                List<Form> shown = new List<Form>();
+                inDialog<FactoryReadForm>(form, "menuItem_readConfig", d =>
+                {
+                    Assert.True(Priv.Get<Panel>(d, "panelPrintOption").Visible);
+                    Priv.Get<Button>(d, "btnRead").PerformClick();
+                    Gui.Pump(form, () => text(d, "lblStatus") == "Success", 15000);
+                    object para = Priv.Get<object>(d, "factoryPara"), dflt = Priv.Get<object>(d, "unitDefaultCfg");
+                    Assert.Equal(new[] { "GZ425", "5020-1234-01", "07654321" },
+                                 new[] { text(para, "txtModelVersion"), text(para, "txtFirmware"), text(para, "txtSerialNumber") });
+                    Assert.Equal(new[] { "ANGLE1", navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz), navViewLib.baudRateEnumToString((baudRateEnum)3) },
+                                 new[] { text(dflt, "txtPacketType"), text(dflt, "txtPacketRate"), text(dflt, "txtBaudRate") });
+                    Assert.Equal(new ushort[] { 0x0008, 0, 0, 0 }, Priv.Get<LoadFactory_BitCfgCtl>(d, "readBitCfgs").getUIData());
+                    Assert.Equal("20.00", text(Priv.Get<object>(d, "readFactory_HdgTrackAndTurnSwitchCtl1"), "txtHeadingTrackOffset"));
+
+                    using (closeDialogs(shown))
+                    {
+                        Priv.Get<Button>(d, "btnPrintPreview").PerformClick();
+                        Gui.Pump(form, () => shown.Any(f => f is PrintPreviewDialog), 15000);
+                    }
+                });
+                // The previewed document draws the sheet of the configuration read (Mono previews only with a printer installed).
+                PrintDocument doc = ((PrintPreviewDialog)shown.First(f => f is PrintPreviewDialog)).Document;
+                Rectangle page = new Rectangle(0, 0, 850, 1100);
+                using (Bitmap bmp = new Bitmap(page.Width, page.Height))
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    PrintPageEventArgs e = new PrintPageEventArgs(g, Rectangle.Inflate(page, -100, -100), page, null);
+                    Priv.Call(doc, "OnPrintPage", e);
+                    Assert.False(e.HasMorePages);
+                }
+            }
+        }
+
+        // Job #31/#32: Factory > Load Unit Configuration lists the shipped XML's products, loads one browsed with
+        // "Clear EEPROM and set serial number" and a mag bias, logs the load and reads it back for the Product Info Sheet.
+        [Fact]
+        public void LoadUnitConfigurationWritesBrowsedModelAndLogsIt()
+        {
+            string xml = Path.Combine(Path.GetTempPath(), "factory-" + Guid.NewGuid().ToString("N") + ".xml");
+            ProductFactoryCfg m = model("T-LOAD-7", packetRateDividerEnum.divider_10Hz);
+            m.productCfgFields.hasMags = true;
+            bool ok;
+            new ProductsFactoryConfig().writeCfgToXml(xml, new[] { m }, out ok);
+            Directory.CreateDirectory("D:");          // the drive of D:\cfg_load_log.txt (MONO_IOMAP maps it to ./D:/)
+            try
+            {
+                using (StandIn unit = new StandIn())
+                using (Form_navView form = new Form_navView())
+                {
+                    navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                    Gui.Connect(form, app, unit);
+                    string version = app.unitInfo.versionString;
+                    List<Form> shown = new List<Form>();
+                    // The default file is on a network share, so the window opens the browse dialog at once.
+                    using (answerFileDialog(Path.Combine(StandIn.Root, "003_GARVEZANavView/ProductFactoryCfg.xml")))
+                        inDialog<FactoryLoadBasicForm>(form, "menuItem_loadConfig", d =>
+                        {
+                            ComboBox products = Priv.Get<ComboBox>(d, "cmbProduct");
+                            Assert.Equal(new object[] { "DMU-MAG-100", "VG-100" }, products.Items.Cast<object>());
+                            using (answerFileDialog(xml))
+                                Priv.Get<Button>(d, "btnBrowseCfgFile").PerformClick();
+                            Assert.Equal("T-LOAD-7", products.Text);
+
+                            Assert.True(Priv.Get<CheckBox>(d, "checkBox_writeSerialNum").Checked);
+                            Priv.Get<TextBox>(Priv.Get<object>(d, "serialNumber"), "textBoxSerialNumber").Text = "0007654321";
+                            object bias = Priv.Get<object>(d, "magBias");
+                            Priv.Get<RadioButton>(bias, "radioBtnSetBias").Checked = true;
+                            Priv.Get<NumericUpDown>(Priv.Get<object>(bias, "childUserCtl_MagBiasCfg1"), "numericXMagBias").Value = 0.125m;
+                            Priv.Get<Button>(d, "btnLoad").PerformClick();
+                            Gui.Pump(form, () => text(d, "txtStatus") == "Success!", 30000);
+
+                            string[] row = File.ReadAllLines("D:\\cfg_load_log.txt").Last().Split('\t');
+                            Assert.Equal(new[] { "0007654321", "T-LOAD-7", version, "True" }, new[] { row[2], row[3], row[4], row[6] });
+
+                            using (closeDialogs(shown))
+                            {
+                                Priv.Get<Button>(d, "button_productInfoSheet").PerformClick();
+                                Gui.Pump(form, () => text(d, "txtStatus") == "Finished" && shown.Count > 0, 15000);
+                            }
+                        });
+                    // The sheet's read shows what the load wrote into the unit's EEPROM and fields.
+                    Nav42xConfig back = app.readFactoryCmdResp.myNavCfg;
+                    Assert.Equal("T-LOAD-7", back.ModelVersion);
+                    Assert.Contains("7654321", back.SerialNumber);
+                    Assert.Equal(packetRateDividerEnum.divider_10Hz, back.PacketRateE);
+                    Assert.True(back.ProductCfgField.hasMags);
+                    Assert.Equal(0.125, back.MagBias[0], 3);
+                }
+            }
+            finally
+            {
+                File.Delete(xml);
+                Directory.Delete("D:", true);
+            }
+        }
+
+        // Job #33: Factory > Manage/Load Factory Configurations reads the unit into the five tabs, loads an edit, and in
+        // manage mode saves the current model as a new one (refusing an invalid name), adds and deletes models.
+        [Fact]
+        public void ManageFactoryConfigurationsReadsLoadsAndEditsTheModelFile()
+        {
+            string xml = Path.Combine(Path.GetTempPath(), "factory-" + Guid.NewGuid().ToString("N") + ".xml");
+            bool ok;
+            new ProductsFactoryConfig().writeCfgToXml(xml, new[] { model("A-1", packetRateDividerEnum.divider_10Hz), model("B-2", packetRateDividerEnum.divider_25Hz) }, out ok);
+            try
+            {
+                using (StandIn unit = new StandIn())
+                using (Form_navView form = new Form_navView())
+                {
+                    navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                    Gui.Connect(form, app, unit);
+                    inDialog<FactoryLoadForm>(form, "menuItem_ManageFactoryCfgs", d =>
+                    {
+                        TabControl tabs = Priv.Get<TabControl>(d, "tabLoad");
+                        Assert.Equal(new[] { "Factory Parameters", "Unit Default Configuration", "Bit Configuration", "Calibration", "Misalignment" },
+                                     tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
+                        Priv.Get<Button>(d, "btnRead").PerformClick();
+                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success", 15000);
+                        Assert.Equal("GZ425", text(Priv.Get<object>(Priv.Get<object>(Priv.Get<object>(d, "factoryPara"), "childUserCtl_ModelAndSN"), "childUserCtl_Model1"), "textBoxModelVersion"));
+                        Assert.Equal("X Accel", Priv.Get<ListView>(Priv.Get<object>(d, "caliPara"), "listViewCaliTable").Items[0].Text);
+                        Assert.Equal("1", text(Priv.Get<object>(Priv.Get<object>(d, "misalignPara"), "accelMisalign"), "txt11"));
+
+                        // Edit the heading track offset and load; a second read shows it from the unit.
+                        object hdg = Priv.Get<object>(Priv.Get<object>(d, "unitDefaultCfg"), "childUserCtl_HdgTrackOffsetAndTurnSwitchThreshold1");
+                        Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value = 10;
+                        Assert.True(Priv.Get<Button>(d, "btnLoad").Enabled);
+                        Priv.Get<Button>(d, "btnLoad").PerformClick();
+                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success", 20000);
+                        Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value = 0;
+                        Priv.Get<Button>(d, "btnRead").PerformClick();
+                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success", 15000);
+                        Assert.Equal(10, (double)Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value, 1);
+
+                        // Manage mode on the browsed file: Save Current Model As... refuses a name with a space, saves "C-3".
+                        using (answerFileDialog(xml))
+                            Priv.Get<Button>(d, "btnBrowseCfgFile").PerformClick();
+                        Priv.Get<Button>(d, "button_manage").PerformClick();
+                        ListView models = Priv.Get<ListView>(d, "lstViewModels");
+                        Assert.Equal(new[] { "A-1", "B-2" }, models.Items.Cast<ListViewItem>().Select(i => i.Text));
+                        bool[] saveEnabled = new bool[2];
+                        d.BeginInvoke((MethodInvoker)delegate
+                        {
+                            SaveCfgDlg dlg = Application.OpenForms.OfType<SaveCfgDlg>().First();
+                            Priv.Get<TextBox>(dlg, "txtModel").Text = "C 3";
+                            saveEnabled[0] = Priv.Get<Button>(dlg, "btnSave").Enabled;
+                            Priv.Get<TextBox>(dlg, "txtModel").Text = "C-3";
+                            saveEnabled[1] = Priv.Get<Button>(dlg, "btnSave").Enabled;
+                            Priv.Get<Button>(dlg, "btnSave").PerformClick();
+                        });
+                        Priv.Get<Button>(d, "btnManageSave").PerformClick();
+                        Assert.Equal(new[] { false, true }, saveEnabled);
+                        Assert.Equal(new[] { "A-1", "B-2", "C-3" }, models.Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                        // Delete A-1 (confirmed) from the list and the file; Add appends a new model.
+                        models.Items[0].Selected = true;
+                        answerMessageBox(DialogResult.OK);
+                        Priv.Get<Button>(d, "btnManageDelete").PerformClick();
+                        Priv.Get<Button>(d, "btnManageAdd").PerformClick();
+                        Assert.Equal(new[] { "B-2", "C-3", "NewModel1" }, models.Items.Cast<ListViewItem>().Select(i => i.Text));
+                        ProductFactoryCfg[] file;
+                        new ProductsFactoryConfig().readCfgFromXml(xml, out file, out ok);
+                        Assert.Equal(new[] { "B-2", "C-3" }, file.Select(c => c.m_model));
+                        Assert.Equal(10, file[1].headingTrackOffset, 1);
+                        // Leaving manage mode: the new model's prompt is closed (not kept).
+                        using (closeDialogs(new List<Form>()))
+                            Priv.Get<Button>(d, "button_manage").PerformClick();
+                        Assert.Equal("Manage Configurations", text(d, "button_manage"));
+                    });
+                }
+            }
+            finally
+            {
+                File.Delete(xml);
+            }
         }
 
         [Fact]
