@@ -213,6 +213,7 @@ namespace Tests
                     Assert.Equal(packetRateDividerEnum.divider_10Hz, back.PacketRateE);
                     Assert.True(back.ProductCfgField.hasMags);
                     Assert.Equal(0.125, back.MagBias[0], 3);
+                    Assert.Equal(GPSPortBaudRateEnum.autoBaud, back.gpsBaud);
                 }
             }
             finally
