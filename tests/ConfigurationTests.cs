@@ -58,6 +58,59 @@ namespace Tests
         }
 
         [Fact]
+        public void UnitConfigMenuSetsTypeRateBaudAndRefusesOutOfRangeBaud()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                object power = Priv.Get<object>(Priv.Get<unitConfigForm>(form, "unitConfigDialog"), "childUserCtl_PowerupSettings1");
+                ComboBox type = Priv.Get<ComboBox>(power, "cmbPacketType"), rate = Priv.Get<ComboBox>(power, "cmbPacketRate"), baud = Priv.Get<ComboBox>(power, "cmbBaudRate");
+                string ss1 = navViewLib.packetTypeEnumToString(garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1);
+                string hz10 = navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz);
+                string b38400 = navViewLib.baudRateEnumToString(baudRateEnum.baud_38400);
+                string[] read = null, set = null, refused = null;
+
+                // In the window's loop: the unit's fields shown on opening; type, rate and baud set; 115200 baud refused.
+                using (Gui.Answer<unitConfigForm>(d =>
+                {
+                    Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
+                    if (Text(d, "txtStatus") != "Success" || app.fieldsCmdResp.state != navViewApp.cmdRespState.idle) return;
+                    if (read == null)
+                    {
+                        read = new[] { type.Text, rate.Text, baud.Text };
+                        type.SelectedItem = ss1; rate.SelectedItem = hz10; baud.SelectedItem = b38400;
+                        Priv.Get<Button>(d, "btnSet").PerformClick();
+                        return;
+                    }
+                    set = new[] { type.Text, rate.Text, baud.Text };
+                    baud.SelectedItem = navViewLib.baudRateEnumToString(baudRateEnum.baud_115200);
+                    Priv.Get<Button>(d, "btnSet").PerformClick();
+                    refused = new[] { Text(d, "txtStatus"), app.fieldsCmdResp.state.ToString() };
+                    d.Close();
+                }))
+                    Priv.Get<MenuItem>(form, "menuItem_unitConfig").PerformClick();
+
+                Assert.Equal(new[] { navViewLib.packetTypeEnumToString(garvezaPacketEnum.GARVEZA_PACKET_ANGLE1),
+                    navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz), navViewLib.baudRateEnumToString(baudRateEnum.baud_57600) }, read);
+                Assert.Equal(new[] { ss1, hz10, b38400 }, set);
+                Assert.Equal(new[] { "Invalid setting", navViewApp.cmdRespState.idle.ToString() }, refused);
+
+                // The unit streams the new type, and the status bar shows the new rate.
+                navViewData data = Priv.Get<navViewData>(form, "navData");
+                Gui.Pump(form, () =>
+                {
+                    data.mNewPackets.WaitOne();
+                    try { foreach (packet p in data.newPacketQueue) if (p.id == (int)garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1) return true; }
+                    finally { data.mNewPackets.ReleaseMutex(); }
+                    return false;
+                });
+                Gui.Pump(form, () => Priv.Get<StatusBarPanel>(form, "statusBarPanel_packetRate").Text == "Packet Rate: 10Hz");
+            }
+        }
+
+        [Fact]
         public void MagAlignResultsShownAndAppliedThroughSettingsDialogs()
         {
             using (Form_navView form = new Form_navView())
