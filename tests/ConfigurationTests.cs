@@ -71,11 +71,13 @@ namespace Tests
                 string hz10 = navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz);
                 string b38400 = navViewLib.baudRateEnumToString(baudRateEnum.baud_38400);
                 string[] read = null, set = null, refused = null;
+                Stopwatch clock = Stopwatch.StartNew();
 
                 // In the window's loop: the unit's fields shown on opening; type, rate and baud set; 115200 baud refused.
                 using (Gui.Answer<unitConfigForm>(d =>
                 {
                     Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
+                    if (clock.ElapsedMilliseconds > 10000) d.Close();
                     if (Text(d, "txtStatus") != "Success" || app.fieldsCmdResp.state != navViewApp.cmdRespState.idle) return;
                     if (read == null)
                     {
@@ -107,6 +109,104 @@ namespace Tests
                     return false;
                 });
                 Gui.Pump(form, () => Priv.Get<StatusBarPanel>(form, "statusBarPanel_packetRate").Text == "Packet Rate: 10Hz");
+            }
+        }
+
+        [Fact]
+        public void MagAlignMenuRunsCancelManualAutoAndLevelingOnTheUnit()
+        {
+            using (StandIn unit = new StandIn("--model \"GZ425 5025-0131-05\""))   // a part number with external mag
+            using (Form_navView form = new Form_navView())
+            using (MagAlignFrm ma = Priv.Get<MagAlignFrm>(form, "magAlignWindow"))
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                Assert.True(Priv.Get<MenuItem>(form, "mnuMagAlign").Enabled);
+
+                Func<string, Button> btn = n => Priv.Get<Button>(ma, n);
+                Func<object, string[]> values = f => new[] { Text(f, "txtHardIronX"), Text(f, "txtHardIronY"), Text(f, "txtSoftIron") };
+                Func<string, double> num = s => double.Parse(s.Split(' ')[0]);
+                NationalInstruments.UI.ScatterPlot plot = Priv.Get<NationalInstruments.UI.ScatterPlot>(ma, "magPlot");
+                CheckBox auto = Priv.Get<CheckBox>(ma, "chkAutoTerminate");
+                string[] before = null, manual = null, afterManual = null, automatic = null, saved = null;
+                double[] level = null, levelSaved = null;
+                string yaw0 = null, yaw1 = null;
+                int step = 0, points = 0;
+                bool dialogAfterCancel = false;
+                Stopwatch clock = Stopwatch.StartNew(), run = new Stopwatch();
+                Func<bool> idle = () => btn("btnStartRotate").Enabled && app.calibCmdResp.state == navViewApp.cmdRespState.idle
+                                        && app.fieldsCmdResp.state == navViewApp.cmdRespState.idle;
+
+                // The window is modal: this timer plays the user inside its loop; the answer timer takes the result dialogs.
+                using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 })
+                using (Gui.Answer<Form>(f =>
+                {
+                    if (f is MagAlignSettingsFrm && step == 4) { manual = values(f); Priv.Get<Button>(f, "btnCancel").PerformClick(); }
+                    else if (f is MagAlignSettingsFrm && step == 5) { automatic = values(f); Priv.Get<Button>(f, "btnApply").PerformClick(); }
+                    else if (f is LevelingSettingsFrm) { level = new[] { num(Text(f, "txtRollOff")), num(Text(f, "txtPitchOff")) }; Priv.Get<Button>(f, "btnApply").PerformClick(); }
+                    else { dialogAfterCancel |= f is MagAlignSettingsFrm; f.Close(); }
+                }))
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        if (!ma.Visible) return;
+                        Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
+                        if (clock.ElapsedMilliseconds > 30000) ma.Close();
+                        if (step == 0 && idle() && Text(ma, "txtHardIronX") != "")
+                        {   // current values read on opening; an auto-terminate run started and cancelled
+                            before = values(ma);
+                            btn("btnStartRotate").PerformClick(); step = 1;
+                        }
+                        else if (step == 1 && btn("btnCancel").Enabled) { btn("btnCancel").PerformClick(); step = 2; }
+                        else if (step == 2 && idle())
+                        {   // a manual run: the live plot and attitude move until Stop
+                            auto.Checked = false; yaw0 = Text(ma, "txtYaw");
+                            btn("btnStartRotate").PerformClick(); run.Restart(); step = 3;
+                        }
+                        else if (step == 3 && btn("btnStop").Enabled && run.ElapsedMilliseconds > 1500)
+                        {
+                            points = plot.HistoryCount; yaw1 = Text(ma, "txtYaw");
+                            btn("btnStop").PerformClick(); step = 4;
+                        }
+                        else if (step == 4 && manual != null && idle())
+                        {   // its result was cancelled; an auto-terminate run follows and its result is applied
+                            afterManual = values(ma);
+                            auto.Checked = true; btn("btnStartRotate").PerformClick(); step = 5;
+                        }
+                        else if (step == 5 && automatic != null && idle() && values(ma)[0] == automatic[0])
+                        {   // leveling of the external mag
+                            saved = values(ma);
+                            Priv.Get<RadioButton>(ma, "radioButton_extMag").Checked = true;
+                            btn("btnStartLevel").PerformClick(); step = 6;
+                        }
+                        else if (step == 6 && level != null && idle() && Math.Abs(num(Text(ma, "txtRollOffset")) - level[0]) < 0.01)
+                        {
+                            levelSaved = new[] { num(Text(ma, "txtRollOffset")), num(Text(ma, "txtPitchOffset")) };
+                            ma.Close();
+                        }
+                    };
+                    user.Start();
+                    Priv.Get<MenuItem>(form, "mnuMagAlign").PerformClick();
+                }
+
+                Assert.Equal(6, step);
+                Assert.False(dialogAfterCancel);
+                Assert.NotEqual(yaw0, yaw1);
+                Assert.True(points > 10);
+                Assert.NotEqual(before, manual);
+                Assert.Equal(before, afterManual);
+                Assert.NotEqual(before, automatic);
+                Assert.Equal(automatic, saved);
+                Assert.Equal(level[0], levelSaved[0], 2);
+                Assert.Equal(level[1], levelSaved[1], 2);
+            }
+
+            // A unit without mags leaves the menu item disabled.
+            using (StandIn unit = new StandIn("--prodcfg 0x0004"))
+            using (Form_navView form = new Form_navView())
+            {
+                Gui.Connect(form, Priv.Get<navViewApp>(form, "navApp"), unit);
+                Assert.False(Priv.Get<MenuItem>(form, "mnuMagAlign").Enabled);
             }
         }
 

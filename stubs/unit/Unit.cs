@@ -399,7 +399,7 @@ namespace UnitStandIn
                         double r = levN > 0 ? levR / levN : 0, pt = levN > 0 ? levP / levN : 0;
                         byte[] cb = new byte[4];
                         Wire.U16(cb, 0, Wire.S16(r * 65536 / 360)); Wire.U16(cb, 2, Wire.S16(pt * 65536 / 360));
-                        foreach (var d in new[] { ram, rom }) { d[25] = Wire.R16(cb, 0); d[26] = Wire.R16(cb, 2); }
+                        foreach (var d in new[] { ram, rom }) { d[23] = Wire.R16(cb, 0); d[24] = Wire.R16(cb, 2); }
                         Send("CB", cb);
                     }));
                     break;
