@@ -271,6 +271,71 @@ namespace Tests
         }
 
         [Fact]
+        public void PrintConfigurationMenuReadsTheUnitAndPreviewsItsSheet()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                FactoryReadForm read = Priv.Get<FactoryReadForm>(form, "readConfigWindow");
+                object para = Priv.Get<object>(read, "factoryPara");
+                System.Windows.Forms.Timer gui = Priv.Get<System.Windows.Forms.Timer>(form, "guiUpdateTimer");
+                string[] shown = null;
+                bool optionsShown = true;
+                bool? morePages = null;
+                int ink = 0, step = 0;
+                Stopwatch clock = Stopwatch.StartNew();
+
+                // The window is modal and the preview opens inside it (from the GUI timer, as in the program): this timer
+                // plays the user, draws the page of the preview's document on a bitmap (Mono's preview needs a printer) and closes it.
+                using (System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 50 })
+                {
+                    user.Tick += (s, e) =>
+                    {
+                        foreach (Form f in Application.OpenForms)
+                        {
+                            if (!f.Visible || !f.Modal || f == read) continue;
+                            PrintPreviewDialog preview = f as PrintPreviewDialog;
+                            if (preview != null && morePages == null)
+                                using (Bitmap bmp = new Bitmap(850, 1100))
+                                using (Graphics g = Graphics.FromImage(bmp))
+                                {
+                                    g.Clear(Color.White);
+                                    PrintPageEventArgs page = new PrintPageEventArgs(g, new Rectangle(100, 100, 650, 900), new Rectangle(0, 0, 850, 1100), null);
+                                    Priv.Call(preview.Document, "OnPrintPage", page);
+                                    morePages = page.HasMorePages;
+                                    for (int x = 0; x < bmp.Width; x += 5)
+                                        for (int y = 0; y < bmp.Height; y += 5)
+                                            if (bmp.GetPixel(x, y).ToArgb() != Color.White.ToArgb()) ink++;
+                                }
+                            f.Close();
+                            return;
+                        }
+                        if (!read.Visible) return;
+                        if (clock.ElapsedMilliseconds > 10000) read.Close();
+                        if (step == 0) { gui.Start(); Priv.Get<Button>(read, "btnRead").PerformClick(); step = 1; }
+                        else if (step == 1 && Text(read, "lblStatus") == "Success")
+                        {
+                            shown = new[] { Text(para, "txtModelVersion"), Text(para, "txtFirmware"), Text(para, "txtSerialNumber") };
+                            optionsShown = Priv.Get<Panel>(read, "panelPrintOption").Visible;
+                            Priv.Get<Button>(read, "btnPrintPreview").PerformClick(); step = 2;
+                        }
+                        else if (step == 2 && morePages != null) read.Close();
+                    };
+                    user.Start();
+                    Priv.Get<MenuItem>(form, "menuItem_printConfig").PerformClick();
+                    gui.Stop();
+                }
+
+                Assert.Equal(new[] { "GZ425", "5020-1234-01", "01234567" }, shown);
+                Assert.False(optionsShown);
+                Assert.False(morePages);
+                Assert.True(ink > 1000);
+            }
+        }
+
+        [Fact]
         public void ReadConfigurationPrintsInfoSheetInBothModes()
         {
             using (StandIn unit = new StandIn())
