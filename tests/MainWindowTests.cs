@@ -132,6 +132,8 @@ namespace Tests
         {
             MenuItem tile = Get<MenuItem>("menuItem_tileVert"), closeAll = Get<MenuItem>("menuItem_closeAll");
             Assert.False(closeAll.Enabled);
+            // no packets: on a loaded machine the consoles' ticks could keep DoEvents from ever returning
+            Get<System.Windows.Forms.Timer>("guiUpdateTimer").Stop();
 
             Get<MenuItem>("menuItem_rawDataConsole").PerformClick();
             Get<MenuItem>("menuItem_rawDataConsole").PerformClick();

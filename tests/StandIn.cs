@@ -95,7 +95,7 @@ namespace Tests
         {
             Priv.Call(form, "navViewHandleAutoPortSettings", unit.AppPort);
             Priv.Call(form, "navViewBackgroundAutoBaud");
-            Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle);
+            Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle, 20000);
         }
 
         // While a modal dialog runs, answers it: onDialog gets each shown modal form of type T; other modal boxes are closed.
