@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Threading;
@@ -189,6 +190,154 @@ namespace Tests
                 Assert.Equal(configFieldsEnum.baudRate, app.fieldsCmdResp.userInput.fields[0].type);
                 finish(form, a => a.fieldsCmdResp);
                 Assert.Equal(new[] { "57600 baud", "Success" }, new[] { Priv.Get<TextBox>(view.FieldControl, "txtRead1").Text, Priv.Get<TextBox>(view.FieldControl, "txtStatus").Text });
+            }
+        }
+
+        // What a panel shows: its non-empty text boxes and list rows, the raw hex list left out.
+        static string[] shown(Control c)
+        {
+            if (c is rawDataCtl) return new string[0];
+            if (c is TextBox) return c.Text == "" ? new string[0] : new[] { c.Text };
+            if (c is ListView) return ((ListView)c).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            return c.Controls.Cast<Control>().SelectMany(shown).ToArray();
+        }
+
+        static TreeNode node(messageViewForm view, string text)
+        {
+            return Priv.Get<TreeView>(view, "tvwSelector").Nodes[0].Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == text);
+        }
+
+        [Fact]
+        public void TreeListsTheUnitsTypesAndADoubleClickFetchesAndDecodesEachFamily()
+        {
+            using (StandIn unit = new StandIn("--prodcfg 0x0025"))   // VG325 with mags and algorithm: B1/B2, no ANGLE3
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                messageViewForm view = openMsgView(form);
+                Gui.Pump(form, () => node(view, "B1") != null && node(view, "ANGLE1").BackColor == Color.LightGreen);
+                Assert.Null(node(view, "ANGLE3"));
+
+                // The streamed type updates live.
+                select(view, "ANGLE1");
+                TextBox roll = Priv.Get<angleMagDataControl>(view.a1EngData, "angleMagDataControl1").textBox_roll;
+                Gui.Pump(form, () => roll.Text != "");
+                string first = roll.Text;
+                Gui.Pump(form, () => roll.Text != first);
+
+                // Every other family is fetched once by a double-click on its node and shown decoded.
+                foreach (string type in new[] { "NAV0", "SCALED_SENSOR0", "FACTORY_RAW1", "B1", "B2", "ID", "VERSION_DATA", "VERSION_ALLDATA", "KERNEL_CPU", "KERNEL_TASKS", "KERNEL_SEMAPHORES" })
+                {
+                    select(view, type);
+                    Control panel = Priv.Get<Panel>(view, "PluginPanel").Controls[0];
+                    Assert.Empty(shown(panel));
+                    Priv.Call(view, "tvwSelector_DoubleClick", view, EventArgs.Empty);
+                    Gui.Pump(form, () => shown(panel).Length > 0);
+                }
+                select(view, "ID");
+                Assert.Equal(new[] { "1234567", "GZ425 5020-1234-01" }, shown(view.idControl));
+
+                // TEST0 from this unit has no bit set: its lights stay off, the packet shows in hex.
+                select(view, "TEST0");
+                Priv.Call(view, "tvwSelector_DoubleClick", view, EventArgs.Empty);
+                Gui.Pump(form, () => rawText(view.t0Control).StartsWith("Rx  5555 5430 1c "));
+            }
+        }
+
+        [Fact]
+        public void CommandPanelsSetTheStreamUseEepromResetAndReportNakAndTimeout()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                messageViewForm view = openMsgView(form);
+
+                // Ping with the unit stopped, then running again.
+                int pid = Priv.Get<Process>(unit, "unit").Id;
+                Process.Start("kill", "-STOP " + pid).WaitForExit();
+                select(view, "Ping");
+                Priv.Get<Button>(view.PingControl, "btnPing").PerformClick();
+                Gui.Pump(form, () => Priv.Get<TextBox>(view.PingControl, "txtPing").Text != "");
+                Process.Start("kill", "-CONT " + pid).WaitForExit();
+                Assert.Equal("Fail - timeout", Priv.Get<TextBox>(view.PingControl, "txtPing").Text);
+
+                // Echo: a key that is not hex is refused by the input filter.
+                select(view, "Echo");
+                TextBox send = Priv.Get<TextBox>(view.EchoControl, "txtEchoSend");
+                send.AppendText("A5");
+                send.AppendText("G");
+                send.AppendText("5A");
+                Assert.Equal("A55A", send.Text);
+
+                // Set Fields in RAM: a new packet type and rate change the stream, the tree's mark and the status bar.
+                select(view, "Get/Set Fields");
+                FieldCtl fields = view.FieldControl;
+                TextBox status = Priv.Get<TextBox>(fields, "txtStatus");
+                Priv.Get<CheckBox>(fields, "chkUse2").Checked = true;
+                Priv.Get<CheckBox>(fields, "chkUse3").Checked = true;
+                Priv.Get<ComboBox>(fields, "cmbFieldData2").SelectedItem = "SCALED_SENSOR1";
+                Priv.Get<ComboBox>(fields, "cmbFieldData3").SelectedItem = "10 Hz";
+                Priv.Get<Button>(fields, "btnSet").PerformClick();
+                Gui.Pump(form, () => app.unitInfo.contPacketType == garvezaPacketEnum.GARVEZA_PACKET_SCALED_SENSOR1
+                    && Priv.Get<StatusBarPanel>(form, "statusBarPanel_packetRate").Text == "Packet Rate: 10Hz"
+                    && node(view, "SCALED_SENSOR1").BackColor == Color.LightGreen);
+                Assert.Equal("Success", status.Text);
+
+                // Write and read back in EEPROM: the EEPROM rate differs from the running one.
+                Priv.Get<CheckBox>(fields, "chkWriteEeprom").Checked = true;
+                Priv.Get<ComboBox>(fields, "cmbFieldData3").SelectedItem = "2 Hz";
+                Priv.Get<Button>(fields, "btnSet").PerformClick();
+                Assert.Equal(garvezaPacketEnum.GARVEZA_PACKET_WRITE_FIELDS, app.fieldsCmdResp.userInput.cmdPacketType);
+                Gui.Pump(form, () => fields.state == userCtlState.enabled);
+                Assert.Equal("Success", status.Text);
+                Priv.Get<Button>(fields, "btnGet").PerformClick();
+                Assert.Equal(garvezaPacketEnum.GARVEZA_PACKET_READ_FIELDS, app.fieldsCmdResp.userInput.cmdPacketType);
+                Gui.Pump(form, () => fields.state == userCtlState.enabled);
+                Assert.Equal(new[] { "SCALED_SENSOR1", "2 Hz", "Success" }, new[] { "txtRead2", "txtRead3", "txtStatus" }.Select(t => Priv.Get<TextBox>(fields, t).Text).ToArray());
+                Assert.Equal("Packet Rate: 10Hz", Priv.Get<StatusBarPanel>(form, "statusBarPanel_packetRate").Text);
+
+                // Get Packet of a type the unit lacks: the unit answers with a NAK.
+                app.unitInfo.prodConfig.setProductConfigWord(0x0025);   // as if the unit said VG325: B1 is listed
+                app.unitInfo.prodConfigChanged = true;
+                Gui.Pump(form, () => node(view, "B1") != null);
+                select(view, "B1");
+                Priv.Call(view, "tvwSelector_DoubleClick", view, EventArgs.Empty);
+                TextBox getStatus = Priv.Get<TextBox>(view.GetPacketControl, "txtStatus");
+                Gui.Pump(form, () => getStatus.Text != "");
+                Assert.Equal("fail - timeout", getStatus.Text);
+                Assert.Contains("Rx  5555 1515 02 4750", rawText(view.GetPacketControl));
+
+                // Algorithm reset, then software reset.
+                select(view, "Reset");
+                Priv.Get<Button>(view.ResetControl, "btnAlgReset").PerformClick();
+                Gui.Pump(form, () => Priv.Get<TextBox>(view.ResetControl, "txtAlgReset").Text == "Success", 8000);
+                Priv.Get<Button>(view.ResetControl, "btnSwReset").PerformClick();
+                Gui.Pump(form, () => Priv.Get<TextBox>(view.ResetControl, "txtSwReset").Text == "Success", 8000);
+                Assert.Contains("Tx  5555 5352 00", rawText(view.ResetControl));
+                // The unit is found again after its restart (nothing is left running on the link).
+                Gui.Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle, 12000);
+
+            }
+        }
+
+        [Fact]
+        public void RawConsoleListsSentAndReceivedPacketsInHex()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                Priv.Get<MenuItem>(form, "menuItem_rawDataConsole").PerformClick();
+                rawDataConsoleForm console = form.MdiChildren.OfType<rawDataConsoleForm>().Single();
+                messageViewForm view = openMsgView(form);
+                select(view, "Ping");
+                Priv.Get<Button>(view.PingControl, "btnPing").PerformClick();
+                Gui.Pump(form, () => rawText(console).Contains("Rx  5555 504b 00  4364") && rawText(console).Contains("Rx  5555 4131 20 "));
+                Assert.Contains("Tx  5555 504b 00  4364", rawText(console));
             }
         }
     }

@@ -212,7 +212,9 @@ namespace UnitStandIn
                     {
                         if (p.Length != 2) { Nak(type); break; }
                         string want = Wire.Name(Wire.R16(p, 0));
-                        byte[] r = Info(want) ?? (Sensors.Types.Contains(want) ? sim.Build(want) : null);
+                        int arch = ee[F_PRODCFG] >> 4 & 0xF;      // B1/B2 only on the VG325, VG327, VG350 architectures (2, 3, 7)
+                        bool lacks = (want == "B1" || want == "B2") && arch != 2 && arch != 3 && arch != 7;
+                        byte[] r = lacks ? null : Info(want) ?? (Sensors.Types.Contains(want) ? sim.Build(want) : null);
                         if (r == null) Nak(type); else Send(want, r);
                         break;
                     }
