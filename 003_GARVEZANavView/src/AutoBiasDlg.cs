@@ -97,7 +97,7 @@ namespace GARVEZA.NavView
       private void btnCancel_Click(object sender, EventArgs e)
       {
          cancelAutoBias();
-         this.Visible = false;
+         this.DialogResult = DialogResult.Cancel;
       }
 
       /// <summary>

@@ -218,7 +218,7 @@ namespace GARVEZA.NavView
       /// </summary>
       public void showAutoBiasResult(navViewApp.autoBiasCmdResponse dataStruct)
       {
-         tmpAutoBiasDlg.Visible = false;
+         tmpAutoBiasDlg.DialogResult = DialogResult.OK;
 
          if (dataStruct.receivedPackets.Count  > 0)
          {
@@ -406,10 +406,12 @@ namespace GARVEZA.NavView
 
       /// <summary>
       /// Cancelling the close keeps the form alive to be shown again, so Done and the close box
-      /// only hide it.
+      /// only hide it. Shown modal, the close itself only hides it (under Mono a cancelled close
+      /// of a modal form leaves its owner disabled).
       /// </summary>
       private void CalibrationSynthesisForm_FormClosing(object sender, FormClosingEventArgs e)
       {
+         if (Modal) return;
          e.Cancel = true;
          this.Visible = false;
          base.OnClosing(e);

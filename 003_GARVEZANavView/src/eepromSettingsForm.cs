@@ -231,11 +231,13 @@ namespace GARVEZA.NavView
         }
 
         /// <summary>
-        /// The host keeps one instance, so the close box and Done only hide the form.
+        /// The host keeps one instance, so the close box and Done only hide the form. Shown modal,
+        /// the close itself only hides it (under Mono a cancelled close of a modal form leaves its
+        /// owner disabled).
         /// </summary>
         private void eepromSettingsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && !Modal)
             {
                 e.Cancel = true;
                 this.Visible = false;
