@@ -85,9 +85,9 @@ namespace UnitStandIn
         void Vel(int o) { double ps = Yaw * Math.PI / 180; I16(o, 2 * Math.Cos(ps) * 128); I16(o + 2, 2 * Math.Sin(ps) * 128); I16(o + 4, N(0.05) * 128); }
         void LonLat(int o) { U32(o, Wire.S32((-122.68 + t * 1e-6) * 4294967296.0 / 360)); U32(o + 4, Wire.S32((45.52 + t * 1e-6) * 4294967296.0 / 360)); }
         // raw ADC-like counts
-        uint CA(double g) { return (uint)(8388608 + g * 1048576 + N(40)); }
-        uint CR(double dps) { return (uint)(8388608 + dps * 20000 + N(40)); }
-        uint CM(double gauss) { return (uint)(8388608 + gauss * 4000000 + N(40)); }
+        uint CA(double g) { return (uint)(4194304 + g * 1048576 + N(40)); }
+        uint CR(double dps) { return (uint)(4194304 + dps * 20000 + N(40)); }
+        uint CM(double gauss) { return (uint)(4194304 + gauss * 4000000 + N(40)); }
         uint CT(double c) { return (uint)(2000000 + c * 40000 + N(20)); }
         uint CV(double volts) { return (uint)(volts * 1000000 + N(200)); }
         void Cnts(int o, params uint[] v) { for (int i = 0; i < v.Length; i++) U32(o + 4 * i, v[i]); }
