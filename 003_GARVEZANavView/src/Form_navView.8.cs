@@ -98,8 +98,8 @@ namespace GARVEZA.NavView
 
         /// <summary>
         /// Start-up: opens the saved port (or the first one found), selects LIVE mode, whose
-        /// handler restarts the connection and sets up the live display, then starts the GUI
-        /// update timer that drives the command/response checks and every view.
+        /// handler restarts the connection and sets up the live display, applies the factory units,
+        /// then starts the GUI update timer that drives the command/response checks and every view.
         /// </summary>
         private void Form_navView_Load(object sender, System.EventArgs e)
         {
@@ -108,6 +108,9 @@ namespace GARVEZA.NavView
             comPortForm.displayComPortlistAndSetComPort(ports, port);
 
             this.toolStripComboBox_mode.SelectedIndex = 0;
+
+            // The factory views start in the chosen units, the M views in counts.
+            navViewUpdateFactoryUnits(navApp.options.factoryUnitsInVolts);
 
             this.guiUpdateTimer.Start();
         }
