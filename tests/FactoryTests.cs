@@ -174,5 +174,236 @@ namespace Tests
                 Assert.Equal(new ushort[4], bits.getUIData());
             }
         }
+
+        // Runs the dialog a Factory menu item opens (the menu stays hidden; PerformClick works on hidden items). In its
+        // modal loop a timer runs the form's GUI tick and the script: each yielded wait must hold before the script goes
+        // on; at its end the dialog is closed, after ms every modal box is. Clicks that open a nested modal box are posted.
+        static void RunDialog(Form_navView form, string menuItem, Form dialog, System.Collections.Generic.IEnumerable<Func<bool>> script, int ms = 20000)
+        {
+            System.Collections.Generic.IEnumerator<Func<bool>> steps = script.GetEnumerator();
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            bool busy = false, finished = false;
+            Exception error = null;
+            using (Timer t = new Timer { Interval = 50 })
+            {
+                t.Tick += (s, e) =>
+                {
+                    if (busy || !dialog.Visible) return;
+                    busy = true;
+                    try
+                    {
+                        Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
+                        while (!finished && (steps.Current == null || steps.Current()))
+                            finished = !steps.MoveNext();
+                    }
+                    catch (Exception x) { error = x; }
+                    if (finished || error != null)
+                        dialog.Close();
+                    else if (sw.ElapsedMilliseconds > ms)
+                        foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                            if (f.Modal && f.Visible) f.DialogResult = DialogResult.Cancel;
+                    busy = false;
+                };
+                t.Start();
+                Priv.Get<MenuItem>(form, menuItem).PerformClick();
+            }
+            if (error != null) throw error;
+            Assert.True(finished, "dialog script timed out");
+        }
+
+        // Reads n EEPROM words through the EEPROM form's Read (as the data grid shows them).
+        static string[] readEeprom(Form_navView form, int addr, int n)
+        {
+            eepromSettingsForm ee = Priv.Get<eepromSettingsForm>(form, "eepromDialog");
+            Priv.Get<NumericUpDown>(ee, "numericStartAddr").Value = addr;
+            Priv.Get<NumericUpDown>(ee, "numericNumWords").Value = n;
+            ee.showStatus("");
+            Priv.Call(ee, "btnRead_Click", ee, EventArgs.Empty);
+            Gui.Pump(form, () => Priv.Get<TextBox>(ee, "txtStatus").Text == "Read Success");
+            DataGridView grid = Priv.Get<DataGridView>(ee, "dataGridViewEeprom");
+            string[] words = new string[n];
+            for (int i = 0; i < n; i++)
+                words[i] = (string)grid.Rows[i].Cells[1].Value;
+            return words;
+        }
+
+        [Fact]
+        public void LoadCalibrationAutoBiasFillsBiasesAndLoadWritesTables()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                CalibrationSynthesisForm cali = Priv.Get<CalibrationSynthesisForm>(form, "loadCaliWindow");
+                AutoBiasDlg bias = cali.tmpAutoBiasDlg;
+                TextBox[] biasBoxes = Priv.Get<TextBox[]>(Priv.Get<LoadCali_CaliSynthesisCtl>(cali, "myCaliDataSynthesis"), "txt_bias");
+                Func<string> status = () => Priv.Get<Label>(cali, "lblStatus").Text;
+                string[] biases = null;
+                string loaded = null;
+
+                System.Collections.Generic.IEnumerable<Func<bool>> script()
+                {
+                    // Auto Bias: Start collects the unit's F1 packets, Stop averages them into the accel and rate biases.
+                    form.BeginInvoke((MethodInvoker)delegate { Priv.Get<Button>(cali, "btnAutoBias").PerformClick(); });
+                    yield return () => bias.Visible;
+                    Priv.Get<Button>(bias, "btnStart").PerformClick();
+                    yield return () => app.autoBiasCmdResp.receivedPackets.Count >= 3;
+                    Priv.Get<Button>(bias, "btnStop").PerformClick();
+                    yield return () => !bias.Visible && cali.Enabled && status() == "Success";
+                    biases = Array.ConvertAll(biasBoxes, b => b.Text);
+                    // Load: unlock, tables and misalignment written, lock.
+                    Priv.Get<Button>(cali, "btnLoad").PerformClick();
+                    yield return () => status() != "Loading..." && cali.Enabled;
+                    loaded = status();
+                }
+                RunDialog(form, "menuItem_loadCalibration", cali, script(), 30000);
+
+                // The measured accel and rate biases replace the defaults (2.5); at rest they sit mid-scale (0-5 V).
+                for (int i = 0; i < 6; i++)
+                    Assert.NotEqual("2.5", biases[i]);
+                Assert.InRange(double.Parse(biases[0]), 2.3, 2.7);
+                Assert.InRange(double.Parse(biases[3]), 2.3, 2.7);
+                Assert.Equal("Success", loaded);
+
+                // The unit's EEPROM holds the loaded first table and misalignment.
+                navViewApp.loadCaliDataUserInput input = app.loadCaliDataCmdResp.userInput;
+                calTableInfo.tableInfo first = input.myCalTable.allCalTableAInfo[0];
+                Assert.Equal(Array.ConvertAll(first.tableData, w => w.ToString("X4")), readEeprom(form, first.tableStartAddress, first.tableLength));
+                Assert.Equal(Array.ConvertAll(input.myMisalign.misalignRawData, w => w.ToString("X4")), readEeprom(form, 1778, misalign.misalignNumWords));
+            }
+        }
+
+        [Fact]
+        public void FieldSettingsGetReadSetWriteFieldsByNumber()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                advancedFieldsForm fields = Priv.Get<advancedFieldsForm>(form, "advancedFieldsWindow");
+                AdvancedFieldSettingCtl row = Priv.Get<AdvancedFieldSettingCtl[]>(fields, "fieldRows")[0];
+                Func<string> status = () => Priv.Get<TextBox>(fields, "txtStatus").Text;
+                System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+
+                // Each button in turn; the row shows the value read back (field 1 = packet rate divider, 0x14 = 5 Hz).
+                System.Collections.Generic.IEnumerable<Func<bool>> script()
+                {
+                    Priv.Get<CheckBox>(row, "chkUse").Checked = true;
+                    Priv.Get<TextBox>(row, "txtField").Text = "1";
+                    Priv.Get<TextBox>(row, "txtWrite").Text = "A";
+                    foreach (string button in new[] { "btnSet", "btnGet", "btnRead", "btnWrite", "btnRead" })
+                    {
+                        fields.showStatus("");
+                        Priv.Get<Button>(fields, button).PerformClick();
+                        yield return () => !status().EndsWith("...") && app.fieldsCmdResp.state == navViewApp.cmdRespState.idle;
+                        seen.Add(button + " " + status() + " " + Priv.Get<TextBox>(row, "txtRead").Text);
+                    }
+                }
+                RunDialog(form, "menuItem_fields", fields, script());
+
+                Assert.Equal(new[] { "btnSet Success ", "btnGet Success 000A", "btnRead Success 0014", "btnWrite Success 0014", "btnRead Success 000A" }, seen);
+            }
+        }
+
+        [Fact]
+        public void EepromSettingsWriteReadUnlockDetectClearLock()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                eepromSettingsForm ee = Priv.Get<eepromSettingsForm>(form, "eepromDialog");
+                DataGridView grid = Priv.Get<DataGridView>(ee, "dataGridViewEeprom");
+                Func<string> status = () => Priv.Get<TextBox>(ee, "txtStatus").Text;
+                System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+
+                System.Collections.Generic.IEnumerable<Func<bool>> script()
+                {
+                    Priv.Get<NumericUpDown>(ee, "numericStartAddr").Value = 0xFF0;
+                    Priv.Get<NumericUpDown>(ee, "numericNumWords").Value = 2;
+                    foreach (string button in new[] { "btnRead", "btnWrite", "btnRead", "btnUnlock", "btnDetect", "btnClear", "btnRead", "btnLock" })
+                    {
+                        if (button == "btnWrite")
+                            grid.Rows[0].Cells[1].Value = "1234";
+                        ee.showStatus("");
+                        if (button == "btnClear")
+                        {
+                            answerMessageBox(DialogResult.Yes);
+                            form.BeginInvoke((MethodInvoker)delegate { Priv.Get<Button>(ee, button).PerformClick(); });
+                        }
+                        else
+                            Priv.Get<Button>(ee, button).PerformClick();
+                        yield return () => status() != "" && !status().EndsWith("...");
+                        seen.Add(status() + (button == "btnRead" ? " " + grid.Rows[0].Cells[1].Value : ""));
+                    }
+                }
+                RunDialog(form, "menuItem_eeprom", ee, script(), 30000);
+
+                Assert.Equal(new[] { "Read Success FFFF", "Write Success", "Read Success 1234", "Unlock Success", "EEPROM is unlocked",
+                                     "Clear Success", "Read Success FFFF", "Lock Success" }, seen);
+            }
+        }
+
+        [Fact]
+        public void DebugTerminalSendsCrcPacketAndSetFieldsThroughFieldsPath()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                Gui.Connect(form, app, unit);
+                Priv.Get<MenuItem>(form, "menuItem_rawDataConsole").PerformClick();
+                ListBox console = Priv.Get<ListBox>(((rawDataConsoleForm)form.MdiChildren[0]).rawDataCtl1, "listBox_raw");
+                Priv.Get<MenuItem>(form, "menuItem_debug").PerformClick();
+                DebugCtl debug = Priv.Get<DebugCtl>(form, "debugWindow");
+                Assert.True(debug.Visible);
+
+                // A ping typed without preamble and CRC: "Calculate CRC" frames it, shows the CRC; the console shows it sent and answered.
+                navPacket ping = new navPacket();
+                ping.id = (int)garvezaPacketEnum.GARVEZA_PACKET_PING;
+                byte[] frame = ping.buildPacket();
+                string hex = hexInput.byteArrayToPacketSpacedString(frame);
+                Priv.Get<TextBox>(debug, "txtDebug").Text = "504B00";
+                Priv.Get<CheckBox>(debug, "chkCalcCrc").Checked = true;
+                Priv.Get<Button>(debug, "btnDebug").PerformClick();
+                Assert.Equal((frame[frame.Length - 2] << 8 | frame[frame.Length - 1]).ToString("x"), Priv.Get<TextBox>(debug, "textBox_CRC").Text);
+                Gui.Pump(form, () => console.Items.Contains("Rx  " + hex));
+                Assert.True(console.Items.Contains("Tx  " + hex));
+
+                // A set-fields packet (field 1 = 0x000A, 10 Hz) goes through the fields path, which updates the unit info.
+                Priv.Get<TextBox>(debug, "txtDebug").Text = "534605010001000A";
+                Priv.Get<Button>(debug, "btnDebug").PerformClick();
+                Gui.Pump(form, () => app.unitInfo.packetRatePeriod == 100 && app.fieldsCmdResp.state == navViewApp.cmdRespState.idle);
+            }
+        }
+
+        [Fact]
+        public void FactoryUnitsMenuSwitchesGraphsAndMGraphStartsInCounts()
+        {
+            using (StandIn unit = new StandIn())
+            using (Form_navView form = new Form_navView())
+            {
+                navViewApp app = Priv.Get<navViewApp>(form, "navApp");
+                using (Gui.Answer<Form>(f => f.Close()))          // no port listed: start-up's "No Serial Port found" boxes
+                    Priv.Call(form, "Form_navView_Load", form, EventArgs.Empty);
+                Gui.Connect(form, app, unit);
+                Func<string, double> yMax = g => Priv.Get<double>(Priv.Get<graphicsView>(form, g).garvezaGraphCtls[0], "yRangeDefaultMax");
+
+                // The unit's product configuration reaches the graphs in the default volts; the M graph keeps counts.
+                Gui.Pump(form, () => yMax("f1Graph") == 5);
+                Assert.Equal(Math.Pow(2, 21) - 1, yMax("fmGraph"));
+
+                Priv.Get<MenuItem>(form, "menuItem_factoryUnitsCounts").PerformClick();
+                Assert.Equal(Math.Pow(2, 23), yMax("f1Graph"));
+                Assert.Equal("Accel Counts", Priv.Get<NationalInstruments.UI.YAxis>(Priv.Get<graphicsView>(form, "f1Graph").garvezaGraphCtls[0], "yAxis_all").Caption);
+
+                Priv.Get<MenuItem>(form, "menuItem_factoryUnitsVolts").PerformClick();
+                Assert.Equal(5, yMax("f1Graph"));
+                Assert.Equal(Math.Pow(2, 21) - 1, yMax("fmGraph"));
+            }
+        }
     }
 }
