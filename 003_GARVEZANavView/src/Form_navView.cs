@@ -276,6 +276,10 @@ namespace GARVEZA.NavView
 
             aboutDialog = new navViewAbout();
 
+            // the dialogs this window shows are disposed with it
+            foreach (Form dialog in new Form[] { logDialog, unitConfigDialog, eepromDialog, advancedFieldsWindow, readConfigWindow, loadConfigWindow, loadFactoryCfgBasicWindow, loadCaliWindow, magAlignWindow, comPortForm, fwUpgrade })
+                components.Add(dialog);
+
             // default graph window and its placeholder for packets that have no graph
             defaultGraphWindow = new defaultGraphForm();
             noPacketGraph = new graphNoPacketCtl();

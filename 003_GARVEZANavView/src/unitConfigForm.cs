@@ -490,11 +490,12 @@ namespace GARVEZA.NavView
 
         /// <summary>
         /// Closing by the user only hides the window: the owner keeps this one instance and
-        /// updates it while it is hidden.
+        /// updates it while it is hidden. Shown modal, the close itself only hides it (under Mono
+        /// a cancelled close of a modal form leaves its owner disabled).
         /// </summary>
         private void unitConfigForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && !Modal)
             {
                 e.Cancel = true;
                 this.Visible = false;
