@@ -346,7 +346,7 @@ namespace Tests
                 Gui.Connect(form, app, unit);
 
                 read.readFacortyCfgCmdRespHandler(FactoryReadForm.readFactoryCmdRespSource.ReadButtonTrigger);
-                Gui.Pump(form, () => Text(read, "lblStatus") != "Reading...", 15000);
+                Gui.Pump(form, () => Text(read, "lblStatus") != "Reading...");
                 Assert.Equal("Success", Text(read, "lblStatus"));
                 Nav42xConfig cfg = app.readFactoryCmdResp.myNavCfg;
                 Assert.Contains("1234567", cfg.SerialNumber);

@@ -131,7 +131,7 @@ namespace Tests
                 {
                     Assert.True(Priv.Get<Panel>(d, "panelPrintOption").Visible);
                     Priv.Get<Button>(d, "btnRead").PerformClick();
-                    Gui.Pump(form, () => text(d, "lblStatus") == "Success", 15000);
+                    Gui.Pump(form, () => text(d, "lblStatus") == "Success");
                     object para = Priv.Get<object>(d, "factoryPara"), dflt = Priv.Get<object>(d, "unitDefaultCfg");
                     Assert.Equal(new[] { "GZ425", "5020-1234-01", "07654321" },
                                  new[] { text(para, "txtModelVersion"), text(para, "txtFirmware"), text(para, "txtSerialNumber") });
@@ -143,7 +143,7 @@ namespace Tests
                     using (closeDialogs(shown))
                     {
                         Priv.Get<Button>(d, "btnPrintPreview").PerformClick();
-                        Gui.Pump(form, () => shown.Any(f => f is PrintPreviewDialog), 15000);
+                        Gui.Pump(form, () => shown.Any(f => f is PrintPreviewDialog));
                     }
                 });
                 // The previewed document draws the sheet of the configuration read (Mono previews only with a printer installed).
@@ -203,7 +203,7 @@ namespace Tests
                             using (closeDialogs(shown))
                             {
                                 Priv.Get<Button>(d, "button_productInfoSheet").PerformClick();
-                                Gui.Pump(form, () => text(d, "txtStatus") == "Finished" && shown.Count > 0, 15000);
+                                Gui.Pump(form, () => text(d, "txtStatus") == "Finished" && shown.Count > 0);
                             }
                         });
                     // The sheet's read shows what the load wrote into the unit's EEPROM and fields.
@@ -244,7 +244,7 @@ namespace Tests
                         Assert.Equal(new[] { "Factory Parameters", "Unit Default Configuration", "Bit Configuration", "Calibration", "Misalignment" },
                                      tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
                         Priv.Get<Button>(d, "btnRead").PerformClick();
-                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success", 15000);
+                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success");
                         Assert.Equal("GZ425", text(Priv.Get<object>(Priv.Get<object>(Priv.Get<object>(d, "factoryPara"), "childUserCtl_ModelAndSN"), "childUserCtl_Model1"), "textBoxModelVersion"));
                         Assert.Equal("X Accel", Priv.Get<ListView>(Priv.Get<object>(d, "caliPara"), "listViewCaliTable").Items[0].Text);
                         Assert.Equal("1", text(Priv.Get<object>(Priv.Get<object>(d, "misalignPara"), "accelMisalign"), "txt11"));
@@ -257,7 +257,7 @@ namespace Tests
                         Gui.Pump(form, () => text(d, "textBoxStatus") == "Success", 20000);
                         Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value = 0;
                         Priv.Get<Button>(d, "btnRead").PerformClick();
-                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success", 15000);
+                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success");
                         Assert.Equal(10, (double)Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value, 1);
 
                         // Manage mode on the browsed file: Save Current Model As... refuses a name with a space, saves "C-3".

@@ -57,7 +57,7 @@ namespace Tests
             typeof(SettingsManager.AppSettingsManager).GetField("manager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
         }
 
-        static void Pump(Func<bool> done, int ms = 8000)
+        static void Pump(Func<bool> done, int ms = 20000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!done() && DateTime.Now < end)

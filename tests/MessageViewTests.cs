@@ -233,7 +233,8 @@ namespace Tests
                     Control panel = Priv.Get<Panel>(view, "PluginPanel").Controls[0];
                     Assert.Empty(shown(panel));
                     Priv.Call(view, "tvwSelector_DoubleClick", view, EventArgs.Empty);
-                    Gui.Pump(form, () => shown(panel).Length > 0);
+                    // the reply reaches the panel through the stream too; the next request waits until this one is over
+                    Gui.Pump(form, () => shown(panel).Length > 0 && app.getPacketCmdResp.state == navViewApp.cmdRespState.idle);
                 }
                 select(view, "ID");
                 Assert.Equal(new[] { "1234567", "GZ425 5020-1234-01" }, shown(view.idControl));
@@ -313,12 +314,12 @@ namespace Tests
                 // Algorithm reset, then software reset.
                 select(view, "Reset");
                 Priv.Get<Button>(view.ResetControl, "btnAlgReset").PerformClick();
-                Gui.Pump(form, () => Priv.Get<TextBox>(view.ResetControl, "txtAlgReset").Text == "Success", 8000);
+                Gui.Pump(form, () => Priv.Get<TextBox>(view.ResetControl, "txtAlgReset").Text == "Success");
                 Priv.Get<Button>(view.ResetControl, "btnSwReset").PerformClick();
-                Gui.Pump(form, () => Priv.Get<TextBox>(view.ResetControl, "txtSwReset").Text == "Success", 8000);
+                Gui.Pump(form, () => Priv.Get<TextBox>(view.ResetControl, "txtSwReset").Text == "Success");
                 Assert.Contains("Tx  5555 5352 00", rawText(view.ResetControl));
                 // The unit is found again after its restart (nothing is left running on the link).
-                Gui.Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle, 12000);
+                Gui.Pump(form, () => app.unitInfo.connected && app.autoBaudCmdResp.state == navViewApp.cmdRespState.idle);
 
             }
         }

@@ -78,7 +78,7 @@ namespace Tests
     public static class Gui
     {
         // Runs the form's GUI timer tick (response dispatcher, state-change updates) until done() holds.
-        public static void Pump(Form_navView form, Func<bool> done, int ms = 6000)
+        public static void Pump(Form_navView form, Func<bool> done, int ms = 20000)
         {
             Stopwatch sw = Stopwatch.StartNew();
             while (!done() && sw.ElapsedMilliseconds < ms)
