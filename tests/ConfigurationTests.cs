@@ -15,11 +15,6 @@ namespace Tests
     // Configuration screens as Form_navView creates and wires them: unit configuration, mag alignment, print configuration.
     public class ConfigurationTests
     {
-        static string Text(object o, string field)
-        {
-            return Priv.Get<Control>(o, field).Text;
-        }
-
         [Fact]
         public void UnitConfigShowsFieldsReplyAndSetsOnlyChangedField()
         {
@@ -34,15 +29,15 @@ namespace Tests
 
                 // Get: the unit's type A1, rate divider 20 (5 Hz), baud code 3 reach the displays.
                 dlg.getAllFields();
-                Gui.Pump(form, () => Text(dlg, "txtStatus") != "");
-                Assert.Equal("Success", Text(dlg, "txtStatus"));
-                Assert.Equal(navViewLib.packetTypeEnumToString(garvezaPacketEnum.GARVEZA_PACKET_ANGLE1), Text(power, "cmbPacketType"));
+                Gui.Pump(form, () => Priv.Text(dlg, "txtStatus") != "");
+                Assert.Equal("Success", Priv.Text(dlg, "txtStatus"));
+                Assert.Equal(navViewLib.packetTypeEnumToString(garvezaPacketEnum.GARVEZA_PACKET_ANGLE1), Priv.Text(power, "cmbPacketType"));
                 Assert.Equal(navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz), rate.Text);
-                Assert.Equal(navViewLib.baudRateEnumToString((baudRateEnum)3), Text(power, "cmbBaudRate"));
+                Assert.Equal(navViewLib.baudRateEnumToString((baudRateEnum)3), Priv.Text(power, "cmbBaudRate"));
 
                 // Set with no change sends nothing.
                 Priv.Call(dlg, "btnSet_Click", dlg, EventArgs.Empty);
-                Assert.Equal("No change", Text(dlg, "txtStatus"));
+                Assert.Equal("No change", Priv.Text(dlg, "txtStatus"));
 
                 // Set after choosing 10 Hz sends only the rate field, then the re-read shows the unit's new rate.
                 rate.SelectedItem = navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz);
@@ -52,7 +47,7 @@ namespace Tests
                 Assert.Equal(1, sent.numFieldsUsed);
                 Assert.Equal(configFieldsEnum.packetRateDivider, sent.fields[0].type);
                 Assert.Equal((ushort)packetRateDividerEnum.divider_10Hz, sent.fields[0].data);
-                Gui.Pump(form, () => sent.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS && Text(dlg, "txtStatus") == "Success");
+                Gui.Pump(form, () => sent.cmdPacketType == garvezaPacketEnum.GARVEZA_PACKET_GET_FIELDS && Priv.Text(dlg, "txtStatus") == "Success");
                 Assert.Equal(navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_10Hz), rate.Text);
             }
         }
@@ -78,7 +73,7 @@ namespace Tests
                 {
                     Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
                     if (clock.ElapsedMilliseconds > 10000) d.Close();
-                    if (Text(d, "txtStatus") != "Success" || app.fieldsCmdResp.state != navViewApp.cmdRespState.idle) return;
+                    if (Priv.Text(d, "txtStatus") != "Success" || app.fieldsCmdResp.state != navViewApp.cmdRespState.idle) return;
                     if (read == null)
                     {
                         read = new[] { type.Text, rate.Text, baud.Text };
@@ -89,7 +84,7 @@ namespace Tests
                     set = new[] { type.Text, rate.Text, baud.Text };
                     baud.SelectedItem = navViewLib.baudRateEnumToString(baudRateEnum.baud_115200);
                     Priv.Get<Button>(d, "btnSet").PerformClick();
-                    refused = new[] { Text(d, "txtStatus"), app.fieldsCmdResp.state.ToString() };
+                    refused = new[] { Priv.Text(d, "txtStatus"), app.fieldsCmdResp.state.ToString() };
                     d.Close();
                 }))
                     Priv.Get<MenuItem>(form, "menuItem_unitConfig").PerformClick();
@@ -124,7 +119,7 @@ namespace Tests
                 Assert.True(Priv.Get<MenuItem>(form, "mnuMagAlign").Enabled);
 
                 Func<string, Button> btn = n => Priv.Get<Button>(ma, n);
-                Func<object, string[]> values = f => new[] { Text(f, "txtHardIronX"), Text(f, "txtHardIronY"), Text(f, "txtSoftIron") };
+                Func<object, string[]> values = f => new[] { Priv.Text(f, "txtHardIronX"), Priv.Text(f, "txtHardIronY"), Priv.Text(f, "txtSoftIron") };
                 Func<string, double> num = s => double.Parse(s.Split(' ')[0]);
                 NationalInstruments.UI.ScatterPlot plot = Priv.Get<NationalInstruments.UI.ScatterPlot>(ma, "magPlot");
                 CheckBox auto = Priv.Get<CheckBox>(ma, "chkAutoTerminate");
@@ -143,7 +138,7 @@ namespace Tests
                 {
                     if (f is MagAlignSettingsFrm && step == 4) { manual = values(f); Priv.Get<Button>(f, "btnCancel").PerformClick(); }
                     else if (f is MagAlignSettingsFrm && step == 5) { automatic = values(f); Priv.Get<Button>(f, "btnApply").PerformClick(); }
-                    else if (f is LevelingSettingsFrm) { level = new[] { num(Text(f, "txtRollOff")), num(Text(f, "txtPitchOff")) }; Priv.Get<Button>(f, "btnApply").PerformClick(); }
+                    else if (f is LevelingSettingsFrm) { level = new[] { num(Priv.Text(f, "txtRollOff")), num(Priv.Text(f, "txtPitchOff")) }; Priv.Get<Button>(f, "btnApply").PerformClick(); }
                     else { dialogAfterCancel |= f is MagAlignSettingsFrm; f.Close(); }
                 }))
                 {
@@ -152,7 +147,7 @@ namespace Tests
                         if (!ma.Visible) return;
                         Priv.Call(form, "guiUpdateTimer_Tick", form, EventArgs.Empty);
                         if (clock.ElapsedMilliseconds > 30000) ma.Close();
-                        if (step == 0 && idle() && Text(ma, "txtHardIronX") != "")
+                        if (step == 0 && idle() && Priv.Text(ma, "txtHardIronX") != "")
                         {   // current values read on opening; an auto-terminate run started and cancelled
                             before = values(ma);
                             btn("btnStartRotate").PerformClick(); step = 1;
@@ -160,12 +155,12 @@ namespace Tests
                         else if (step == 1 && btn("btnCancel").Enabled) { btn("btnCancel").PerformClick(); step = 2; }
                         else if (step == 2 && idle())
                         {   // a manual run: the live plot and attitude move until Stop
-                            auto.Checked = false; yaw0 = Text(ma, "txtYaw");
+                            auto.Checked = false; yaw0 = Priv.Text(ma, "txtYaw");
                             btn("btnStartRotate").PerformClick(); run.Restart(); step = 3;
                         }
                         else if (step == 3 && btn("btnStop").Enabled && run.ElapsedMilliseconds > 1500)
                         {
-                            points = plot.HistoryCount; yaw1 = Text(ma, "txtYaw");
+                            points = plot.HistoryCount; yaw1 = Priv.Text(ma, "txtYaw");
                             btn("btnStop").PerformClick(); step = 4;
                         }
                         else if (step == 4 && manual != null && idle())
@@ -179,9 +174,9 @@ namespace Tests
                             Priv.Get<RadioButton>(ma, "radioButton_extMag").Checked = true;
                             btn("btnStartLevel").PerformClick(); step = 6;
                         }
-                        else if (step == 6 && level != null && idle() && Math.Abs(num(Text(ma, "txtRollOffset")) - level[0]) < 0.01)
+                        else if (step == 6 && level != null && idle() && Math.Abs(num(Priv.Text(ma, "txtRollOffset")) - level[0]) < 0.01)
                         {
-                            levelSaved = new[] { num(Text(ma, "txtRollOffset")), num(Text(ma, "txtPitchOffset")) };
+                            levelSaved = new[] { num(Priv.Text(ma, "txtRollOffset")), num(Priv.Text(ma, "txtPitchOffset")) };
                             ma.Close();
                         }
                     };
@@ -224,7 +219,7 @@ namespace Tests
                 DialogResult[] result = new DialogResult[1];
                 using (Gui.Answer<MagAlignSettingsFrm>(d =>
                 {
-                    shown = new[] { Text(d, "txtHardIronX"), Text(d, "txtHardIronY"), Text(d, "txtSoftIron") };
+                    shown = new[] { Priv.Text(d, "txtHardIronX"), Priv.Text(d, "txtHardIronY"), Priv.Text(d, "txtSoftIron") };
                     Priv.Get<Button>(d, "btnApply").PerformClick();
                     result[0] = d.DialogResult;
                 }))
@@ -236,7 +231,7 @@ namespace Tests
                 // Leveling result: offsets shown, Apply gives Yes.
                 using (Gui.Answer<LevelingSettingsFrm>(d =>
                 {
-                    shown = new[] { Text(d, "txtRollOff"), Text(d, "txtPitchOff") };
+                    shown = new[] { Priv.Text(d, "txtRollOff"), Priv.Text(d, "txtPitchOff") };
                     Priv.Get<Button>(d, "btnApply").PerformClick();
                     result[0] = d.DialogResult;
                 }))
@@ -264,9 +259,9 @@ namespace Tests
 
                 form.navViewUpdateMagAlignDisplay(ma, q);
 
-                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_ROLL)).ToString("F1"), Text(ma, "txtRoll"));
-                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_PITCH)).ToString("F1"), Text(ma, "txtPitch"));
-                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_YAW)).ToString("F1"), Text(ma, "txtYaw"));
+                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_ROLL)).ToString("F1"), Priv.Text(ma, "txtRoll"));
+                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_PITCH)).ToString("F1"), Priv.Text(ma, "txtPitch"));
+                Assert.Equal(((double)a1.getFieldValue(dataFieldEnum.GARVEZA_YAW)).ToString("F1"), Priv.Text(ma, "txtYaw"));
             }
         }
 
@@ -315,9 +310,9 @@ namespace Tests
                         if (!read.Visible) return;
                         if (clock.ElapsedMilliseconds > 10000) read.Close();
                         if (step == 0) { gui.Start(); Priv.Get<Button>(read, "btnRead").PerformClick(); step = 1; }
-                        else if (step == 1 && Text(read, "lblStatus") == "Success")
+                        else if (step == 1 && Priv.Text(read, "lblStatus") == "Success")
                         {
-                            shown = new[] { Text(para, "txtModelVersion"), Text(para, "txtFirmware"), Text(para, "txtSerialNumber") };
+                            shown = new[] { Priv.Text(para, "txtModelVersion"), Priv.Text(para, "txtFirmware"), Priv.Text(para, "txtSerialNumber") };
                             optionsShown = Priv.Get<Panel>(read, "panelPrintOption").Visible;
                             Priv.Get<Button>(read, "btnPrintPreview").PerformClick(); step = 2;
                         }
@@ -346,8 +341,8 @@ namespace Tests
                 Gui.Connect(form, app, unit);
 
                 read.readFacortyCfgCmdRespHandler(FactoryReadForm.readFactoryCmdRespSource.ReadButtonTrigger);
-                Gui.Pump(form, () => Text(read, "lblStatus") != "Reading...");
-                Assert.Equal("Success", Text(read, "lblStatus"));
+                Gui.Pump(form, () => Priv.Text(read, "lblStatus") != "Reading...");
+                Assert.Equal("Success", Priv.Text(read, "lblStatus"));
                 Nav42xConfig cfg = app.readFactoryCmdResp.myNavCfg;
                 Assert.Contains("1234567", cfg.SerialNumber);
 

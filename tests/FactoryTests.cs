@@ -44,11 +44,6 @@ namespace Tests
             t.Start();
         }
 
-        static string text(object o, string field)
-        {
-            return Priv.Get<Control>(o, field).Text;
-        }
-
         // Runs job inside the modal loop of the window a Factory menu item opens (the menu stays hidden; PerformClick
         // runs the item's own Click), once no file dialog of its Load is open, then closes the window.
         static void inDialog<T>(Form_navView form, string menuItem, Action<T> job) where T : Form
@@ -131,14 +126,14 @@ namespace Tests
                 {
                     Assert.True(Priv.Get<Panel>(d, "panelPrintOption").Visible);
                     Priv.Get<Button>(d, "btnRead").PerformClick();
-                    Gui.Pump(form, () => text(d, "lblStatus") == "Success");
+                    Gui.Pump(form, () => Priv.Text(d, "lblStatus") == "Success");
                     object para = Priv.Get<object>(d, "factoryPara"), dflt = Priv.Get<object>(d, "unitDefaultCfg");
                     Assert.Equal(new[] { "GZ425", "5020-1234-01", "07654321" },
-                                 new[] { text(para, "txtModelVersion"), text(para, "txtFirmware"), text(para, "txtSerialNumber") });
+                                 new[] { Priv.Text(para, "txtModelVersion"), Priv.Text(para, "txtFirmware"), Priv.Text(para, "txtSerialNumber") });
                     Assert.Equal(new[] { "ANGLE1", navViewLib.packetRateEnumToString(packetRateDividerEnum.divider_5Hz), navViewLib.baudRateEnumToString((baudRateEnum)3) },
-                                 new[] { text(dflt, "txtPacketType"), text(dflt, "txtPacketRate"), text(dflt, "txtBaudRate") });
+                                 new[] { Priv.Text(dflt, "txtPacketType"), Priv.Text(dflt, "txtPacketRate"), Priv.Text(dflt, "txtBaudRate") });
                     Assert.Equal(new ushort[] { 0x0008, 0, 0, 0 }, Priv.Get<LoadFactory_BitCfgCtl>(d, "readBitCfgs").getUIData());
-                    Assert.Equal("20.00", text(Priv.Get<object>(d, "readFactory_HdgTrackAndTurnSwitchCtl1"), "txtHeadingTrackOffset"));
+                    Assert.Equal("20.00", Priv.Text(Priv.Get<object>(d, "readFactory_HdgTrackAndTurnSwitchCtl1"), "txtHeadingTrackOffset"));
 
                     using (closeDialogs(shown))
                     {
@@ -195,7 +190,7 @@ namespace Tests
                             Priv.Get<RadioButton>(bias, "radioBtnSetBias").Checked = true;
                             Priv.Get<NumericUpDown>(Priv.Get<object>(bias, "childUserCtl_MagBiasCfg1"), "numericXMagBias").Value = 0.125m;
                             Priv.Get<Button>(d, "btnLoad").PerformClick();
-                            Gui.Pump(form, () => text(d, "txtStatus") == "Success!", 30000);
+                            Gui.Pump(form, () => Priv.Text(d, "txtStatus") == "Success!", 30000);
 
                             string[] row = File.ReadAllLines("D:\\cfg_load_log.txt").Last().Split('\t');
                             Assert.Equal(new[] { "0007654321", "T-LOAD-7", version, "True" }, new[] { row[2], row[3], row[4], row[6] });
@@ -203,7 +198,7 @@ namespace Tests
                             using (closeDialogs(shown))
                             {
                                 Priv.Get<Button>(d, "button_productInfoSheet").PerformClick();
-                                Gui.Pump(form, () => text(d, "txtStatus") == "Finished" && shown.Count > 0);
+                                Gui.Pump(form, () => Priv.Text(d, "txtStatus") == "Finished" && shown.Count > 0);
                             }
                         });
                     // The sheet's read shows what the load wrote into the unit's EEPROM and fields.
@@ -244,20 +239,20 @@ namespace Tests
                         Assert.Equal(new[] { "Factory Parameters", "Unit Default Configuration", "Bit Configuration", "Calibration", "Misalignment" },
                                      tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
                         Priv.Get<Button>(d, "btnRead").PerformClick();
-                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success");
-                        Assert.Equal("GZ425", text(Priv.Get<object>(Priv.Get<object>(Priv.Get<object>(d, "factoryPara"), "childUserCtl_ModelAndSN"), "childUserCtl_Model1"), "textBoxModelVersion"));
+                        Gui.Pump(form, () => Priv.Text(d, "textBoxStatus") == "Success");
+                        Assert.Equal("GZ425", Priv.Text(Priv.Get<object>(Priv.Get<object>(Priv.Get<object>(d, "factoryPara"), "childUserCtl_ModelAndSN"), "childUserCtl_Model1"), "textBoxModelVersion"));
                         Assert.Equal("X Accel", Priv.Get<ListView>(Priv.Get<object>(d, "caliPara"), "listViewCaliTable").Items[0].Text);
-                        Assert.Equal("1", text(Priv.Get<object>(Priv.Get<object>(d, "misalignPara"), "accelMisalign"), "txt11"));
+                        Assert.Equal("1", Priv.Text(Priv.Get<object>(Priv.Get<object>(d, "misalignPara"), "accelMisalign"), "txt11"));
 
                         // Edit the heading track offset and load; a second read shows it from the unit.
                         object hdg = Priv.Get<object>(Priv.Get<object>(d, "unitDefaultCfg"), "childUserCtl_HdgTrackOffsetAndTurnSwitchThreshold1");
                         Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value = 10;
                         Assert.True(Priv.Get<Button>(d, "btnLoad").Enabled);
                         Priv.Get<Button>(d, "btnLoad").PerformClick();
-                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success", 20000);
+                        Gui.Pump(form, () => Priv.Text(d, "textBoxStatus") == "Success", 20000);
                         Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value = 0;
                         Priv.Get<Button>(d, "btnRead").PerformClick();
-                        Gui.Pump(form, () => text(d, "textBoxStatus") == "Success");
+                        Gui.Pump(form, () => Priv.Text(d, "textBoxStatus") == "Success");
                         Assert.Equal(10, (double)Priv.Get<NumericUpDown>(hdg, "numericUpDown_hdgTrackOffset").Value, 1);
 
                         // Manage mode on the browsed file: Save Current Model As... refuses a name with a space, saves "C-3".
@@ -293,7 +288,7 @@ namespace Tests
                         // Leaving manage mode: the new model's prompt is closed (not kept).
                         using (closeDialogs(new List<Form>()))
                             Priv.Get<Button>(d, "button_manage").PerformClick();
-                        Assert.Equal("Manage Configurations", text(d, "button_manage"));
+                        Assert.Equal("Manage Configurations", Priv.Text(d, "button_manage"));
                     });
                 }
             }

@@ -68,6 +68,11 @@ namespace Tests
             return (T)o.GetType().GetField(name, all).GetValue(o);
         }
 
+        public static string Text(object o, string field)
+        {
+            return Get<System.Windows.Forms.Control>(o, field).Text;
+        }
+
         public static object Call(object o, string name, params object[] args)
         {
             return o.GetType().GetMethod(name, all, null, Array.ConvertAll(args, a => a.GetType()), null).Invoke(o, args);
