@@ -289,6 +289,15 @@ namespace Tests
                         using (closeDialogs(new List<Form>()))
                             Priv.Get<Button>(d, "button_manage").PerformClick();
                         Assert.Equal("Manage Configurations", Priv.Text(d, "button_manage"));
+
+                        // The shipped file's first model is valid as it stands: picked, it shows its start-up settings and
+                        // may be loaded (in manage mode the same check enables Save).
+                        using (answerFileDialog(Path.Combine(StandIn.Root, "003_GARVEZANavView/ProductFactoryCfg.xml")))
+                            Priv.Get<Button>(d, "btnBrowseCfgFile").PerformClick();
+                        models.Items[0].Selected = true;
+                        object powerup = Priv.Get<object>(Priv.Get<object>(d, "unitDefaultCfg"), "childUserCtl_PowerupSettings1");
+                        Assert.Equal(new[] { "ANGLE2", "25 Hz", "38400 baud" }, new[] { "cmbPacketType", "cmbPacketRate", "cmbBaudRate" }.Select(c => Priv.Text(powerup, c)));
+                        Assert.True(Priv.Get<Button>(d, "btnLoad").Enabled);
                     });
                 }
             }

@@ -1,5 +1,5 @@
 // Plain stand-in for the navigation unit (a device), used to run and test the program without hardware.
-// Simulated motion and the payloads of the data packets (comm.md §6.5), computed from time and state.
+// Simulated motion and the payloads of the data packets the stand-in streams, computed from time and state.
 using System;
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
 // Plain stand-in for the navigation unit (a device), used to run and test the program without hardware.
-// It opens its end of a socat pty pair, answers the commands of comm.md §6.2 and streams data packets.
+// It opens its end of a socat pty pair, answers the program's commands (ping, echo, get packet, fields, EEPROM, resets, calibration, bootloader) and streams data packets.
 //   mono unit-standin.exe <pty-path> [--model "GZ425 5020-1234-01"] [--serial N] [--prodcfg 0x0005] [--flash file]
 using System;
 using System.Collections.Generic;
