@@ -10,7 +10,7 @@ namespace NavGUI
     /// cell, are in the units set by the caller's current projection and model-view matrices. The
     /// on-screen text size therefore follows the caller's transform.
     /// </summary>
-    class DrawText : OpenTK.GameWindow
+    class DrawText
     {
         public DrawText() { }
 
