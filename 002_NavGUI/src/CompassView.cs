@@ -45,6 +45,8 @@ namespace NavGUI
                 // glCompass is created in the constructor and is not held by components, so it is
                 // disposed here.
                 glCompass.Dispose();
+                wd.Stop();
+                wd.Dispose();
             }
             base.Dispose(disposing);
         }

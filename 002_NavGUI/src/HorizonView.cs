@@ -56,6 +56,8 @@ namespace NavGUI
 				// glHorizon is created by this control, so it is disposed here along with the
 				// components.
 				glHorizon.Dispose();
+				wd.Stop();
+				wd.Dispose();
 			}
 			base.Dispose(disposing);
 		}
