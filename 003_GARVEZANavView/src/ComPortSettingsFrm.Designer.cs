@@ -343,7 +343,7 @@ namespace GARVEZA.NavView {
 			}
 			if (requestedComPort == null) {
 				box.SelectedIndex = 0;
-				return false;
+				return true;
 			}
 			int index = box.Items.IndexOf(requestedComPort);
 			if (index != -1) {
@@ -352,7 +352,7 @@ namespace GARVEZA.NavView {
 				return true;
 			} else {
 				box.SelectedIndex = 0;
-				return false;
+				return true;
 			}
 		}
 		private void DisplayCurrentBaudRate() {
