@@ -1210,7 +1210,11 @@ namespace GARVEZA.NavView
 
                     if (!this.currentModel.isSaved)
                     {
-                        this.queryResumeDlgResult = shouldResumeUnsavedModel(this.currentModel);
+                        if (shouldResumeUnsavedModel(this.currentModel))
+                        {
+                            this.deletedCurModelFromList(this.currentModel);
+                        }
+                        this.queryResumeDlgResult = false;
                     }
                 }
 
