@@ -42,6 +42,8 @@ namespace GARVEZA.NavView
 			// mutexes owned.
 			navApp.m_MutexReadCfg.WaitOne();
 
+			try
+			{
 			switch (p.id)
 			{
 				// This catch takes every exception. Any decode failure drops the packet, so it is
@@ -1053,12 +1055,15 @@ namespace GARVEZA.NavView
 					break;
 
 			}
-
+			}
+			finally
+			{
 			//releases readCfgMutex
 			navApp.m_MutexReadCfg.ReleaseMutex();
 
 			//release newPackets
 			navData.mNewPackets.ReleaseMutex();
+			}
 
 
 		}
