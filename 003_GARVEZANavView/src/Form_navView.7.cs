@@ -690,6 +690,8 @@ namespace GARVEZA.NavView
             angle3Graph.restart();
             angle4Graph.restart();
             angle5Graph.restart();
+            angle6Graph.restart();
+            angle7Graph.restart();
             angleUGraph.restart();
             ss0Graph.restart();
             ss1Graph.restart();
