@@ -65,7 +65,7 @@ namespace GARVEZA.Stats
                 runningSumOfRootAbsError += (float)Math.Sqrt(Math.Abs(y[i] - offset - slope * x[i]));
                 runningSumOfMeanSquareError += (float)Math.Pow(y[i] - offset - slope * x[i], 2);
             }
-            mse = (float)Math.Sqrt(runningSumOfMeanSquareError) / (float)samples;
+            mse = runningSumOfMeanSquareError / (float)samples;
             chiSquared = (float)Math.Sqrt(Math.Abs(runningSumOfRootAbsError / samples - 2));
             offsetSigma *= chiSquared;
             slopeSigma *= chiSquared;
