@@ -340,7 +340,7 @@ namespace IMU_View
                 m_delegateUpdateStatus("Start To Upgrade Firmware...\r\n");
                 m_bIsUpgrading = true;
                 // Called directly with no null check. If the owner never assigned it, the
-                // exception is caught below and both buttons stay disabled.
+                // exception is caught below, which clears the busy flag and enables both buttons.
                 writeAppCmdHandler();
 
                 // This loop runs on the UI thread and ends only when whatever the write handler
@@ -365,6 +365,9 @@ namespace IMU_View
             catch (Exception e)
             {
                 Trace.WriteLine("Upgrade Error:" + e.Message);
+                m_bIsUpgrading = false;
+                btnUpgrade.Enabled = true;
+                btnSelectFile.Enabled = true;
             }
         }
 
@@ -412,6 +415,9 @@ namespace IMU_View
             catch (Exception e)
             {
                 Trace.WriteLine("Read Error:" + e.Message);
+                m_bIsUpgrading = false;
+                btnUpgrade.Enabled = true;
+                btnSelectFile.Enabled = true;
             }
         }
         
