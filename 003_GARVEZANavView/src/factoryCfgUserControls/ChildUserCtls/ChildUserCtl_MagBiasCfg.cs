@@ -98,7 +98,8 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
         {
             if (float.IsNaN(magBias[(int)GEO.MAGBIAS.HSI_BIAS_X]) ||
                 float.IsNaN(magBias[(int)GEO.MAGBIAS.HSI_BIAS_Y]) ||
-                float.IsNaN(magBias[(int)GEO.MAGBIAS.SOFT_IRON]))
+                float.IsNaN(magBias[(int)GEO.MAGBIAS.SOFT_IRON]) ||
+                float.IsNaN(magBias[(int)GEO.MAGBIAS.ANGLE]))
             {
                 return false;
             }
