@@ -116,8 +116,8 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
         private void childUserCtl_Model1_modelStringChanged(object sender, bool isValid)
         {
             modelIsValid = isValid;
-            // A hidden SN box counts as valid, so the model alone decides the result.
-            if (!snCtl.Visible)
+            // An ignored SN counts as valid, so the model alone decides the result.
+            if (ignoreSNWhenValidate)
                 serialNumberIsValid = true;
 
             if (modelOrSNChanged != null)
@@ -126,8 +126,8 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
 
         private void snCtl_serialNumberChanged(object sender, bool isValid)
         {
-            // SN changes while hidden neither update the flag nor notify subscribers.
-            if(snCtl.Visible)
+            // SN changes while ignored neither update the flag nor notify subscribers.
+            if(!ignoreSNWhenValidate)
             {
                 serialNumberIsValid = isValid;
 
