@@ -107,7 +107,7 @@ namespace GARVEZA.NavView.factoryCfgUserControls.ChildUserCtls
             this.chkInternalGPS.Enabled = isEnable;
             this.chkAlgorithmEnabled.Enabled = isEnable;
             this.chkExternalAiding.Enabled = isEnable;
-            this.chkAdahrs.Enabled = true;
+            this.chkAdahrs.Enabled = isEnable;
             this.cmbArchitecture.Enabled = isEnable;
         }
 
