@@ -50,9 +50,9 @@ public partial class ChildUserCtl_offsetsExt : UserControl
     public void clearDisplay()
     {
         this.numericUpDown_rollOffsetExt.Value = 0;
-        // Value must stay within Minimum and Maximum or the setter throws; roll clears to 0 and
-        // pitch to its Minimum of -180.
-        this.numericUpDown_pitchOffsetExt.Value = this.numericUpDown_pitchOffsetExt.Minimum;
+        // Value must stay within Minimum and Maximum or the setter throws; roll and pitch both
+        // clear to 0.
+        this.numericUpDown_pitchOffsetExt.Value = 0;
     }
 
     public void enableOrDisableItems(bool isEnable)
