@@ -111,13 +111,13 @@ namespace GARVEZA.NavView.factoryCfgUserControls
             childUserCtl_FilterClocks1.updateDisplay(arch, filterClocks);
             childUserCtl_UserBehavior1.updateDisplay(userBehavior);
             orientIsValid = childUserCtl_Orient1.updateDisplay(orient);
-            childUserCtl_OrientExt.updateDisplay(orientExt);
+            orientExtIsValid = childUserCtl_OrientExt.updateDisplay(orientExt);
             gpsFieldsIsValid = childUserCtl_GPSFields1.updateGUI(useInternalGPS, gpsBaud, gpsProtocol);
             hdgTrackOffsetAndTurnSwitchThresholdIsValid = childUserCtl_HdgTrackOffsetAndTurnSwitchThreshold1.updateDisplay(hdgTrackOffset, turnSwitchThreshold);
             aValid = childUserCtl_adcAndOffsetFields.updateDisplay(baroCorr, rollOffset, pitchOffset, yawOffset);
             
             retVal = (powerupSettingsIsValid && filterClocksIsValid && userBehaviorIsValid &&
-                    orientIsValid && gpsFieldsIsValid && hdgTrackOffsetAndTurnSwitchThresholdIsValid && aValid);
+                    orientIsValid && orientExtIsValid && gpsFieldsIsValid && hdgTrackOffsetAndTurnSwitchThresholdIsValid && aValid);
             return (retVal);
         }
 
@@ -178,7 +178,7 @@ namespace GARVEZA.NavView.factoryCfgUserControls
 
             aValid = childUserCtl_adcAndOffsetFields.getUIData(out baroCorr, out rollOffset, out pitchOffset, out yawOffset);
 
-            retVal = (powerupSettingsIsValid && filterClocksIsValid && userBehaviorIsValid && orientIsValid && 
+            retVal = (powerupSettingsIsValid && filterClocksIsValid && userBehaviorIsValid && orientIsValid && orientExtIsValid &&
                 magBiasIsValid && gpsFieldsIsValid && hdgTrackOffsetAndTurnSwitchThresholdIsValid && aValid);
             return (retVal);
         }
@@ -330,7 +330,7 @@ namespace GARVEZA.NavView.factoryCfgUserControls
     {
         if (unitDfltCfgsChanged != null)
             unitDfltCfgsChanged(sender, powerupSettingsIsValid && filterClocksIsValid && userBehaviorIsValid &&
-                orientIsValid && magBiasIsValid && gpsFieldsIsValid && hdgTrackOffsetAndTurnSwitchThresholdIsValid && aValid);
+                orientIsValid && orientExtIsValid && magBiasIsValid && gpsFieldsIsValid && hdgTrackOffsetAndTurnSwitchThresholdIsValid && aValid);
     }
 
     private void childUserCtl_adcAndOffsetsChanged(object sender)
@@ -342,7 +342,7 @@ namespace GARVEZA.NavView.factoryCfgUserControls
 
     private void childUserCtl_OrientExt_orientChanged(object sender, bool isValid)
     {
-        orientIsValid = isValid;
+        orientExtIsValid = isValid;
         eventHandle(sender);
     }
 
