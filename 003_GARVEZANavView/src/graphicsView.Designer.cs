@@ -523,6 +523,7 @@ namespace GARVEZA.NavView
             this.button_zoomDefault.Size = new System.Drawing.Size(108, 23);
             this.button_zoomDefault.TabIndex = 6;
             this.button_zoomDefault.Text = "Zoom Default";
+            this.button_zoomDefault.Click += new System.EventHandler(this.button_defaultZoom_Click);
             // 
             // label1
             // 
@@ -2352,7 +2353,7 @@ namespace GARVEZA.NavView
 
                 garvezaGraphCtls[2 * k + 1].setNumPlots(3);
                 garvezaGraphCtls[2 * k + 1].setCaptions("", "Ang rate" + (k + 1) + " (deg/s)", "","X Rate", "Y Rate", "Z Rate");
-                SetGraphCtrlRange(garvezaGraphCtls[2 * k + 1], 0, productCfg);
+                SetGraphCtrlRange(garvezaGraphCtls[2 * k + 1], 1, productCfg);
             }
 
             garvezaGraphCtls[garvezaGraphCtls.Length - 1].setNumPlots(4);
@@ -2626,17 +2627,17 @@ namespace GARVEZA.NavView
             garvezaGraphCtls[0].setCaptions("", "Accel Ext Counts", "", "X Accel Ext", "Y Accel Ext", "Z Accel Ext");
             garvezaGraphCtls[0].setYAxisDefaultRange(0, countMax32);
 
-            garvezaGraphCtls[2].setNumPlots(3);
-            garvezaGraphCtls[2].setCaptions("", "Mag Counts", "", "X Mag", "Y Mag", "Z Mag");
+            garvezaGraphCtls[1].setNumPlots(3);
+            garvezaGraphCtls[1].setCaptions("", "Mag Counts", "", "X Mag", "Y Mag", "Z Mag");
+            garvezaGraphCtls[1].setYAxisDefaultRange(0, countMax32);
+
+            garvezaGraphCtls[2].setNumPlots(4);
+            garvezaGraphCtls[2].setCaptions("", "Accel Temp Ext Counts", "", "X Accel Ext Temp", "Y Accel Ext Temp", "Z Accel Ext Temp", "Board Temp");
             garvezaGraphCtls[2].setYAxisDefaultRange(0, countMax32);
 
             garvezaGraphCtls[3].setNumPlots(3);
-            garvezaGraphCtls[3].setCaptions("", "Accel Temp Ext Counts", "", "X Accel Ext Temp", "Y Accel Ext Temp", "Z Accel Ext Temp");
+            garvezaGraphCtls[3].setCaptions("", "Mag Temp Counts", "", "X Mag Temp", "Y Mag Temp", "Z Mag Temp");
             garvezaGraphCtls[3].setYAxisDefaultRange(0, countMax32);
-
-            garvezaGraphCtls[4].setNumPlots(4);
-            garvezaGraphCtls[4].setCaptions("", "Mag Temp Counts", "", "X Mag Temp", "Y Mag Temp", "Z Mag Temp", "Board Temp");
-            garvezaGraphCtls[4].setYAxisDefaultRange(0, countMax32);
             setF4GraphTitles(true);
 
         }
