@@ -177,14 +177,17 @@ namespace Tests
                         else if (step == 6 && level != null && idle() && Math.Abs(num(Priv.Text(ma, "txtRollOffset")) - level[0]) < 0.01)
                         {
                             levelSaved = new[] { num(Priv.Text(ma, "txtRollOffset")), num(Priv.Text(ma, "txtPitchOffset")) };
-                            ma.Close();
+                            Priv.Get<RadioButton>(ma, "radioButton_intMag").Checked = true;
+                            btn("btnStartRotate").PerformClick(); step = 7;
                         }
+                        else if (step == 7 && Priv.Get<System.Timers.Timer>(ma, "progressTimerRotate").Enabled) ma.Close();   // closing mid-run cancels the run
                     };
                     user.Start();
                     Priv.Get<MenuItem>(form, "mnuMagAlign").PerformClick();
+                    Gui.Pump(form, idle);
                 }
 
-                Assert.Equal(6, step);
+                Assert.Equal(7, step);
                 Assert.False(dialogAfterCancel);
                 Assert.NotEqual(yaw0, yaw1);
                 Assert.True(points > 10);

@@ -599,6 +599,7 @@ namespace GARVEZA.NavView
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Magnetometer Alignment";
             this.Load += new EventHandler(this.MagAlignFrm_Load);
+            this.Closing += new CancelEventHandler(this.MagAlignFrm_Closing);
 
             ((System.ComponentModel.ISupportInitialize)(this.progressTimerRotate)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.magGraph)).EndInit();
@@ -770,10 +771,8 @@ namespace GARVEZA.NavView
                         "Slowly rotate the unit on a level surface about the Z-axis through at least 360 degrees.\r\n\r\n" +
                         "Press STOP";
 
-                        this.txtInstructionsAll.Text = "Make sure to connect to the external mag (turn switch to ON).  " +
-                       "Slowly rotate the unit on a level surface about the Z-axis until NAV-VIEW reports that " +
-                       "the calibration is done.\r\n" +
-                       "The operation will timeout in 120 seconds.";
+                        this.txtInstructionsAll.Text += "\r\n" +
+                       "If you want to stop, make sure switch is OFF before clicking STOP.";
 
                         MessageBox.Show("Please flip switch to ON to communicate with ext mag within 8 seconds, and click OK. (test will start automatically)", "Attention!");
                     }
@@ -999,6 +998,9 @@ namespace GARVEZA.NavView
             {
                 this.newLevelingSettingsDisplay.Visible = false;
             }
+            // Shown modal, the close itself only hides it (under Mono a cancelled close of a modal
+            // form leaves its owner disabled).
+            if (Modal) return;
             e.Cancel = true;
             base.Hide();
         }
