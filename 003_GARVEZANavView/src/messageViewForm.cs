@@ -974,6 +974,8 @@ namespace GARVEZA.NavView
         {
             // The selected node's text is passed as it stands. A double-click on a root or a
             // command node passes that node's text too.
+            if (tvwSelector.SelectedNode == null)
+                return;
             string packetType = tvwSelector.SelectedNode.Text;
             GetPacketControl.getPacketNow(packetType);
         }
