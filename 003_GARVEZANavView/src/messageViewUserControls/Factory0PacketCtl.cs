@@ -63,15 +63,15 @@ namespace GARVEZA.NavView.messageViewUserControls
          magCounts.setNumValues(3);
          magCounts.setTitle("Mags");
 
-         tempCounts.setNumValues(3);
+         tempCounts.setNumValues(4);
          tempCounts.setTitle("Temp");
 
          boardTempCounts.setNumValues(1);
          boardTempCounts.setTitle("Board Temp");
 
 
-         // Unit labels start as Counts, whatever the initial flag value.
-         setAllUnits(false);                                          
+         // Unit labels start in the units of the initial flag value.
+         setAllUnits(useUnitsInVolts);                                          
 
          bitDataControl1.setBitsInvisible();
          int i;
