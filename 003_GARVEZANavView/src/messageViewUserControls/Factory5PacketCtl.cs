@@ -18,7 +18,7 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// </summary>
         bool prodFieldsHaveChanged = false;
         Garveza.packetLib.productConfigFields m_productFields = new Garveza.packetLib.productConfigFields();
-        bool useUnitsInVolts = true;
+        bool useUnitsInVolts = false;
 
         /// <summary>
         /// Each array lists one display's packet fields in display order, so entry i fills value i
