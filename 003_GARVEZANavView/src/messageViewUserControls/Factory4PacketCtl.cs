@@ -54,7 +54,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 
 
             // Set starting units.
-            setAllUnits(false);
+            setAllUnits(useUnitsInVolts);
 
             // Set Bits
             bitDataControl1.setBitsInvisible();

@@ -59,9 +59,9 @@ namespace GARVEZA.NavView.messageViewUserControls
             pressureCurrentCounts.setNumValues(2);
             pressureCurrentCounts.setLabel("Static Pres cur", "Dyn pres cur");
 
-            // Panels start titled in counts although useUnitsInVolts starts true. Titles follow
-            // the flag only once UpdateFactoryDisplayUnits runs with unitsHaveChanged set.
-            setAllUnits(false);
+            // Panels start titled to match useUnitsInVolts. Later changes to the titles follow
+            // the flag once UpdateFactoryDisplayUnits runs with unitsHaveChanged set.
+            setAllUnits(useUnitsInVolts);
             bitDataControl1.setBitsInvisible();
             int zzz;
             string zzzz;
