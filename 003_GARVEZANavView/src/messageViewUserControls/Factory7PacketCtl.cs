@@ -63,9 +63,9 @@ namespace GARVEZA.NavView.messageViewUserControls
             pressureTempCounts.setNumValues(2);
             pressureTempCounts.setTitle("Pressure Temps");
             pressureTempCounts.setLabel("static", "dynamic");
-            // Unit text starts as counts although useUnitsInVolts starts true. It follows the flag
-            // only after UpdateFactoryDisplayUnits sees unitsHaveChanged.
-            setAllUnits(false);
+            // Unit text starts from useUnitsInVolts. It follows the flag again
+            // after UpdateFactoryDisplayUnits sees unitsHaveChanged.
+            setAllUnits(useUnitsInVolts);
             bitDataControl1.setBitsInvisible();
             int zzz;
             string zzzz;
