@@ -73,9 +73,9 @@ namespace GARVEZA.NavView.messageViewUserControls
             rateCounts3.setNumValues(3);
             rateCounts3.setTitle("Rate 3");
 
-            // Labels start as Counts until UpdateFactoryDisplayUnits applies the stored units
-            // choice.
-            setAllUnits(false);
+            // Labels start in the units of useUnitsInVolts until UpdateFactoryDisplayUnits applies
+            // the stored units choice.
+            setAllUnits(useUnitsInVolts);
         }
 
         // The following arrays determine which data fields are referenced when displaying
