@@ -57,7 +57,7 @@ namespace GARVEZA.NavView.messageViewUserControls
             boardTempCounts.setTitle("Board Temp");
 
             // This sets only the unit captions; values are written when a packet arrives.
-            setAllUnits(false);
+            setAllUnits(useUnitsInVolts);
             // bit
             bitDataControl1.setBitsInvisible();
             int i;
