@@ -16,7 +16,7 @@ namespace GARVEZA.NavView.messageViewUserControls
         private productConfigFields m_productFields = new productConfigFields();
         private bool unitsHaveChanged = false;
         private bool prodFieldsHaveChanged = false;
-        private bool useUnitsInVolts = true;
+        private bool useUnitsInVolts = false;
 
         #region Component Designer generated code
 
