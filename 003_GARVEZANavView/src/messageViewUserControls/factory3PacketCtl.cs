@@ -49,7 +49,7 @@ namespace GARVEZA.NavView.messageViewUserControls
 
             // This is the only place the panel titles are set at start-up, because setAllUnits
             // writes titles as well as units.
-            setAllUnits(false);
+            setAllUnits(useUnitsInVolts);
             // bit
             bitDataControl1.setBitsInvisible();
             int i;
