@@ -291,6 +291,30 @@ namespace Tests
         }
 
         [Fact]
+        public void RowWithAnEmptyFirstFieldPlaysOn()
+        {
+            // The text after that row's time starts with a tab.
+            string path = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(path, File.ReadAllText(Path.Combine(StandIn.Root, "tests/data/angle6-eng.log")).Replace("10.100\t2.49\t", "10.100\t\t"));
+                playback playData = new playback();
+                playData.playbackEnabled = true;
+                Assert.True(playData.parseHeaders(path));
+                playData.playbackStartFcn = resumed => { };
+                List<double> rolls = null;
+                Thread player = new Thread(() => rolls = play(playData, path, 0)) { IsBackground = true };
+                player.Start();
+                Assert.True(player.Join(20000));
+                Assert.Contains(5.0, rolls.ConvertAll(r => Math.Round(r)));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void FileThatIsNotALogIsInvalid()
         {
             string path = Path.GetTempFileName();

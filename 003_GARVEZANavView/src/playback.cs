@@ -1565,7 +1565,7 @@ namespace GARVEZA.NavView
                 while (streamIdx >= 0)
                 {
                     streamIdx = lineToParse.IndexOf('\t', startTabIdx);
-                    if (streamIdx > 0)
+                    if (streamIdx >= 0)
                     {
                         sValue = lineToParse.Substring(startTabIdx, streamIdx - startTabIdx);
                         utf8Answer[i++] = sValue;
@@ -1608,7 +1608,7 @@ namespace GARVEZA.NavView
                 while (streamIdx >= 0)
                 {
                     streamIdx = lineToParse.IndexOf('\t', startTabIdx);
-                    if (streamIdx > 0)
+                    if (streamIdx >= 0)
                     {
                         subStrLen = streamIdx - startTabIdx;
                         string sValue = lineToParse.Substring(startTabIdx, subStrLen);
