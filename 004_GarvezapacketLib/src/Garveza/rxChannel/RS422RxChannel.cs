@@ -41,8 +41,9 @@ namespace Garveza.rxChannel
 					switch (this.state)
 					{
 					case rxChannel.rxState.search:
-						// A mismatch after a partial preamble resets the count but does not retest
-						// this byte as a new first preamble byte.
+						// A mismatch after a partial preamble retests this byte as a new first
+						// preamble byte.
+						this.readChar = true;
 						if (b == this.rsPacket.preambleArray[this.cnt])
 						{
 							this.cnt++;
@@ -55,6 +56,10 @@ namespace Garveza.rxChannel
 						else if (this.cnt != 0)
 						{
 							this.cnt = 0;
+							if (b == this.rsPacket.preambleArray[0])
+							{
+								this.cnt = 1;
+							}
 						}
 						break;
 					case rxChannel.rxState.dest:
@@ -132,6 +137,7 @@ namespace Garveza.rxChannel
 							this.packetsReceived += 1L;
 							this.rxHandler(this.rsPacket);
 							this.resetMsg();
+							this.readChar = false;
 						}
 						else
 						{

@@ -115,6 +115,7 @@ namespace Garveza.rxChannel
 					switch (this.state)
 					{
 					case rxChannel.rxState.search:
+						this.readChar = true;
 						if (b == this.rxPacket.preambleArray[this.cnt])
 						{
 							this.cnt++;
@@ -127,6 +128,10 @@ namespace Garveza.rxChannel
 						else if (this.cnt != 0)
 						{
 							this.cnt = 0;
+							if (b == this.rxPacket.preambleArray[0])
+							{
+								this.cnt = 1;
+							}
 						}
 						break;
 					case rxChannel.rxState.id:
@@ -198,6 +203,7 @@ namespace Garveza.rxChannel
 							// and delivered without a check.
 							this.rxHandler(this.rxPacket);
 							this.resetMsg();
+							this.readChar = false;
 						}
 						else
 						{
