@@ -3,7 +3,7 @@ using Garveza.crcLib;
 namespace Garveza.packetLib
 {
     /// <summary>
-    /// Has 20 labels. The label index constants skip 14 and reach 20, which is past the last index
+    /// Has 20 labels. The label index constants run from 0 to the last index
     /// of 19.
     /// </summary>
     public class adcCompDataPacket : rs422EmbeddedArincPacket
@@ -22,12 +22,12 @@ namespace Garveza.packetLib
         public const int labelIdx_222 = 11;
         public const int labelIdx_223 = 12;
         public const int labelIdx_224 = 13;
-        public const int labelIdx_231 = 15;
-        public const int labelIdx_235 = 16;
-        public const int labelIdx_242 = 17;
-        public const int labelIdx_246 = 18;
-        public const int labelIdx_271 = 19;
-        public const int labelIdx_377 = 20;
+        public const int labelIdx_231 = 14;
+        public const int labelIdx_235 = 15;
+        public const int labelIdx_242 = 16;
+        public const int labelIdx_246 = 17;
+        public const int labelIdx_271 = 18;
+        public const int labelIdx_377 = 19;
         public adcCompDataPacket()
             : base(20)
         {
@@ -40,8 +40,8 @@ namespace Garveza.packetLib
             labels[i++].labelId = 0x021;
             labels[i++].labelId = 0xA1;
             labels[i++].labelId = 0x061;
-            // This assigns the constant labelIdx_242, whose value is 17, as a label id.
-            labels[i++].labelId = labelIdx_242;
+            // Label 210.
+            labels[i++].labelId = 0x11;
             labels[i++].labelId = 0x091;
             labels[i++].labelId = 0x051;
             labels[i++].labelId = 0xD1;
