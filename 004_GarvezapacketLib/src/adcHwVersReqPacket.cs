@@ -15,7 +15,7 @@ namespace Garveza.packetLib
 			// left is default...
 			source = RS422EquipmentEnum.ahrsLeft;	// 0x81;
 			// The addresses start on the left side. Callers must override them for the right side.
-			dest = RS422EquipmentEnum.gpsLeft;		// 0x83;
+			dest = RS422EquipmentEnum.adcLeft;		// 0x85;
 		}
 
 

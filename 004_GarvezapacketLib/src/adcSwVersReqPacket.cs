@@ -16,7 +16,7 @@ namespace Garveza.packetLib
 			source = RS422EquipmentEnum.ahrsLeft;	// 0x81;
 			// The request goes out from the left AHRS. Callers change source or dest for the right
 			// side.
-			dest = RS422EquipmentEnum.gpsLeft;		// 0x83;
+			dest = RS422EquipmentEnum.adcLeft;		// 0x85;
 		}
 
 
