@@ -8,8 +8,8 @@ namespace Garveza.packetLib
         public const int labelIdx_76 = 0;
         public const int labelIdx_0 = 1;
         public const int labelIdx_136 = 2;
-        public const int labelIdx_235 = 0;
-        public const int labelIdx_270 = 1;
+        public const int labelIdx_235 = 3;
+        public const int labelIdx_270 = 4;
 
         /// <summary>
         /// Takes the payload of a received base packet. The base length must be exactly 20 bytes (5
@@ -30,7 +30,7 @@ namespace Garveza.packetLib
             labels[i++].labelId = 0x00;
             labels[i++].labelId = 0x7A;
             labels[i++].labelId = 0xB9;
-            labels[i++].labelId = 0xAD;
+            labels[i++].labelId = 0x1D;
 
             // Copies the header and CRC so the wrapped packet matches what was received, then
             // splits the data into labels.
