@@ -250,10 +250,12 @@ namespace Garveza.packetLib
             while (indx < numElements)
             {
                 // The high half of the x value goes first, then the low half. This is the order
-                // convertInertialTableData reads back. Words p+2 and p+3 stay zero.
+                // convertInertialTableData reads back. The y value follows in p+2 and p+3, same order.
                 allCalTableAInfo[calTableIndex].tableData[p + 0] = (ushort)((UInt32)(xAxis[indx] >> 16) & 0xffff  );
        
                 allCalTableAInfo[calTableIndex].tableData[p + 1] = (ushort)((UInt32) (xAxis[indx] & 0xffff));
+                allCalTableAInfo[calTableIndex].tableData[p + 2] = (ushort)((UInt32)(yAxis[indx] >> 16) & 0xffff);
+                allCalTableAInfo[calTableIndex].tableData[p + 3] = (ushort)((UInt32)(yAxis[indx] & 0xffff));
 
                 indx++;
                 p = p + calTableIndexElementLength;
@@ -289,6 +291,8 @@ namespace Garveza.packetLib
                 allCalTableBInfo[calTableIndex].tableData[p + 0] = (ushort)((UInt32)(xAxis[indx] >> 16) & 0xffff);
 
                 allCalTableBInfo[calTableIndex].tableData[p + 1] = (ushort)((UInt32)(xAxis[indx] & 0xffff));
+                allCalTableBInfo[calTableIndex].tableData[p + 2] = (ushort)((UInt32)(yAxis[indx] >> 16) & 0xffff);
+                allCalTableBInfo[calTableIndex].tableData[p + 3] = (ushort)((UInt32)(yAxis[indx] & 0xffff));
 
                 indx++;
                 p = p + calTableIndexElementLength;
