@@ -75,6 +75,7 @@ namespace Garveza.packetLib
             switch (dataType)
             {
                 case (dataFieldTypeEnum.type_u4) :
+                case (dataFieldTypeEnum.type_float) :
                     fieldValue = BitConverter.GetBytes(rawValue);
                     break;
                 case (dataFieldTypeEnum.type_i4) :
