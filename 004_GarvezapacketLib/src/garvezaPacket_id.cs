@@ -68,7 +68,8 @@ namespace Garveza.packetLib
                 if(dataBytes>=(5+value.Length))
                 {
                     versionStringLen = dataBytes - 5;
-                    ascii.GetBytes(value,0,versionStringLen,data,4);
+                    Array.Clear(data, 4, versionStringLen);
+                    ascii.GetBytes(value,0,value.Length,data,4);
                     // Zeroes the last data byte, which the getter leaves out of the text.
                     data[dataBytes-1] = 0;
                 }
