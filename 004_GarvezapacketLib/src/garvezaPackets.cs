@@ -238,8 +238,8 @@ namespace Garveza.packetLib
             }
             set
             {
-                double return_value = value / Math.Pow(2.0, 16.0);
-                endianByteConvert.ToBigEndianByteArray(return_value, data, (int)calParam1IdxEnum.rollOffset);
+                double return_value = value / (360.0 / Math.Pow(2.0, 16.0));
+                endianByteConvert.ToBigEndianByteArray((Int16)Math.Round(return_value), data, (int)calParam1IdxEnum.rollOffset);
             }
         }
 
@@ -254,7 +254,7 @@ namespace Garveza.packetLib
             }
             set
             {
-                endianByteConvert.ToBigEndianByteArray(value / Math.Pow(2.0, 16.0), data, (int)calParam1IdxEnum.pitchOffset);
+                endianByteConvert.ToBigEndianByteArray((Int16)Math.Round(value / (360.0 / Math.Pow(2.0, 16.0))), data, (int)calParam1IdxEnum.pitchOffset);
             }
         }
 
@@ -477,7 +477,7 @@ namespace Garveza.packetLib
             // The angle is read as unsigned, so it runs from 0 up to just under 360 degrees; raw
             // 0x8000 reads as 180 degrees here but as -32768 through softIronAngleRaw.
             get { return (360.0 / Math.Pow(2.0, 16.0)) * endianByteConvert.BigEndToUInt16(data, (int)calParam3IdxEnum.softIronAngle); }
-            set { endianByteConvert.ToBigEndianByteArray(value / Math.Pow(2.0, 16.0), data, (int)calParam3IdxEnum.softIronAngle); }
+            set { endianByteConvert.ToBigEndianByteArray((UInt16)Math.Round(value / (360.0 / Math.Pow(2.0, 16.0))), data, (int)calParam3IdxEnum.softIronAngle); }
         }
     }
 
