@@ -8,8 +8,8 @@ namespace Garveza.packetLib
         public const int labelIdx_167 = 0;
         public const int labelIdx_214 = 1;
         public const int labelIdx_216 = 2;
-        public const int labelIdx_146 = 0;
-        public const int labelIdx_170 = 1;
+        public const int labelIdx_146 = 3;
+        public const int labelIdx_170 = 4;
 
         /// <summary>
         /// Has 5 labels. Routing is fixed from the left AHRS to the left GPS, and there is no
