@@ -19,4 +19,4 @@ cat > "$run/registry/LocalMachine/hardware/devicemap/serialcomm/values.xml" <<XM
 <values><value name="\Device\VSerial0" type="string">$run/app</value></values>
 XML
 export MONO_REGISTRY_PATH="$run/registry" MONO_IOMAP=all
-LD_PRELOAD=$PWD/stubs/ptyshim.so mono 003_GARVEZANavView/bin/Debug/net48/GARVEZANavView.exe
+LD_PRELOAD=$PWD/stubs/ptyshim.so mono GARVEZANavView/bin/Debug/net48/GARVEZANavView.exe

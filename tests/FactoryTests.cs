@@ -175,7 +175,7 @@ namespace Tests
                     string version = app.unitInfo.versionString;
                     List<Form> shown = new List<Form>();
                     // The default file is on a network share, so the window opens the browse dialog at once.
-                    using (answerFileDialog(Path.Combine(StandIn.Root, "003_GARVEZANavView/ProductFactoryCfg.xml")))
+                    using (answerFileDialog(Path.Combine(StandIn.Root, "GARVEZANavView/ProductFactoryCfg.xml")))
                         inDialog<FactoryLoadBasicForm>(form, "menuItem_loadConfig", d =>
                         {
                             ComboBox products = Priv.Get<ComboBox>(d, "cmbProduct");
@@ -292,7 +292,7 @@ namespace Tests
 
                         // The shipped file's first model is valid as it stands: picked, it shows its start-up settings and
                         // may be loaded (in manage mode the same check enables Save).
-                        using (answerFileDialog(Path.Combine(StandIn.Root, "003_GARVEZANavView/ProductFactoryCfg.xml")))
+                        using (answerFileDialog(Path.Combine(StandIn.Root, "GARVEZANavView/ProductFactoryCfg.xml")))
                             Priv.Get<Button>(d, "btnBrowseCfgFile").PerformClick();
                         models.Items[0].Selected = true;
                         object powerup = Priv.Get<object>(Priv.Get<object>(d, "unitDefaultCfg"), "childUserCtl_PowerupSettings1");
