@@ -162,8 +162,10 @@ namespace Tests
             string xml = Path.Combine(Path.GetTempPath(), "factory-" + Guid.NewGuid().ToString("N") + ".xml");
             ProductFactoryCfg m = model("T-LOAD-7", packetRateDividerEnum.divider_10Hz);
             m.productCfgFields.hasMags = true;
+            ProductFactoryCfg refused = model("T-LOAD-8", packetRateDividerEnum.divider_10Hz);
+            refused.packetType = garvezaPacketEnum.GARVEZA_PACKET_ID;   // a type the unit refuses to stream
             bool ok;
-            new ProductsFactoryConfig().writeCfgToXml(xml, new[] { m }, out ok);
+            new ProductsFactoryConfig().writeCfgToXml(xml, new[] { m, refused }, out ok);
             Directory.CreateDirectory("D:");          // the drive of D:\cfg_load_log.txt (MONO_IOMAP maps it to ./D:/)
             try
             {
@@ -186,6 +188,11 @@ namespace Tests
 
                             Assert.True(Priv.Get<CheckBox>(d, "checkBox_writeSerialNum").Checked);
                             Priv.Get<TextBox>(Priv.Get<object>(d, "serialNumber"), "textBoxSerialNumber").Text = "0007654321";
+                            // A load whose fields the unit refuses ends in failure and leaves the unit free for the next one.
+                            products.SelectedItem = "T-LOAD-8";
+                            Priv.Get<Button>(d, "btnLoad").PerformClick();
+                            Gui.Pump(form, () => Priv.Text(d, "txtStatus") == "Failure!", 30000);
+                            products.SelectedItem = "T-LOAD-7";
                             object bias = Priv.Get<object>(d, "magBias");
                             Priv.Get<RadioButton>(bias, "radioBtnSetBias").Checked = true;
                             Priv.Get<NumericUpDown>(Priv.Get<object>(bias, "childUserCtl_MagBiasCfg1"), "numericXMagBias").Value = 0.125m;

@@ -34,12 +34,12 @@ namespace Tests
                     FWUpgrade fw = Priv.Get<FWUpgrade>(form, "fwUpgrade");
                     Gui.Connect(form, app, unit);
 
-                    // Read back 0x100..0x3FF; upgrade from new.bin; read back 0..0x3E7; Reset; Bootloader > Force Enter Bootloader.
+                    // Read back 0x100..0x3FF; upgrade from new.bin; read back 0..0x3E7; Reset; Bootloader > Force Enter Bootloader; upgrade from a missing file.
                     string[] readDir = { "100", "300", Path.Combine(dir, "r1") };
                     string[] outFile = new string[2];
                     int progress = -1, step = 0, running = 0;
-                    string status = "";
-                    int[] jiReplies = new int[5], boxes = new int[5];
+                    string status = "", missingStatus = "";
+                    int[] jiReplies = new int[6], boxes = new int[6];
                     Action[] steps =
                     {
                         () => { Priv.Get<ToolStripMenuItem>(fw, "readToolStripMenuItem").PerformClick(); outFile[0] = fw.outFileName; },
@@ -54,9 +54,15 @@ namespace Tests
                         () => { Priv.Get<ToolStripMenuItem>(fw, "readToolStripMenuItem").PerformClick(); outFile[1] = fw.outFileName; },
                         () => Priv.Call(fw, "btnRst_Click", fw, EventArgs.Empty),
                         () => Priv.Get<ToolStripMenuItem>(fw, "enterToolStripMenuItem").PerformClick(),
+                        () =>
+                        {
+                            fw.m_strBinFilePath = Path.Combine(dir, "missing.bin");
+                            Priv.Call(fw, "btnUpgrade_Click", fw, EventArgs.Empty);
+                            missingStatus = Priv.Get<RichTextBox>(fw, "richTextBoxUpgradeStatus").Text;
+                        },
                     };
                     // A step is over when its call has returned and, for Reset, its reply came, or, for Force Enter, both of its boxes were answered.
-                    Func<bool>[] over = { () => true, () => true, () => true, () => jiReplies[3] > 0, () => boxes[4] >= 2 };
+                    Func<bool>[] over = { () => true, () => true, () => true, () => jiReplies[3] > 0, () => boxes[4] >= 2, () => true };
                     Stopwatch sw = Stopwatch.StartNew();
                     using (Gui.Answer<FWUpgrade>(d =>
                     {
@@ -109,6 +115,10 @@ namespace Tests
                     Assert.Equal(bin, File.ReadAllBytes(outFile[1]));
                     Assert.True(jiReplies[3] > 0, "Reset got no jump-to-bootloader reply");
                     Assert.True(jiReplies[4] > 0, "Force Enter Bootloader got no jump-to-bootloader reply");
+                    // An upgrade from a file that is not there ends and reports the failure, not Pass.
+                    string result = missingStatus.Substring(missingStatus.LastIndexOf("Upgrade Result:"));
+                    Assert.Contains("1234567:\t", result);
+                    Assert.DoesNotContain("Pass", result);
                 }
             }
             finally

@@ -58,6 +58,32 @@ namespace Tests
             }
         }
 
+        // The factory graphs' units switch rescales each graph's history from its old default range to the new one.
+        [Fact]
+        public void GraphHistoryFollowsARangeChangeAndAClickLeavesTheYAxis()
+        {
+            using (Form_navView form = new Form_navView())
+            {
+                NavGUI.garvezaGraphCtl g = Priv.Get<graphicsView>(form, "angle1Graph").garvezaGraphCtls[0];
+                g.setYAxisDefaultRange(10, 20);
+                g.graphPointsAdd(1, new[] { 15.0 }, new[] { 15.0 }, new[] { 15.0 }, new[] { 15.0 });
+                g.textPointAdd(15, 15, 15, 15);
+                // 15 is halfway up 10..20, so it is halfway up 0..100 after the change.
+                g.remapHistory(0, 100);
+                double x, y;
+                g.plot1.GetDataPoint(0, out x, out y);
+                Assert.Equal(50.0, y, 3);
+                Assert.Equal("50.000", Priv.Get<TextBox>(g, "textBox_value1").Text);
+
+                // A left click without a drag leaves the Y axis as it was.
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0);
+                Priv.Call(g, "graph_MouseDown", g, click);
+                Priv.Call(g, "graph_MouseUp", g, click);
+                NationalInstruments.UI.Range r = Priv.Get<NationalInstruments.UI.YAxis>(g, "yAxis_all").Range;
+                Assert.Equal(new[] { 0.0, 100.0 }, new[] { r.Minimum, r.Maximum });
+            }
+        }
+
         [Fact]
         public void HorizonAndCompassGetRollPitchAndHeading()
         {

@@ -138,6 +138,20 @@ namespace Tests
 
                 Priv.Call(form, "navViewUpdateFactoryUnits", false);
                 Assert.Equal(new[] { "4194304", "Counts" }, new[] { x.Text, unit.Text });
+
+                // The FACTORY_RAW4 panel shows the board temperature in the row labelled for it.
+                navDataPacket p4 = navDataPacket.garvezaPacketEnumToNavDataPacket(garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4);
+                p4.setFieldValue(dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS, 1234);
+                p4.setDataArrayFromFieldData();
+                receive(form, frame(garvezaPacketEnum.GARVEZA_PACKET_FACTORY_RAW4, p4.data.Take(p4.dataBytes).ToArray()));
+                Assert.Equal("1234", Priv.Get<TextBox>(Priv.Get<genericDataControlXYZ>(view.f4EngData, "magTempCounts"), "textBox_4").Text);
+
+                // The packet panel sits above the splitter and the raw view, none hiding another.
+                select(view, "FACTORY_RAW1");
+                Control shown = Priv.Get<Panel>(view, "PluginPanel").Controls[0];
+                Control[] parts = new[] { "panel_engDisplay", "splitter1", "rawDataCtl1" }.Select(n => Priv.Get<Control>(shown, n)).ToArray();
+                Assert.Equal(parts[0].Bottom, parts[1].Top);
+                Assert.Equal(parts[1].Bottom, parts[2].Top);
             }
         }
 

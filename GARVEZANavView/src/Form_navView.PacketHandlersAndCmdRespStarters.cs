@@ -472,7 +472,7 @@ namespace GARVEZA.NavView
         // write application in IAP
         public void navViewWriteAppCmdRespStart()
         {
-            if (navApp.jumpIapCmdResp.state != navViewApp.cmdRespState.idle)
+            if (navApp.writeAppCmdResp.state != navViewApp.cmdRespState.idle)
             {
                 return;
             }

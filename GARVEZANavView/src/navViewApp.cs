@@ -2589,7 +2589,18 @@ namespace GARVEZA.NavView
             Int32 endIndex = 0;
             int numBlock = 0;
 
-            FileStream fsSource = new FileStream(firmwarePara.m_strBinFilePath, FileMode.Open, FileAccess.Read);
+            FileStream fsSource;
+            try
+            {
+                fsSource = new FileStream(firmwarePara.m_strBinFilePath, FileMode.Open, FileAccess.Read);
+            }
+            catch (Exception e)
+            {
+                firmwarePara.errorMessage = e.Message;
+                mCmdResp.ReleaseMutex();
+                firmwarePara.m_bIsUpgrading = false;
+                return;
+            }
             endIndex = (int)fsSource.Length;
             appData = new byte[endIndex];
             currentPktToWrite = new byte[MAX_WORDS_TO_READ];
@@ -2624,6 +2635,8 @@ namespace GARVEZA.NavView
                 catch (Exception e)
                 {
                     System.Windows.Forms.MessageBox.Show(e.ToString());
+                    firmwarePara.errorMessage = "Update fail at address " + startIndex.ToString();
+                    writeAppCmdResp.state = cmdRespState.done;
                     mCmdResp.ReleaseMutex();
                     firmwarePara.m_bIsUpgrading = false;
                     fsSource.Close();
@@ -2639,6 +2652,7 @@ namespace GARVEZA.NavView
                 {
                     firmwarePara.errorMessage = "Update fail at address " + startIndex.ToString();
                     System.Windows.Forms.MessageBox.Show("Update fail at address " + startIndex.ToString());
+                    writeAppCmdResp.state = cmdRespState.done;
                     mCmdResp.ReleaseMutex();
                     firmwarePara.m_bIsUpgrading = false;
                     fsSource.Close();
@@ -3860,6 +3874,8 @@ namespace GARVEZA.NavView
                             }
                             if (!loadFactoryCmdResp.waitResponsePacket())
                             {
+                                loadFactoryCmdResp.exitWhileFailed();
+                                mCmdResp.ReleaseMutex();
                                 return;
                             }
 
@@ -3877,6 +3893,8 @@ namespace GARVEZA.NavView
                                 }
                                 if (!loadFactoryCmdResp.waitResponsePacket())
                                 {
+                                    loadFactoryCmdResp.exitWhileFailed();
+                                    mCmdResp.ReleaseMutex();
                                     return;
                                 }
                             }

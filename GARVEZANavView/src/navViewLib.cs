@@ -1859,7 +1859,7 @@ namespace GARVEZA.NavView
                 roll = 180.0f;
             else if (roll < -180.0f)
                 roll = -180.0f;
-            return Convert.ToInt16((roll * Math.Pow(2.0, 15.0)));
+            return Convert.ToInt16((roll * Math.Pow(2.0, 16.0) / 360.0));
         }
         /// <summary>
         /// Same as the overload taking a model, but it parses without a model, so hard iron text is

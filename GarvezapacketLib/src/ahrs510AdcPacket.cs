@@ -12,9 +12,7 @@ namespace Garveza.packetLib
 		{
 			get
 			{
-                // The getter reads bytes 2 and 3, while the setter writes bytes 0 and 1, so a
-                // value set is not read back by this property.
-                return (double)((data[2] << 8 | data[3]) * 2048 / Math.Pow(2.0, 15.0));
+                return (double)((data[0] << 8 | data[1]) * 2048 / Math.Pow(2.0, 15.0));
 			}
 			set
 			{

@@ -25,7 +25,7 @@ namespace Garveza.packetLib
         {
             label0 = 0,
             label102 = 66,
-            label270 = 173,
+            label270 = 29,
             label124 = 42,
             label200 = 1,
             label203 = 193,
@@ -127,9 +127,8 @@ namespace Garveza.packetLib
 			{
                 try
                 {
-                    // Returns the masked bits unshifted, so only 0 (failure) maps to a named
-                    // member; normal comes back as 96, not 3.
-                    return (arincLabel.SSMBnrEnum)(this.labelData[3] & 96);
+                    // Bits 5 and 6 of byte 3, shifted down: normal comes back as 3.
+                    return (arincLabel.SSMBnrEnum)((this.labelData[3] & 96) >> 5);
                 }
                 catch
                 {
@@ -144,11 +143,11 @@ namespace Garveza.packetLib
 					// Clears both SSM bits (bits 5 and 6 of byte 3).
 					this.labelData[3] = (byte)((int)this.labelData[3] & -97);
 					break;
-				case arincLabel.SSMBnrEnum.funcTest:
+				case arincLabel.SSMBnrEnum.noCompData:
                     this.labelData[3] = (byte)((int)this.labelData[3] | 32);
 					this.labelData[3] = (byte)((int)this.labelData[3] & -65);
 					break;
-				case arincLabel.SSMBnrEnum.noCompData:
+				case arincLabel.SSMBnrEnum.funcTest:
 					this.labelData[3] = (byte)((int)this.labelData[3] & -33);
 					this.labelData[3] = (byte)((int)this.labelData[3] | 64);
 					break;

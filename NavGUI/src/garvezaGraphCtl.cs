@@ -278,11 +278,11 @@ namespace NavGUI
             double oldMaxY = yAxis_all.Range.Maximum;
             double oldMinDef = yRangeDefaultMin;
             double oldMaxDef = yRangeDefaultMax;
-            double offset = newMinY - oldMinDef;
             // An empty old default range (max equal to min) makes this a double division by zero,
             // which gives Infinity or NaN rather than throwing, so the catch blocks below do not
             // see it.
             double mult = (newMaxY - newMinY) / (oldMaxDef - oldMinDef);
+            double offset = newMinY - oldMinDef * mult;
 
 
             try
@@ -951,9 +951,9 @@ namespace NavGUI
             zoomYStop = yStop;
 
             // Orders the bounds so an upward drag and a downward drag zoom alike. A click without
-            // movement passes equal bounds.
+            // movement zooms nothing.
             if (zoomYStart < zoomYStop) { graphZoomY(zoomYStart, zoomYStop); }
-            else { graphZoomY(zoomYStop, zoomYStart); }
+            else if (zoomYStop < zoomYStart) { graphZoomY(zoomYStop, zoomYStart); }
 
             xyCursor_start.Visible = false;
             xyCursor_stop.Visible = false;

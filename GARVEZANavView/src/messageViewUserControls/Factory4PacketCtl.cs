@@ -31,8 +31,8 @@ namespace GARVEZA.NavView.messageViewUserControls
         /// </summary>
         Garveza.packetLib.dataFieldEnum[] fields1 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL_EXT_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL_EXT_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ACCEL_EXT_COUNTS };
         Garveza.packetLib.dataFieldEnum[] fields2 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_MAG_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_MAG_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_MAG_COUNTS };
-        Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS };
-        Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_MAG_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_MAG_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_MAG_TEMP_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields3 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_ACCEL_EXT_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_ACCEL_EXT_TEMP_COUNTS };
+        Garveza.packetLib.dataFieldEnum[] fields4 = new Garveza.packetLib.dataFieldEnum[] { (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_X_MAG_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Y_MAG_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_Z_MAG_TEMP_COUNTS, (Garveza.packetLib.dataFieldEnum)Garveza.packetLib.dataFieldEnum.GARVEZA_BOARD_TEMP_COUNTS };
 
         public Factory4PacketCtl()
         {
@@ -134,8 +134,8 @@ namespace GARVEZA.NavView.messageViewUserControls
             // argument is how many entries of the array are used.
             msgViewGeneralLib.msgViewGenericUpdate(tempPacket, accelExtCounts, 3, this.fields1, m_productFields, useUnitsInVolts);
             msgViewGeneralLib.msgViewGenericUpdate(tempPacket, magCounts, 3, this.fields2, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(tempPacket, accelExtTempCounts, 4, this.fields3, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdate(tempPacket, magTempCounts, 3, this.fields4, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(tempPacket, accelExtTempCounts, 3, this.fields3, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdate(tempPacket, magTempCounts, 4, this.fields4, m_productFields, useUnitsInVolts);
 
             // The word is cast to 16 bits to match the 16 bit positions labelled in the
             // constructor.
@@ -150,8 +150,8 @@ namespace GARVEZA.NavView.messageViewUserControls
         {
             msgViewGeneralLib.msgViewGenericUpdateUnits(accelExtCounts, 3, this.fields1, m_productFields, useUnitsInVolts);
             msgViewGeneralLib.msgViewGenericUpdateUnits(magCounts, 3, this.fields2, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(accelExtTempCounts, 4, this.fields3, m_productFields, useUnitsInVolts);
-            msgViewGeneralLib.msgViewGenericUpdateUnits(magTempCounts, 3, this.fields4, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(accelExtTempCounts, 3, this.fields3, m_productFields, useUnitsInVolts);
+            msgViewGeneralLib.msgViewGenericUpdateUnits(magTempCounts, 4, this.fields4, m_productFields, useUnitsInVolts);
         }
 
         /// <summary>

@@ -145,9 +145,9 @@ namespace GARVEZA.NavView.messageViewUserControls
 			// msgViewGenericCtl
 			// 
 			this.AutoScroll = true;
+			this.Controls.Add(this.panel_engDisplay);
 			this.Controls.Add(this.splitter1);
 			this.Controls.Add(this.rawDataCtl1);
-			this.Controls.Add(this.panel_engDisplay);
 			this.Name = "msgViewGenericCtl";
 			this.Size = new System.Drawing.Size(824, 666);
 			this.ResumeLayout(false);
